@@ -1,0 +1,11 @@
+using PacketParser.BusinessObjects;
+using PersianNameAttribute;
+
+namespace PacketParser.Access
+{
+    public class DecimalAccess
+    {
+        [PersianName("لیست ارزها")]
+        public bool DecimalList { get; set; } = true;
+    }
+}

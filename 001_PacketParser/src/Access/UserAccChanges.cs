@@ -1,0 +1,8 @@
+namespace PacketParser.Access
+{
+    internal enum UserAccChanges : short
+    {
+        None = 1,
+        Product = 2
+    }
+}

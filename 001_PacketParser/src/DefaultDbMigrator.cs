@@ -1,0 +1,7 @@
+namespace PacketParser
+{
+    public class DefaultDbMigrator : IDbMigrator
+    {
+        public bool IsMigrationAllowed() => true;
+    }
+}

@@ -1,0 +1,12 @@
+using PacketParser.Extensions;
+
+namespace PacketParser.Entities.Attendance
+{
+    public enum ShiftSeparationEnumType : short
+    {
+       [PersianName("نوع ترددها تفکیک نشود")]
+        NotSeparate=0,
+        [PersianName("نفکیک نوع ترددها ")]
+        Separate
+    }
+}

@@ -1,0 +1,7 @@
+namespace PacketParser.Entities;
+
+public enum BackUpMethod
+   {
+           SevenZip =1,
+           GZip = 2
+   }

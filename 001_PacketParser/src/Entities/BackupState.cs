@@ -1,0 +1,10 @@
+namespace PacketParser.Entities;
+
+public enum BackupState
+{
+    None,
+    FileCreated,
+    FilePushforUpload,
+    Sent,
+    Error
+}

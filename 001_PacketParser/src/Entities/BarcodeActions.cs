@@ -1,0 +1,17 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities;
+
+internal enum BarcodeActions
+{
+        [PersianName("نامشخص")]
+        Unknown = 0,
+        [PersianName("درخواست ذخیره")]
+        SaveRequest = 1,
+        [PersianName("پاسخ به درخواست ذخیره")]
+        SaveResponse=2,
+        [PersianName("درخواست خواندن")]
+        ReadRequest=5,
+        [PersianName("سینک")]
+        ReadResponse = 6
+}

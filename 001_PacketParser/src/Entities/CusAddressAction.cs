@@ -1,0 +1,8 @@
+namespace PacketParser.Entities
+{
+    public enum CusAddressAction
+    {
+        SaveRequest = 0,
+        SaveResponse = 1
+    }
+}

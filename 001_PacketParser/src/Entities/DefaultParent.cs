@@ -1,0 +1,11 @@
+namespace PacketParser.Entities;
+
+public enum DefaultParent
+    {
+        Customer = 9,
+        Hazine = 11,
+        Bardasht = 3,
+        Sandogh = 7,
+        Bank = 4,
+        Service = 38
+    }

@@ -1,0 +1,11 @@
+namespace PacketParser.Entities
+{
+    //#EnUMCustomerPosition
+    public enum ENUMCustomerPosition
+    {
+        StartOfString = 0,
+        MidleOfString = 1,
+        EndOfString = 2,
+        Equel = 3
+    }
+}

@@ -1,0 +1,9 @@
+namespace PacketParser.Entities
+{   public enum EnConnectionType
+    {
+        SignalRClassic = 0,
+       
+        SignalRCore = 1,
+    }
+
+}

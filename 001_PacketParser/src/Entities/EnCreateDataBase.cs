@@ -1,0 +1,12 @@
+namespace PacketParser.Entities
+{
+    public enum EnCreateDataBase
+    {
+        Unknown,
+        serverConnectionStringError,
+        databaseNameEmpty,
+        DatabaseExists,
+        Success,
+        SqlServerIsOld,
+    }
+}

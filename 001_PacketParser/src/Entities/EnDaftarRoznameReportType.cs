@@ -1,0 +1,10 @@
+namespace PacketParser.Entities
+{
+    public enum EnDaftarRoznameReportType
+    {
+        None,
+        Tajmiee,
+        Tajmiee_Days,
+        Tajmiee_Month
+    }
+}

@@ -1,0 +1,13 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+    public enum EnKhazaneMaster : short
+    {
+        [PersianName("دریافت")]
+        Reception = 1,
+
+        [PersianName("پرداخت")]
+        Pardakht = 2,
+    }
+}

@@ -1,0 +1,10 @@
+namespace PacketParser.Entities
+{
+    public enum EnWageCalculationMethod : short
+    {
+        [PersianNameAttribute.PersianName("مبلغ ثابت")]
+        Price,
+        [PersianNameAttribute.PersianName("درصد")]
+        Percent
+    }
+}

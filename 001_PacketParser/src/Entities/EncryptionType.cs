@@ -1,0 +1,8 @@
+namespace PacketParser.Entities
+{
+    public enum EncryptionType
+    {
+        None,
+        Custom
+    }
+}

@@ -1,0 +1,11 @@
+namespace PacketParser.Entities
+{
+    public enum GardeshHesab : short
+    {
+        None,
+        all,
+        Between,
+        Last,
+        inDate
+    }
+}

@@ -1,0 +1,18 @@
+namespace PacketParser.Entities
+{
+    public enum GpsActions
+    {
+        [PersianNameAttribute.PersianName("نامشخص")]
+        Unknown,
+        [PersianNameAttribute.PersianName("درخواست ذخیره")]
+        SaveRequest,
+        [PersianNameAttribute.PersianName("پاسخ به درخواست ذخیره")]
+        SaveResponse,
+        [PersianNameAttribute.PersianName("درخواست خواندن")]
+        ReadRequest = 5,
+        [PersianNameAttribute.PersianName("سینک")]
+        ReadResponse,
+        [PersianNameAttribute.PersianName("ریست")]
+        Reset
+    }
+}

@@ -1,0 +1,3 @@
+using System; using System.Collections.Generic;
+
+namespace PacketParser.Entities { public interface IServiceGroup : IHasGuid { string Description { get; set; } string Name { get; set; } bool Status { get; set; } } }

@@ -1,0 +1,7 @@
+namespace PacketParser.Entities
+{
+    public interface IWindowsPlatform
+    {
+        string GetUsername();
+    }
+}

@@ -1,0 +1,3 @@
+using System; using System.Collections.Generic; using PacketParser.Entities.Interfaces.Accounting;
+
+namespace PacketParser.Entities.Interfaces.Accounting.Aghsat { public interface IVam : IHasGuid { int Id2 { get; set; } string DateSh { get; set; } float Zarib { get; set; } string Description { get; set; } DateTime DateM { get; set; } Guid PardakhtGuid { get; set; } Guid HGuid_Vam { get; set; } Guid HGuid_Seporde { get; set; } Guid MoeinGuid { get; set; } bool ST { get; set; } Guid AghsatGuid { get; set; } decimal Sum { get; set; } Guid ZamenGuid1 { get; set; } Guid ZamenGuid2 { get; set; } Guid ZamenGuid3 { get; set; } Guid ZamenGuid4 { get; set; } DateTime Date1 { get; set; } DateTime Date2 { get; set; } } }

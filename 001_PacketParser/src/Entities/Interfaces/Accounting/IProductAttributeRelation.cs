@@ -1,0 +1,10 @@
+using System;
+
+namespace PacketParser.Entities.Interfaces.Accounting
+{
+    public interface IProductAttributeRelation
+    {
+        Guid AttributeGuid { get; set; }
+        Guid ProductGuid { get; set; }
+    }
+}

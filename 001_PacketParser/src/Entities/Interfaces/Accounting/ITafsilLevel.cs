@@ -1,0 +1,3 @@
+using System; using System.Collections.Generic;
+
+namespace PacketParser.Entities.Interfaces.Accounting { public interface ITafsilLevel : IHasGuid { string Name { get; set; } string Description { get; set; } string Tbl { get; set; } long CodeMin { get; set; } long CodeMax { get; set; } bool Checked { get; set; } bool Status { get; set; } Guid MoeinGuid { get; set; } Guid MoeinSellGuid { get; set; } Guid MoeinBuyGuid { get; set; } Guid MoeinBackSellGuid { get; set; } Guid MoeinBackBuyGuid { get; set; } Guid MoeinReceptionGuid { get; set; } Guid MoeinPardakhtGuid { get; set; } Guid MoeinAmaniMaNazdDigaranGuid { get; set; } Guid MoeinAmaniDigaranNazdMaGuid { get; set; } } }

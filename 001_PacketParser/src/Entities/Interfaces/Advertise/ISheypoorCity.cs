@@ -1,0 +1,7 @@
+namespace PacketParser.Entities.Interfaces.Advertise
+{
+    public interface ISheypoorCity : IHasGuid, IHasModified, IHasStatus, IHasJustGuid
+    {
+        string CityName { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PacketParser.Entities.Interfaces.Advertise
+{
+    public interface IState : IHasGuid, IHasModified, IHasStatus, IHasJustGuid
+    {
+        string StateName { get; set; }
+    }
+}

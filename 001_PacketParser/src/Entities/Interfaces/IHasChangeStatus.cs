@@ -1,0 +1,7 @@
+namespace PacketParser.Entities.Interfaces
+{
+    public interface IHasChangeStatus
+    {
+        EntityChangeSt ChangeStatus { get; set; }
+    }
+}

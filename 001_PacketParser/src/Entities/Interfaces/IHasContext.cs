@@ -1,0 +1,7 @@
+namespace PacketParser.Entities.Interfaces
+{
+    public interface IHasContext
+    {
+        string ContextGuid { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PacketParser.Entities.Interfaces
+{
+    public interface IHasMetaData
+    {
+        string MetaData { get; set; }
+    }
+}

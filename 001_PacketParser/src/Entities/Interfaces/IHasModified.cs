@@ -1,0 +1,9 @@
+using System;
+
+namespace PacketParser.Entities.Interfaces
+{
+    public interface IHasModified
+    {
+        DateTime Modified { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace PacketParser.Entities.Interfaces
+{
+    public interface IInternetUpdate
+    {
+        FileManagement_Parts Source { get; set; }
+        string Version { get; set; }
+    }
+}

@@ -1,0 +1,1 @@
+namespace PacketParser.Entities.Interfaces { public interface ISqlServeModel { string TableName(); } }

@@ -1,0 +1,20 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+    public enum Level_Hozor: short
+    {
+        [PersianName("نامشخص")]
+        None=0,
+        [PersianName("حضور-غیاب و حقوق - دستمزد سطح 1")]
+        Level1,
+        [PersianName("حضور-غیاب و حقوق - دستمزد سطح 2")]
+        Level2,
+        [PersianName("حضور-غیاب و حقوق - دستمزد سطح 3")]
+        Level3,
+        [PersianName("حضور-غیاب و حقوق - دستمزد سطح 4")]
+        Level4,
+        [PersianName("حضور-غیاب و حقوق - دستمزد سطح 5")]
+        Level5
+    }
+}

@@ -1,0 +1,6 @@
+namespace PacketParser.Entities.MetaData.Hotel
+{
+	public class ReceiptMetaData
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using PacketParser.Entities.Department;
+
+namespace PacketParser.Entities.MetaData.Hotel
+{
+    public class ReciptMetaData
+    {
+    }
+}

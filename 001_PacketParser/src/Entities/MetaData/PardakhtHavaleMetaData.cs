@@ -1,0 +1,9 @@
+using System;
+
+namespace PacketParser.Entities.MetaData
+{
+    public class PardakhtHavaleMetaData:Serializable<PardakhtHavaleMetaData>
+    {
+        public decimal Account { get; set; }
+    }
+}

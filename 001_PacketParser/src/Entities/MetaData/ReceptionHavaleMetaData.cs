@@ -1,0 +1,9 @@
+using System;
+
+namespace PacketParser.Entities.MetaData
+{
+    public class ReceptionHavaleMetaData: Serializable<ReceptionHavaleMetaData>
+    {
+        public decimal Account { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PacketParser.Entities.SerializeData
+{
+    public class SandoghData
+    {
+        public bool SandoghManfi { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PacketParser.EventArgs.Customer
+{
+    public class CustomerAddressSaveResponseEventArgs : BaseEventArgs
+    {
+        public bool Success { get; set; }
+    }
+}

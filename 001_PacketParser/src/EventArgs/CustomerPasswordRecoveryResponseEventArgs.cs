@@ -1,0 +1,21 @@
+namespace PacketParser.EventArgs
+{
+    public class CustomerPasswordRecoveryResponseEventArgs : BaseEventArgs
+    {
+        /// <summary>
+        /// true if no errors occured.
+        /// </summary>
+        public bool Success { get; set; }
+
+        public string Message { get; set; }
+		
+		public static CustomerPasswordRecoveryRequestEventArgs FromString(Packet pack, string data)
+        {
+            CustomerPasswordRecoveryRequestEventArgs Result = Json.FromJson<CustomerPasswordRecoveryRequestEventArgs>(data);
+            Result.Part = pack.Part;
+            Result.TotalParts = pack.TotalParts;
+            Result.PacketReferenceId = pack.PacketReferenceId;
+            return Result;
+        }        
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace PacketParser.EventArgs
+{
+    public class PrdVahedReadEventArgs : BaseEventArgs
+    {
+        public DateTime Modified { get; set; }
+
+        public override string ToString()
+        {
+            return Json.ToStringJson(this);
+        }
+    }
+}

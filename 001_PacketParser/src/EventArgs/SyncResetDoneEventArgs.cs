@@ -1,0 +1,18 @@
+using PacketParser.Entities;
+using System;
+
+namespace PacketParser.EventArgs
+{
+    /// <summary>
+    /// Server tell client that it must updates it SyncInfo. 
+    /// </summary>
+    public class SyncResetDoneEventArgs : BaseEventArgs
+    {
+        public EntityPart SyncPart { get; set; }
+
+        public override string ToString()
+        {
+            return Json.ToStringJson(this);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace PacketParser
+{
+    public class GuardTimeoutException : OperationCanceledException
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace PacketParser
+{
+    public interface IDbMigrator
+    {
+        bool IsMigrationAllowed();
+    }
+}

@@ -1,0 +1,1 @@
+using System; namespace PacketParser.Entities.Interfaces.Advertise { public interface INiazCities : IHasGuid { string CityName { get; set; } } }

@@ -1,0 +1,18 @@
+namespace PacketParser
+{
+    using System;
+
+    public static class LocalFilePathAttribute
+    {
+        public class LocalFilePath : System.Attribute
+        {
+
+            public readonly string Text;
+
+            public LocalFilePath(string text)
+            {
+                this.Text = text;
+            }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+namespace PacketParser
+{
+    using Microsoft.Extensions.Logging;
+    using System;
+    using System.Collections.Concurrent;
+    using PacketParser.Entities.WebErrorLog;
+    using Microsoft.Extensions.Options;
+
+    public class NpLogger : ILogger
+    {
+        readonly string _name;
+        readonly LogLevel _logLevel;
+        public NpLogger(string name, LogLevel logLevel)
+        {
+            _name = name;
+            _logLevel = logLevel;
+        }
+        public IDisposable BeginScope<TState>(TState state)
+        {
+            return null;
+        }
+        public bool IsEnabled(LogLevel logLevel)
+        {
+            return (int)logLevel >= (int)_logLevel;
+        }
+        public void Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception exception, Func<TState, Exception, string> formatter)
+        {
+            if (!IsEnabled(logLevel))
+            {
+                return;
+            }
+
+            if (exception == null)
+            {
+                exception = new Exception(formatter(state, exception));
+            }
+            ErrorLogInstance.StartLog(exception, formatter(state, exception), logLevel);
+        }
+    }
+    public class NpLoggerProvider : ILoggerProvider
+    {
+        readonly ConcurrentDictionary<string, NpLogger> _loggers = new ConcurrentDictionary<string, NpLogger>();
+        private LogLevel _logLevel;
+        private readonly IDisposable _onChangeToken;
+        private NpLoggerConfiguration _currentConfig;
+        public NpLoggerProvider(LogLevel logLevel)
+        {
+            _logLevel = logLevel;
+
+        }
+        public NpLoggerProvider(IOptionsMonitor<NpLoggerConfiguration> config)
+        {
+            _currentConfig = config.CurrentValue;
+            _onChangeToken = config.OnChange(updatedConfig => _currentConfig = updatedConfig);
+        }
+        public NpLoggerProvider(NpLoggerConfiguration configuration)
+        {
+            _logLevel = configuration.MinLogLevel;
+        }
+        public ILogger CreateLogger(string categoryName)
+        {
+            return _loggers.GetOrAdd(categoryName, name => new NpLogger(name, _logLevel));
+        }
+        public void Dispose()
+        {
+            _loggers.Clear();
+            _onChangeToken?.Dispose();
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace PacketParser.Performance.Monitor;
+public interface ITraceSummaryMetrics
+{
+    void Observe(double value);
+}

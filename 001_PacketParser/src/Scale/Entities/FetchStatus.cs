@@ -1,0 +1,7 @@
+namespace PacketParser.Scale.Entities;
+
+public enum FetchStatus
+{
+    Fetched,
+    NotFetched
+}

@@ -1,0 +1,6 @@
+namespace PacketParser.Scale;
+
+public interface IMessageAggregator : IScaleResolver, IScaleEventReceiver
+{
+    void Reset();
+}

@@ -1,0 +1,34 @@
+using PacketParser.DefaultsCoding;
+using System;
+
+namespace PacketParser.Settings.Accounting.AccCoding
+{
+    public class AmaniKhorojCodingSettings
+    {
+        public Guid Credit_MoeinGuid_Product
+        {
+            get
+            {
+                if (credit_MoeinGuid_Product == Guid.Empty || credit_MoeinGuid_Product == ParentDefaults.MoeinCoding.CLSMoein50)
+                {
+                    credit_MoeinGuid_Product = ParentDefaults.MoeinCoding.CLSMoein_HesabEntezami_Ma;
+                }
+                return credit_MoeinGuid_Product;
+            }
+            set
+            {
+                credit_MoeinGuid_Product = value;
+            }
+        }
+
+        public Guid? Credit_TafsilGuid_Product
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        private Guid credit_MoeinGuid_Product = Guid.Empty;
+    }
+}

@@ -1,0 +1,8 @@
+using PacketParser.Entities;
+
+namespace PacketParser.Settings.Accounting
+{
+    public class AccUserSettings : Serializable<AccUserSettings>
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System.ComponentModel;
+
+namespace PacketParser.Settings.Accounting
+{
+    public class ProductSerialSettings
+    {
+        [DefaultValue(true)]
+        public bool DisplaySerial { get; set; } = true;
+        [DefaultValue(true)]
+        public bool DisplayGNCode { get; set; } = true;
+
+        [DefaultValue(true)]
+        public bool DisplayDate { get; set; } = true;
+        [DefaultValue(true)]
+        public bool DisplayProduct { get; set; } = true;
+        [DefaultValue(true)]
+        public bool DisplayProductGroup { get; set; } = true;
+
+        [DefaultValue(true)]
+        public bool DisplayHesab { get; set; } = true;
+        [DefaultValue(true)]
+        public bool DisplayUser { get; set; } = true;
+        [DefaultValue(true)]
+        public bool DisplayDepot { get; set; } = true;
+        [DefaultValue(true)]
+        public bool DisplayDescription { get; set; } = true;
+    }
+}

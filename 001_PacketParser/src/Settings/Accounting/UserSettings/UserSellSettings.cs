@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace PacketParser.Settings.Accounting.UserSettings
+{
+    public class UserSellSettings
+    {
+        [DefaultValue(false)]
+        public bool ScaleListenEnable { get; set; }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace PacketParser.Settings.Accounting.UserSettings
+{
+    public class UserVisitingTour
+    {
+        public bool IsTempFactor { get; set; }
+    }
+}

@@ -1,0 +1,68 @@
+using PacketParser.Entities;
+using PacketParser.EventArgs;
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace PacketParser.TransferLayer.Waiters.Accounting
+{
+    public class AghsatShWaiter : WaiterBase
+    {
+        private bool _isDisposed = false;
+
+        public AghsatShWaiter(WebContextHolder context, Guid guid, CancellationToken token, int timeOutMiliSeconds = 300000) : base(context, guid, token, timeOutMiliSeconds, nameof(AghsatShWaiter))
+        {
+            try
+            {
+                Instance.WebAghsatShakhsi.OnSaveResponse += Instance_OnSaveResponse;
+            }
+            catch (Exception exc)
+            {
+                WebErrorLog.Instance.StartLog(exc);
+            }
+        }
+
+        private async Task Instance_OnSaveResponse(object sender, SaveResponseEventArgs e)
+        {
+            try
+            {
+                if (e.SaveResponses.SingleOrDefault(p => p.Guid == EntityGuid) != null)
+                {
+                    Waiter.TrySetResult(e.SaveResponses.SingleOrDefault(x => x.Guid == EntityGuid));
+                }
+            }
+            catch (Exception exc)
+            {
+                WebErrorLog.Instance.StartLog(exc);
+            }
+        }
+
+        public override void Dispose()
+        {
+            Dispose(true);
+        }
+
+        public override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (_isDisposed)
+                    return;
+
+                _isDisposed = true;
+
+                Instance.WebAghsatShakhsi.OnSaveResponse -= Instance_OnSaveResponse;
+
+                base.Dispose(disposing);
+            }
+            catch (Exception exc)
+            {
+                WebErrorLog.Instance.StartLog(exc);
+            }
+        }
+
+        public bool IsDisposed { get { return _isDisposed; } }
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace PacketParser
+{
+    public class WebApiManager<T>
+    {
+        public WebApiManager(string apiUrl)
+        {
+
+        }
+    }
+}

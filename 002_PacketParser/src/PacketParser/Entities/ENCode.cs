@@ -1,0 +1,19 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+   public enum ENCode
+    {
+
+        [PersianName("-")]
+        none = 0,
+        [PersianName("ساده")]
+        ForoshgahiSade = 1,
+        [PersianName("متوسط")]
+        ForoshgahiMotavaset = 2,
+        [PersianName("پیشرفته")]
+        ForoshgahiPishrafteh = 3,
+        [PersianName("جامع")]
+        Jame = 4,
+    }
+}

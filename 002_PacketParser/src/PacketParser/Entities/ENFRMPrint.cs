@@ -1,0 +1,14 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+    public enum  ENFRMPrint :  short
+    {
+      
+
+        None = -1 ,
+        NotShow = 0,
+        DisplayForAll = 1, 
+        DisplayForMotefareghe=2,   
+    }
+}

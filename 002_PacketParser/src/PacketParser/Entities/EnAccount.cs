@@ -1,0 +1,12 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+    public enum EnAccount:short
+    {
+        Bed,
+        bes,
+        bihesa,
+        All
+    }
+}

@@ -1,0 +1,8 @@
+namespace PacketParser.Entities
+{
+   public  enum EnBKWebService : short
+    {
+        None ,
+        Yes
+    }
+}

@@ -1,0 +1,10 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+    public enum EnDepartmentStatus:short
+    {
+        Verified,
+        NotVerified
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+   public enum EnGroup : short
+    {
+        [PersianName("None")]
+        None = 1 ,
+        [PersianName("Connection")]
+        Connection = 0,
+        [PersianName("Order")]
+        Order = 2,
+        [PersianName("CalleId")]
+        CalleId =3,
+        [PersianName("Gps")]
+        Gps=4,
+        [PersianName("Product")]
+        Product=5,
+        [PersianName("Lk")]
+        Lk=6,
+        [PersianName("Backup")]
+        Backup=7,
+        [PersianName("Exception")]
+        Exception=8,
+        [PersianName("InternetUpdater")]
+        InternetUpdater=9,
+        [PersianName("Sell")]
+        Sell=10,
+        [PersianName("Sell")]
+        Customer=11,
+    }
+}

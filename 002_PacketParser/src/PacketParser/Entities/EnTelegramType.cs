@@ -1,0 +1,9 @@
+namespace PacketParser.Entities
+{
+   public enum EnTelegramType : short
+    {
+        UserName, 
+        Chanel,
+        Mobile,
+    }
+}

@@ -1,0 +1,10 @@
+namespace PerformanceEntites.Entities.Attendance
+{
+    public enum EnWorkdayEnumType
+    {
+        Bimeh,
+        Hoghogh,
+        Maliat,
+        jarime
+    }
+}

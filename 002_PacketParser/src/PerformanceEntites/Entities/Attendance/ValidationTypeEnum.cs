@@ -1,0 +1,8 @@
+namespace PerformanceEntites.Entities.Attendance
+{
+    public enum ValidationTypeEnum
+    {
+        Error = 1,
+        Warning = 2
+    }
+}
