@@ -96,6 +96,9 @@ namespace PacketParser
             // Lk is only added when lk is non-empty, so the default "" leaves it off.
             if (!string.IsNullOrEmpty(_Lock))
                 configuration.Enrich.WithProperty("Lk", _Lock);
+            configuration.WriteTo.File(Path.Combine(_Path, loggerName + ".log"), _RestrictedToMinimumLevel,
+                fileSizeLimitBytes: _FileSizeLimitBytes, buffered: _Buffered, shared: _Shared, rollingInterval: _RollingInterval,
+                rollOnFileSizeLimit: _RollOnFileSizeLimit, retainedFileCountLimit: _RetainedFileCountLimit);
 
             var logger = configuration.CreateLogger();
 

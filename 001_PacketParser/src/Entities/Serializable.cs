@@ -15,7 +15,7 @@ namespace PacketParser.Entities
         /// </summary>
         public static T FromString(string data)
         {
-            return PacketParser.Json.FromJson<T>(data, p_ResetBitwise: true);
+            return PacketParser.Json.FromJson<T>(data);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace PacketParser.Entities
                 return "";
             try
             {
-                return PacketParser.Json.ToStringJson(this, isIndented: isIndented);
+                return PacketParser.Json.ToStringJson(this, indented: isIndented);
             }
             catch (OperationCanceledException) { throw; }
             catch (ThreadAbortException) { throw; }
@@ -39,13 +39,14 @@ namespace PacketParser.Entities
         public override string ToString()
         {
             if (!IsDisposed)
-                return PacketParser.Json.ToStringJson(this, isIndented: false);
+                return PacketParser.Json.ToStringJson(this, indented: false);
             return "" ;
         }
+        public virtual string ToString(Formatting formatting) => ToString(formatting == Formatting.Indented);
         public virtual string ToString(JsonSerializerSettings options)
         {
             if (!IsDisposed)
-                return PacketParser.Json.ToStringJson(this, options: options);
+                return PacketParser.Json.ToStringJson(this, option: options);
             return "" ;
         }
         public virtual void Dispose()
