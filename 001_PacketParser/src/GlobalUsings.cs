@@ -6,6 +6,8 @@ global using static PacketParser.TelegramNameAttribute;
 global using static PacketParser.LocalFilePathAttribute;
 global using static PacketParser.RemoteFilePathAttribute;
 global using static PacketParser.MultiLangaugeNameAttribute;
+// ReturnedState stands in BusinessLayer (3 members) and in Entities (the fuller one, which results use).
+global using ReturnedState = PacketParser.Entities.ReturnedState;
 
 namespace PersianNameAttribute { }
 namespace TelegramNameAttribute { }

@@ -12,7 +12,6 @@ using PacketParser.BusinessLayer;
 using PacketParser.DepartmentApiModel;
 using PacketParser.Entities;
 using PacketParser.HttpClients;
-using PacketParser.IXRIVAN.Finess.HttpClinetPost;
 using Serilog;
 using Encoding = System.Text.Encoding;
 
@@ -693,7 +692,7 @@ namespace PacketParser
         }
 
 
-        public static async Task<ReturnedSaveFuncInfoWithValue<WebResponse<T>>> GetFromApi<T>(this string url, string depUserName,string depPassword,ENSource source,CancellationToken token,short tryCount = 3, Dictionary<string, string> headers = null,  int timeOutMilliSeconds=15000)
+        public static async Task<ReturnedSaveFuncInfoWithValue<WebResponse<T>>> GetFromApi<T>(this string url, string depUserName,string depPassword,ENSource source = ENSource.None,CancellationToken token = default,short tryCount = 3, Dictionary<string, string> headers = null,  int timeOutMilliSeconds=15000)
         {
             var result = new ReturnedSaveFuncInfoWithValue<WebResponse<T>>
             {
@@ -771,7 +770,7 @@ namespace PacketParser
             return result;
         }
 
-        public static async Task<ReturnedSaveFuncInfoWithValue<WebResponse<T>>> GetFromApi<T>(this string url,CancellationToken token, short tryCount = 3, Dictionary<string, string> headers = null,  int timeOutMilliSeconds=15000)
+        public static async Task<ReturnedSaveFuncInfoWithValue<WebResponse<T>>> GetFromApi<T>(this string url,CancellationToken token = default, short tryCount = 3, Dictionary<string, string> headers = null,  int timeOutMilliSeconds=15000)
         {
             if (string.IsNullOrEmpty(url))
                 throw new ArgumentException(@"url");

@@ -21,7 +21,7 @@ namespace PacketParser
             ContractResolver = DefaultOptions.ContractResolver
         };
 
-        public static string ToStringJson(object item, bool indented = false)
+        public static string ToStringJson(this object item, bool indented = false)
         {
             try
             {
@@ -46,7 +46,7 @@ namespace PacketParser
             }
 
         }
-        public static string ToStringJson(object item, JsonSerializerSettings option)
+        public static string ToStringJson(this object item, JsonSerializerSettings option)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace PacketParser
             return "";
         }
 
-        public static byte[] ToBytesJson(object item)
+        public static byte[] ToBytesJson(this object item)
         {
             try
             {
@@ -180,7 +180,7 @@ namespace PacketParser
             }
         }
 
-        public static T FromJson<T>(byte[] bytes, bool sendErrorIfException = true,
+        public static T FromJson<T>(this byte[] bytes, bool sendErrorIfException = true,
             [CallerMemberName] string memberName = "",
             [CallerFilePath] string sourceFilePath = "",
             [CallerLineNumber] int sourceLineNumber = 0

@@ -22,7 +22,7 @@ namespace PacketParser
         /// Maps each logger name to its logger using the default case-sensitive string comparer, so
         /// "ContextLogger" and "contextlogger" are separate entries.
         /// </summary>
-        Dictionary<string, ILogger> _Cache = new Dictionary<string, ILogger>();
+        Dictionary<string, Serilog.ILogger> _Cache = new Dictionary<string, Serilog.ILogger>();
         /// <summary>
         /// Lazy builds the single shared LogCache on the first access of Value.
         /// </summary>
@@ -47,26 +47,26 @@ namespace PacketParser
         /// <summary>
         /// Returns null instead of throwing when the name was never created or set.
         /// </summary>
-        public ILogger Get(string loggerName)
+        public Serilog.ILogger Get(string loggerName)
         {
             if (this._Cache.ContainsKey(loggerName))
                 return this._Cache[loggerName];
 
             return null;
         }
-        public ILogger GetConnectionLogger()
+        public Serilog.ILogger GetConnectionLogger()
         {
             return this.Get("ConnectionLogger");
         }
-        public ILogger GetLkLogger()
+        public Serilog.ILogger GetLkLogger()
         {
             return this.Get("LkLogger");
         }
-        public ILogger GetHesabYarLogger()
+        public Serilog.ILogger GetHesabYarLogger()
         {
             return this.Get("HesabYarLogger");
         }
-        public ILogger GetContextLogger()
+        public Serilog.ILogger GetContextLogger()
         {
             return this.Get("ContextLogger");
         }
@@ -75,7 +75,7 @@ namespace PacketParser
         /// throws Exception, and an uninitialized cache throws InvalidOperationException. Because
         /// of this, even an already cached name cannot be read here before Init.
         /// </summary>
-        public ILogger GetOrCreate(string loggerName)
+        public Serilog.ILogger GetOrCreate(string loggerName)
         {
             if (string.IsNullOrEmpty(this._Path))
                 throw new ArgumentException("not initialized");
@@ -112,7 +112,7 @@ namespace PacketParser
         /// Replaces an existing entry or adds a new one, so a repeated name overwrites instead of
         /// throwing.
         /// </summary>
-        public void Set(string loggerName, ILogger logger)
+        public void Set(string loggerName, Serilog.ILogger logger)
         {
             if (this._Cache.ContainsKey(loggerName))
                 this._Cache[loggerName] = logger;

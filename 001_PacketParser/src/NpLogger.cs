@@ -3,10 +3,10 @@ namespace PacketParser
     using Microsoft.Extensions.Logging;
     using System;
     using System.Collections.Concurrent;
-    using PacketParser.Entities.WebErrorLog;
+    using static PacketParser.Entities.WebErrorLog;
     using Microsoft.Extensions.Options;
 
-    public class NpLogger : ILogger
+    public class NpLogger : Microsoft.Extensions.Logging.ILogger
     {
         readonly string _name;
         readonly LogLevel _logLevel;
@@ -57,7 +57,7 @@ namespace PacketParser
         {
             _logLevel = configuration.MinLogLevel;
         }
-        public ILogger CreateLogger(string categoryName)
+        public Microsoft.Extensions.Logging.ILogger CreateLogger(string categoryName)
         {
             return _loggers.GetOrAdd(categoryName, name => new NpLogger(name, _logLevel));
         }

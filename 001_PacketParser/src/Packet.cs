@@ -19,7 +19,7 @@ namespace PacketParser
         private byte[] _packetContents;
         private JaegerMonitor _monitor;
 
-        public static ExpiredPacketLogger _logger = new ExpiredPacketLogger(expireDuration:  5 * 60 * 1000);
+        public static ExpiredPacketLogger _logger = new ExpiredPacketLogger(delay:  5 * 60 * 1000);
 
         private enum PacketAction
         {
@@ -63,7 +63,7 @@ namespace PacketParser
         Packet(PacketParser.Entities.PacketType packetType, byte[] packetContents, string[] args) : this(packetType, short.Parse(args[0]), packetContents, args, 0, 1, Guid.NewGuid())
         {
         }
-        public Packet(PacketParser.Entities.PacketType packetType, short packetActions, byte[] packetContents, string[] args, short part, short totalParts, Guid packetReferenceId, bool isSynced = false, int partitionId = default, string extraDataForDebug = "",int lifespanLimit = 5 * 60 * 1000)
+        public Packet(PacketParser.Entities.PacketType packetType, short packetActions, byte[] packetContents = null, string[] args = null, short part = 0, short totalParts = 1, Guid packetReferenceId = default, bool isSynced = false, int partitionId = default, string extraDataForDebug = "",int lifespanLimit = 5 * 60 * 1000)
         {
             using JaegerMonitor monitor = new JaegerMonitor(".ctor");
             try
@@ -293,7 +293,7 @@ namespace PacketParser
                     case Entities.PacketType.Modem:
                         line = 34;
                         
-                        await context.WebModem.DataReceived(packet, ConnectionUniqueId, connection, cache:false); break;
+                        await context.WebModem.DataReceived(packet, ConnectionUniqueId, connection, isTcp: false); break;
                     case Entities.PacketType.LastPrice:
                         line = 35;
                         await context.WebLastPrice.DataReceived(packet, ConnectionUniqueId, connection); break;

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using PacketParser;
 using PacketParser.Entities;
 using PacketParser.EventArgs;
-using PacketParser.TransferLayer.Interfaces;
 
 namespace PacketParser
 {

@@ -1,4 +1,3 @@
-using PacketParser.BusinessObjects;
 using PersianNameAttribute;
 
 namespace PacketParser.Access

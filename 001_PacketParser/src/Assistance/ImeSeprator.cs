@@ -1,4 +1,4 @@
-using Text = PacketParser.Assistance.Text;
+using Text = PacketParser.Text;
 namespace PacketParser.Assistance
 {
     public class ImeSeprator

@@ -150,7 +150,7 @@ namespace PacketParser.Attendance
         #endregion
 
         #region Data Received
-        public async Task DataReceived(Packet pack, Guid connectionUniqueId, ConnectionData connection)
+        public async Task DataReceived(Packet pack, string connectionUniqueId, ConnectionData connection)
         {
             using (new PerfMonitor())
             {
@@ -201,6 +201,32 @@ namespace PacketParser.Attendance
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex);
                 }
+            }
+        }
+
+        public string GetPacketActionEnumName(short action)
+        {
+            try
+            {
+                return ((TaxTableActions)action).ToString();
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+                return string.Format("Error({0})", action);
+            }
+        }
+
+        public string GetPacketActionName(short action)
+        {
+            try
+            {
+                return ((TaxTableActions)action).GetDisplay();
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+                return string.Format("Error({0})", action);
             }
         }
         #endregion

@@ -104,13 +104,13 @@ namespace PacketParser.BusinessLayer
             return this;
         }
 
-        public new ReturnedSaveFuncInfoWithValue<T> AddReturnedValue(ReturnedSaveFuncInfo returnedSaveFuncInfo, ReturnedState ignoreStates = ReturnedState.None, [System.Runtime.CompilerServices.CallerMemberName] string memberName = "", [System.Runtime.CompilerServices.CallerFilePath] string sourceFilePath = "", [System.Runtime.CompilerServices.CallerLineNumber] int sourceLineNumber = 0)
+        public new ReturnedSaveFuncInfoWithValue<T> AddReturnedValue(ReturnedSaveFuncInfo returnedSaveFuncInfo, Entities.ReturnedState ignoreStates = Entities.ReturnedState.None, [System.Runtime.CompilerServices.CallerMemberName] string memberName = "", [System.Runtime.CompilerServices.CallerFilePath] string sourceFilePath = "", [System.Runtime.CompilerServices.CallerLineNumber] int sourceLineNumber = 0)
         {
             AddReturnedValue(returnedSaveFuncInfo, true, ignoreStates, memberName, sourceFilePath, sourceLineNumber);
             return this;
         }
 
-        public ReturnedSaveFuncInfoWithValue<T> AddReturnedValue(ReturnedSaveFuncInfo returnedSaveFuncInfo, bool changeValue, ReturnedState ignoreStates = ReturnedState.None, [System.Runtime.CompilerServices.CallerMemberName] string memberName = "", [System.Runtime.CompilerServices.CallerFilePath] string sourceFilePath = "", [System.Runtime.CompilerServices.CallerLineNumber] int sourceLineNumber = 0)
+        public ReturnedSaveFuncInfoWithValue<T> AddReturnedValue(ReturnedSaveFuncInfo returnedSaveFuncInfo, bool changeValue, Entities.ReturnedState ignoreStates = Entities.ReturnedState.None, [System.Runtime.CompilerServices.CallerMemberName] string memberName = "", [System.Runtime.CompilerServices.CallerFilePath] string sourceFilePath = "", [System.Runtime.CompilerServices.CallerLineNumber] int sourceLineNumber = 0)
         {
             try
             {

@@ -1,6 +1,5 @@
 using Serilog;
 
-using Stubble.Core.Classes;
 
 using System;
 using System.Collections.Concurrent;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 
-using PacketParser.Base;
 using PacketParser.BusinessLayer;
 using PacketParser.DepartmentApiModel.RequestModel;
 using PacketParser.Entities;

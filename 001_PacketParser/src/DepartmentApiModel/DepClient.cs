@@ -97,7 +97,7 @@ namespace PacketParser.DepartmentApiModel
         }
         public static async Task<ReturnedSaveFuncInfo> DepObjectsDisposed(DepObjectsDisposeModel Model, CancellationToken token)
         {
-            ReturnedSaveFuncInfoWithValue<ReturnedSaveFuncInfo> ret =
+            var ret =
                 await HttpHelpers.PostToApi<ReturnedSaveFuncInfo, DepObjectsDisposeModel>(
                     Model, HttpHelpers.ApiUrl + "Department/DepObjectsDispose");
             return ret.value?.Data ?? new ReturnedSaveFuncInfo();
@@ -183,6 +183,42 @@ namespace PacketParser.DepartmentApiModel
             catch (Exception ex)
             {
 
+                WebErrorLog.ErrorLogInstance.StartLog(ex, "apiUrl:" + HttpHelpers.ApiUrl);
+                ret.AddReturnedValue(ex);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Looks the department up by its user name and signs it in for source. The value holds
+        /// the department's user name, password and REST token; it stays null when the
+        /// department is unknown.
+        /// </summary>
+        public static async Task<ReturnedSaveFuncInfoWithValue<ServerCheckLogin>> CheckLoginAsync(string depUser, ENSource source, CancellationToken token)
+        {
+            using JaegerMonitor solutionHome = new JaegerMonitor();
+            var ret = new ReturnedSaveFuncInfoWithValue<ServerCheckLogin>();
+            try
+            {
+                var dep = await GetAsync(depUser, token);
+                ret.AddReturnedValue(dep);
+                if (ret.HasError || dep.value?.Data == null)
+                    return ret;
+
+                var restToken = await new RestTokenManagement(source, depUser, dep.value.Data.Pass).GetToken(token);
+                ret.AddReturnedValue(restToken);
+                if (ret.HasError)
+                    return ret;
+
+                ret.value = new ServerCheckLogin
+                {
+                    DepartmentUserName = depUser,
+                    DepartmentPassword = dep.value.Data.Pass,
+                    RestToken = restToken.value
+                };
+            }
+            catch (Exception ex)
+            {
                 WebErrorLog.ErrorLogInstance.StartLog(ex, "apiUrl:" + HttpHelpers.ApiUrl);
                 ret.AddReturnedValue(ex);
             }

@@ -39,7 +39,7 @@ namespace PacketParser.DepartmentApiModel
                 try
                 {
                     string CompleteUrl = Url + "Delete";
-                    ReturnedSaveFuncInfoWithValue<WebResponse<bool>> res = await HttpHelpers.PostToApi<bool, WebApiBaseEventArgs<Guid>>(model, CompleteUrl, timeOut: 15000);
+                    ReturnedSaveFuncInfoWithValue<WebResponse<bool>> res = await HttpHelpers.PostToApi<bool, WebApiBaseEventArgs<Guid>>(model, CompleteUrl, timeOutMilliSeconds: 15000);
                     ret.AddReturnedValue(res);
                     ret.value = res.value;
                 }

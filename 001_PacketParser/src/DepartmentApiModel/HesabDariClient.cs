@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json;
-using PacketParser.Base;
 using PacketParser.BusinessLayer;
 using PacketParser.DepartmentApiModel.RequestModel;
 using PacketParser.Entities;

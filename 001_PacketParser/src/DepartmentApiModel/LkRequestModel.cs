@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using PacketParser.Base.DepartmentApiModel;
 using PacketParser.Entities.Department;
 
 namespace PacketParser.DepartmentApiModel

@@ -66,7 +66,7 @@ namespace PacketParser.DepartmentApiModel
             using var monitor = new JaegerMonitor();
             try
             {
-                var productRes = await HttpHelpers.PostToApiByAdminToken<PagedResponseModel<WebProduct>, ProductRequestModel> (model , $"{HttpHelpers.ApiUrl}api/Product/list", pUserDep, pPass  , Source: ENSource.None);
+                var productRes = await HttpHelpers.PostToApiByAdminToken<PagedResponseModel<WebProduct>, ProductRequestModel> (model , $"{HttpHelpers.ApiUrl}api/Product/list", pUserDep, pPass  , source: ENSource.None);
                 if (!ret.AddReturnedValue(productRes).HasError)
                 {
                 

@@ -27,7 +27,7 @@ namespace PacketParser.DepartmentApiModel
             Source = source;
         }
 
-        public async Task<ReturnedSaveFuncInfoWithValue<string>> GetToken(CancellationToken token)
+        public async Task<ReturnedSaveFuncInfoWithValue<string>> GetToken(CancellationToken token = default)
         {
             var ret = new ReturnedSaveFuncInfoWithValue<string>();
        
@@ -61,7 +61,7 @@ namespace PacketParser.DepartmentApiModel
             return ret;
         }
         
-        public async Task<ReturnedSaveFuncInfoWithValue<string>> GetAdminToken(CancellationToken token)
+        public async Task<ReturnedSaveFuncInfoWithValue<string>> GetAdminToken(CancellationToken token = default)
         {
             var ret = new ReturnedSaveFuncInfoWithValue<string>();
        

@@ -10,7 +10,6 @@ using PacketParser.BusinessLayer;
 using PacketParser.DepartmentApiModel;
 using PacketParser.DepartmentApiModel.RequestModel;
 using PacketParser.Entities;
-using PacketParser.Entities.Payload;
 using System.Diagnostics;
 using System.IO.Compression;
 

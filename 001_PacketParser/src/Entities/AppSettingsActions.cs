@@ -16,6 +16,8 @@ public enum AppSettingsActions
     [PersianName("سینک")]
     ReadResponse = 6,
     [PersianName("ریست")]
-    Reset = 7
+    Reset = 7,
+    Sign4Sync = 8,
+    InSync = 9
 
 }

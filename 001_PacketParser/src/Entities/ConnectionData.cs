@@ -1,8 +1,6 @@
-using LogJaeger;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using PacketParser.EventArgs;
-using PacketParser.Tools;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using LogJaeger;
 using PacketParser.EventArgs;
 using System;
 using System.Collections.Concurrent;

@@ -14,7 +14,7 @@ namespace PacketParser.Entities
         public string ConnectionUniqueId;
         public void ProgressPacket(Packet pack, string ConnectionUniqueId , long elapsedTime)
         {
-            using (new LogJaeger.JaegerMonitor($"ProgressPacket"))
+            using (new PacketParser.Entities.JaegerMonitor($"ProgressPacket"))
             {
                 int line = 0;
                 try

@@ -15,5 +15,7 @@ public enum ContactUsActions
             [PersianName("سینک")]
             ReadResponse = 6,
             [PersianName("ریست")]
-            Reset = 7
+            Reset = 7,
+            Sign4Sync = 8,
+            InSync = 9
 }

@@ -15,5 +15,6 @@ namespace PacketParser.Entities;
             [PersianName("پاسخ به خواندن یا سینک")]
             ReadResponse = 6,
             [PersianName("ریست")]
-            Reset = 7
+            Reset = 7,
+            ResetHistory = 8
         }

@@ -102,6 +102,7 @@ namespace PacketParser.Entities;
             [PersianName("پیش خرید")]
             OrderPreBuy=206,
             [PersianName("فرمول تولید")]
-            TolidFormula=207
+            TolidFormula=207,
+            Mandeh = 208
 
         }

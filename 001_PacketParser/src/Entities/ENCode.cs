@@ -9,6 +9,7 @@ namespace PacketParser.Entities
         [PersianName("ساده")] ForoshgahiSade = 1,
         [PersianName("متوسط")] ForoshgahiMotavaset = 2,
         [PersianName("پیشرفته")] ForoshgahiPishrafteh = 3,
-        [PersianName("جامع")] Jame = 4
+        [PersianName("جامع")] Jame = 4,
+        Undefined = 5
     }
 }

@@ -9,5 +9,6 @@ namespace PacketParser.Entities
 
         [PersianName("پرداخت")]
         Pardakht = 2,
+        Order = 3
     }
 }

@@ -504,7 +504,12 @@ namespace PacketParser.Entities
         [PersianName("پیگیری صورت حساب از سامانه مودیان")]
         TaxTrackingOrder,
         [PersianName("")]
-        AttPersonLeave
+        AttPersonLeave,
+        Attendance = 119,
+        AttendanceLogOnPerson = 120,
+        WebDelivery = 121,
+        DiscountCoupon = 122,
+        AccTafsilLevel = 123
         
     }
     public enum PagingPosition
@@ -632,7 +637,8 @@ namespace PacketParser.Entities
         [PersianName("سینک")]
         ReadResponse,
         [PersianName("ریست")]
-        Reset
+        Reset,
+        RecieveReset = 8
     }
     public enum PrintFormat
     {
@@ -842,6 +848,8 @@ namespace PacketParser.Entities
         [PersianName("خطا 400 درخواست شما برای سرور معتبر نیست")]
         BadRequest,
         [PersianName("از سمت سرور به دلایل مشخص نتیجه ای بازنگردانده نشد")]
-        ErrorHandledByUser
+        ErrorHandledByUser,
+        [PersianName("موفق")]
+        Sucess = 16
     }
 }

@@ -13,7 +13,8 @@ namespace PacketParser.Entities
         [PersianNameAttribute.PersianName("سینک")]
         ReadResponse,
         [PersianNameAttribute.PersianName("ریست")]
-        Reset
+        Reset,
+        Sync = 8
 
     }
     public enum ErrorLogSumActions

@@ -3,7 +3,6 @@
  * display name through PersianName. With no explicit values, they run from Unknown = 0 to
  * DeleteRequest = 9, so inserting a member shifts every later number.
  */
-using PacketParser.PersianNameAttribute;
 
 namespace PacketParser.Entities
 {

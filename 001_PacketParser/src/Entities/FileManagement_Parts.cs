@@ -95,7 +95,13 @@ namespace PacketParser.Entities
         SanadStatusReport,
 
         [LocalFilePathAttribute.LocalFilePath(""), RemoteFilePathAttribute.RemoteFilePath(""), PersianNameAttribute.PersianName("Cheque")]
-        Cheque
+        Cheque,
+
+        [LocalFilePathAttribute.LocalFilePath(""), RemoteFilePathAttribute.RemoteFilePath(""), PersianNameAttribute.PersianName("استیمول")]
+        Stimul = 33,
+
+        [LocalFilePathAttribute.LocalFilePath(""), RemoteFilePathAttribute.RemoteFilePath(""), PersianNameAttribute.PersianName("استیمول قدیمی")]
+        StimulOld = 34
 
     }
 }

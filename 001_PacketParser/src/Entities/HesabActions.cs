@@ -13,7 +13,9 @@ namespace PacketParser.Entities
         [PersianNameAttribute.PersianName("سینک")]
         ReadResponse,
         [PersianNameAttribute.PersianName("ریست")]
-        Reset
+        Reset,
+        RefreshRequest = 8,
+        DisconnectRequest = 9
 
     }
 }

@@ -16,5 +16,6 @@ namespace PacketParser.Entities
         Reset,
         [PersianNameAttribute.PersianName("درخواست حذف")]
         DeleteRequest,
+        Overwrite = 9
     }
 }

@@ -1,6 +1,5 @@
 namespace PacketParser.Entities
 {
-    using PersianNameAttribute;
 
     public enum IntroductionMethodActions : int
     {
@@ -15,6 +14,7 @@ namespace PacketParser.Entities
         [PersianName("سینک")]
         ReadResponse = 6,
         [PersianName("ریست")]
-        Reset = 7
+        Reset = 7,
+        Sync = 8
     }
 }

@@ -1,6 +1,5 @@
 namespace PacketParser.Entities
 {
-    using PersianNameAttribute;
 
     public enum KarinCommands : short
     {

@@ -7,7 +7,6 @@
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using PacketParser.EventArgs;
-using PacketParser.Properties;
 using Serilog;
 using Serilog.Events;
 using System;

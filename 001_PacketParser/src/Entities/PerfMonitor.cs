@@ -4,8 +4,12 @@ using System.Collections.Generic;
 namespace PacketParser.Entities
 {
 
-    public class PerfMonitorEventArg : EventArgs
+    public class PerfMonitorEventArg : System.EventArgs
     {
+        /// <summary>
+        /// The batch of monitors taken from the buffer when it was flushed.
+        /// </summary>
+        public List<PerfMonitor> PerfMonitors { get; set; }
     }
 
     public class PerfMonitorStandard:IDisposable

@@ -33,7 +33,7 @@ namespace PacketParser.Entities
         public int RecordCount { get; set; }
         public decimal Sood_Mounthly { get; set; }
         public decimal Sood_Total { get; set; }
-        public float Sood_Percent { get; set; }
+        public decimal Sood_Percent { get; set; }
         public decimal Total_Sum { get; set; }
 
         public string Reserve1 { get; set; }
@@ -67,6 +67,7 @@ namespace PacketParser.Entities
 
         public Guid Guid { get; set; }
         public DateTime Modified { get; set; }
+        public bool Status { get; set; } = true;
 
     }
 }

@@ -33,6 +33,11 @@ namespace PacketParser.Entities
         Error = 2,
         Success = 3,
         Warning = 4,
+        ValidationError = 5,
+        Log = 6,
+        Corrupted = 7,
+        DepError = 8,
+        Correct = 9
     }
     public enum SMSSchadulingType
     {
@@ -214,6 +219,7 @@ namespace PacketParser.Entities
         WebStore = 2,
         [PersianName("ابتدا لاگین")]
         FirstLogin = 3,
+        NoWeb = 4
     }
 
     public enum SmsDelivery
@@ -573,7 +579,8 @@ namespace PacketParser.Entities
         ClientSynced,
         ResetDone,
         SyncDoneResponse,
-        DeleteDone
+        DeleteDone,
+        DeleteResponse = 8
     }
     public enum SyncPart
     {
@@ -605,6 +612,11 @@ namespace PacketParser.Entities
         ReadResponse,
         [PersianName("ریست")]
         Reset,
+        ResetTables = 8,
+        Created = 9,
+        Edited = 10,
+        Info = 11,
+        Exception = 12
     }
     public enum TarazType : short
     {

@@ -42,7 +42,7 @@ namespace PacketParser.Entities
                 return PacketParser.Json.ToStringJson(this, indented: false);
             return "" ;
         }
-        public virtual string ToString(Formatting formatting) => ToString(formatting == Formatting.Indented);
+        public virtual string ToString(Formatting formattingEnum) => ToString(formattingEnum == Formatting.Indented);
         public virtual string ToString(JsonSerializerSettings options)
         {
             if (!IsDisposed)

@@ -1,6 +1,5 @@
 using PacketParser.BusinessLayer;
 using PacketParser.EventArgs;
-using PacketParser.Logging;
 using PacketParser.Mapping;
 
 using System;
@@ -61,6 +60,11 @@ namespace PacketParser.Entities
 
         public byte[] HashData { get; set; }
         public bool IsSignalROnline { get; set; }
+        /// <summary>
+        /// Process-wide instance for listeners that are not tied to one WebContextHolder
+        /// (GetSyncDonePacket, GetSyncResetDonePacket); each context keeps its own Sync.
+        /// </summary>
+        public static Sync SyncInstance { get; } = new Sync();
         public event Func<object, SyncDoneEventArgs, Task> OnSyncDone;
         public event Func<object, DeleteResponseEventArgs, Task> OnDeleteResponse;
         public event Func<object, SyncResetEventArgs, Task> OnSyncReset;

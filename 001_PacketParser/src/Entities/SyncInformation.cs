@@ -4,9 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using PacketParser.Common;
 using PacketParser.Mapping;
-using PacketParser.Utils;
 
 namespace PacketParser.Entities
 {

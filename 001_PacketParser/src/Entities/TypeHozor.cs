@@ -1,4 +1,3 @@
-using PacketParser.Extensions;
 
 namespace PacketParser.Entities
 {
@@ -17,5 +16,6 @@ namespace PacketParser.Entities
         Level4,
         [PersianName("سطح پنج")]
         Level5,
+        Undefined = 6
     }
 }

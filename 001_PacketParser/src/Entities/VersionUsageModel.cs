@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Serilog;
-using static PacketParser.Entities.Utilities;
+using static PacketParser.Utilities;
 namespace PacketParser.Entities
 {
     public class VersionUsageModel
@@ -11,7 +11,7 @@ namespace PacketParser.Entities
         public string Version { get; set; }
         public long VersionLong { get { return Utilities.VersionStringToLong(Version, false); } }
         public ENSource Source { get; set; }
-        public string SourceForDisplay { get { return Entities.Utilities.GetDisplay(Source); } }
+        public string SourceForDisplay { get { return Utilities.GetDisplay(Source); } }
         public int Count { get; set; }
         public int DayOfUsage { get; set; }
         public int AverageDays { get; set; }
@@ -27,7 +27,7 @@ namespace PacketParser.Entities
         {
             try
             {
-                return (await Entities.HttpHelpers.GetFromApi<List<VersionUsageModel>>(url, token, timeOut: timeout)).value.Data;
+                return (await PacketParser.HttpHelpers.GetFromApi<List<VersionUsageModel>>(url, token, timeOutMilliSeconds: timeout)).value.Data;
             }
             catch (Exception ex)
             {

@@ -167,7 +167,7 @@ namespace PacketParser.Entities
 
                     return accounts?.GeneratePackets(
                         PacketType.Account, (short)AccountActions.ReadResponse,
-                        isSynced: isSync, partitionId: partitionId);
+                        isSync: isSync, partitionId: partitionId);
                 }
                 catch (Exception e)
                 {

@@ -1,10 +1,7 @@
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
-using PacketParser.DataLayer.Disposables;
 using PacketParser.Entities.Interfaces;
 using PacketParser.EventArgs;
-using PacketParser.Holders;
-using PacketParser.Processes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -123,7 +120,7 @@ namespace PacketParser.Entities
                 packetStr.Add(actionString);
                 var args = new AghsatAshkhasReadEventArgs { Modified = modified };
                 packetStr.Add(args.ToString());
-                return new Packet(PacketType.AghsatAshkhas, action: (short)AghsatAshkhasActions.ReadRequest, status: (short)PacketStatus.Request, connectionGuid: Guid.NewGuid(), extraData: packetStr.ToArray());
+                return new Packet(PacketType.AghsatAshkhas, (short)AghsatAshkhasActions.ReadRequest, args: packetStr.ToArray(), packetReferenceId: Guid.NewGuid());
             }
             catch (Exception ex)
             {
@@ -156,7 +153,7 @@ namespace PacketParser.Entities
             try
             {
                 if (aghsats is null || !aghsats.Any()) throw new NullReferenceException();
-                return Utilities.GeneratePackets(aghsats, PacketType.AghsatAshkhas, (short)AghsatAshkhasActions.SaveRequest, partitionId: partitionId, exteraDataForDebug: debuggerInfo);
+                return Utilities.GeneratePackets(aghsats, PacketType.AghsatAshkhas, (short)AghsatAshkhasActions.SaveRequest, partitionId: partitionId, debugDescription: debuggerInfo);
             }
             catch (Exception ex)
             {

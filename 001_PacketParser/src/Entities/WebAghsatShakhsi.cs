@@ -248,7 +248,7 @@ namespace PacketParser.Entities
             try
             {
                 return Utilities.GeneratePackets(items, PacketType.AghsatShakhsi,
-                    (short)AghsatShakhsiActions.ReadResponse, isSynced: isSync, partitionId: partitionId);
+                    (short)AghsatShakhsiActions.ReadResponse, isSync: isSync, partitionId: partitionId);
             }
             catch (Exception ex)
             {
@@ -411,6 +411,12 @@ namespace PacketParser.Entities
             catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
         }
 
+        #endregion
+
+        #region IEditableDelivery
+        public Task<BusinessLayer.ReturnedSaveFuncInfo> SetDeliveryAsync(WebDelivery del, CancellationToken token, short tryCount = 10, string tranName = "") => throw new NotImplementedException();
+        public Task<BusinessLayer.ReturnedSaveFuncInfo> SetSaveResultAsync(SaveResponse item, CancellationToken token, short tryCount, string tranName) => throw new NotImplementedException();
+        public Task<BusinessLayer.ReturnedSaveFuncInfo> ResendNotSents(string contextGuid, CancellationToken token, string tranName, short maxparalelTask) => throw new NotImplementedException();
         #endregion
     }
 

@@ -1,5 +1,4 @@
 using PacketParser.Entities.Interfaces;
-using PacketParser.Models.Packets;
 using Serilog;
 using System;
 using System.ComponentModel;

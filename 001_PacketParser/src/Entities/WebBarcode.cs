@@ -40,7 +40,7 @@ namespace PacketParser.Entities
                 try
                 {
                     var request = new[] { ((short)BarcodeActions.ReadRequest).ToString(), new BarcodeReadEventArgs { Modified = modified }.ToString() };
-                    return new Packet(PacketType.Barcode, (short)BarcodeActions.ReadRequest, actions: request);
+                    return new Packet(PacketType.Barcode, (short)BarcodeActions.ReadRequest, args: request);
                 }
                 catch (Exception ex)
                 {

@@ -1,5 +1,4 @@
 using PacketParser.Entities.Interfaces.Accounting.Crm;
-using PacketParser.Models.SearchPackets;
 using System;
 
 namespace PacketParser.Entities

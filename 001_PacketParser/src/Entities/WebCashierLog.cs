@@ -93,7 +93,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return items?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.ReadResponse, isSync: isSync, partitionId: partitionId, compress: true);
+                    return items?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.ReadResponse, isSync: isSync, partitionId: partitionId, compressResult: true);
                 }
                 catch (Exception Ex)
                 {
@@ -111,7 +111,7 @@ namespace PacketParser.Entities
                 try
                 {
                     string debugMessage = titles.Select(p => $"{p.Guid}/{p.Guid}").GenerateDebugDescription(5);
-                    return titles?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.SaveRequest, partitionId: partitionId, debugMessage: debugMessage);
+                    return titles?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.SaveRequest, partitionId: partitionId, debugDescription: debugMessage);
                 }
                 catch (Exception Ex)
                 {
@@ -128,7 +128,7 @@ namespace PacketParser.Entities
                 try
                 {
                     string debugMessage = responses.Select(p => $"Guid:{p.Guid}/Success:{p.SaveResultStatus}/{p.Message}").GenerateDebugDescription(5);
-                    return responses?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.SaveResponse, debugMessage: debugMessage);
+                    return responses?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.SaveResponse, debugDescription: debugMessage);
                 }
                 catch (Exception Ex)
                 {
@@ -144,7 +144,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return titles?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.Reset, compress: true);
+                    return titles?.GeneratePackets(PacketType.UserLog, (short)UserLogActions.Reset, compressResult: true);
                 }
                 catch (Exception Ex)
                 {
@@ -196,7 +196,7 @@ namespace PacketParser.Entities
                         case UserLogActions.SaveRequest:
                             {
                                 var arg = new ConnectionEventArgs<WebCashierLog>(pack, connectionUniqueId, connection);
-                                await OnSaveRequest.RaiseEvent(this, arg, token: connection.cancellationToken);
+                                await OnSaveRequest.RaiseEvent(this, arg, cancellationToken: connection.cancellationToken);
                                 break;
                             }
 
@@ -205,7 +205,7 @@ namespace PacketParser.Entities
                                 var arg = Json.FromJson<PacketParser.EventArgs.GeneralReadEventArgs>(pack.Args[1]);
                                 arg.ConnectionUniqueId = connectionUniqueId;
                                 arg.Connection = connection;
-                                await OnReadRequest.RaiseEvent(this, arg, token: connection.cancellationToken);
+                                await OnReadRequest.RaiseEvent(this, arg, cancellationToken: connection.cancellationToken);
                                 break;
                             }
 
@@ -214,11 +214,11 @@ namespace PacketParser.Entities
                                 var arg = new ConnectionEventArgs<WebCashierLog>(pack, connectionUniqueId, connection);
                                 if (pack.IsSynced)
                                 {
-                                    await OnSync.RaiseEvent(this, arg, token: connection.cancellationToken);
+                                    await OnSync.RaiseEvent(this, arg, cancellationToken: connection.cancellationToken);
                                 }
                                 else
                                 {
-                                    await OnReadResponse.RaiseEvent(this, arg, token: connection.cancellationToken);
+                                    await OnReadResponse.RaiseEvent(this, arg, cancellationToken: connection.cancellationToken);
                                 }
 
                                 break;
@@ -227,7 +227,7 @@ namespace PacketParser.Entities
                         case UserLogActions.SaveResponse:
                             {
                                 var arg = new SaveResponseEventArgs(pack, connectionUniqueId, connection);
-                                await OnSaveResponse.RaiseEvent(this, arg, token: connection.cancellationToken);
+                                await OnSaveResponse.RaiseEvent(this, arg, cancellationToken: connection.cancellationToken);
                                 break;
                             }
                     }

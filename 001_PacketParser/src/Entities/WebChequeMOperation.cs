@@ -88,13 +88,13 @@ namespace PacketParser.Entities
                         case ChequeMActions.SaveRequest:
                             {
                                 var arg = new ConnectionEventArgs<WebChequeMOperation>(pack, connectionUniqueId, connection);
-                                await OnSaveRequest.RaiseEvent(this, arg, token: connection.cancellationToken);
+                                await OnSaveRequest.RaiseEvent(this, arg, cancellationToken: connection.cancellationToken);
                                 break;
                             }
                         case ChequeMActions.SaveResponse:
                             {
                                 var arg = new SaveResponseEventArgs(pack, connectionUniqueId, connection);
-                                await OnSaveResponse.RaiseEvent(this, arg, token: connection.cancellationToken);
+                                await OnSaveResponse.RaiseEvent(this, arg, cancellationToken: connection.cancellationToken);
                                 break;
                             }
                         default:
@@ -119,7 +119,7 @@ namespace PacketParser.Entities
 
         public static List<Packet> GenerateSaveRequest(IEnumerable<WebChequeMOperation> items, Guid packetRefrencedId, int partitionId = 0)
         {
-            return items?.GeneratePackets(PacketType.CheckMOperation, (short)ChequeMActions.SaveRequest, packetRefrencedId: packetRefrencedId, partitionId: partitionId);
+            return items?.GeneratePackets(PacketType.CheckMOperation, (short)ChequeMActions.SaveRequest, TranNo: packetRefrencedId, partitionId: partitionId);
         }
 
         public static List<Packet> GenerateSaveResponse(IEnumerable<PacketParser.EventArgs.SaveResponse> responses)

@@ -102,7 +102,7 @@ namespace PacketParser.Entities
             if (items == null)
                 return null;
             return Utilities.GeneratePackets(items, PacketType.CheckShOperation, (short)ChequeShActions.SaveRequest,
-                referencedGuid: packetRefrencedId,
+                TranNo: packetRefrencedId,
                 partitionId: partitionId);
         }
 

@@ -1,4 +1,3 @@
-using Entities.Models;
 using Newtonsoft.Json;
 using PacketParser.Entities.Attendance;
 using PacketParser.Entities.CRM;
@@ -69,6 +68,10 @@ namespace PacketParser.Entities
         [JsonIgnore]
         [XmlIgnore]
         public WebDesc WebDesc { get; set; } = new WebDesc();
+
+        [JsonIgnore]
+        [XmlIgnore]
+        public WebDiscountCoupon DiscoupntCoupon { get; set; } = new WebDiscountCoupon();
 
         [JsonIgnore]
         [XmlIgnore]
@@ -316,6 +319,7 @@ namespace PacketParser.Entities
                 WebDelivery?.Dispose();
                 WebDepot?.Dispose();
                 WebDesc?.Dispose();
+                DiscoupntCoupon?.Dispose();
                 WebReception?.Dispose();
                 WebPardakht?.Dispose();
                 WebOrder?.Dispose();

@@ -3,7 +3,6 @@ using PacketParser.BusinessLayer;
 using PacketParser.DepartmentApiModel;
 using PacketParser.Entities.Interfaces;
 using PacketParser.EventArgs;
-using PacketParser.GeneralHelpers;
 using PacketParser.Mapping;
 using PacketParser.SiteManagementApiModel;
 using System;
@@ -1005,6 +1004,12 @@ namespace PacketParser.Entities
         {
             return MapperUtilities.MapListAsync(source, contextGuid, this, destination, tranName);
         }
+        #endregion
+
+        #region IEditableDelivery
+        public Task<ReturnedSaveFuncInfo> SetDeliveryAsync(WebDelivery del, CancellationToken token, short tryCount = 10, string tranName = "") => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> SetSaveResultAsync(SaveResponse item, CancellationToken token, short tryCount, string tranName) => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> ResendNotSents(string contextGuid, CancellationToken token, string tranName, short maxparalelTask) => throw new NotImplementedException();
         #endregion
     }
 }

@@ -1,7 +1,5 @@
 using Entities.Interfaces;
-using Packets.Enums;
 using PacketParser.Entities.Interfaces;
-using SocketCore.Utils;
 using System;
 using System.ComponentModel;
 

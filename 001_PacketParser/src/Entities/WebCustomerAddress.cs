@@ -64,7 +64,7 @@ namespace PacketParser.Entities
                     new CustomerAddressSaveResponseEventArgs { Success = success }.ToString(),
                     };
                     //*****************
-                    return new Packet(PacketType.CustomerAddress, (short)CusAddressAction.SaveRequest, actions: actions);
+                    return new Packet(PacketType.CustomerAddress, (short)CusAddressAction.SaveRequest, args: actions);
                 }
                 catch (Exception ex)
                 {

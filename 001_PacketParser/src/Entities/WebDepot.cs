@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
-using PacketParser.DataReceivedEventArgs;
 using PacketParser.Entities.Interfaces;
 using PacketParser.EventArgs;
 using System;

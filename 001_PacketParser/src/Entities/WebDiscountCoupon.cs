@@ -63,7 +63,7 @@ namespace PacketParser.Entities
                         responses.Select(p => $"Guid:{p.Guid}/Success:{p.SaveResultStatus}/{p.Message}"));
                     return
                         Utilities.GeneratePackets(responses, PacketType.DiscountCoupon,
-                            (short)CouponActions.SaveResponse, debugContents: debugContents);
+                            (short)CouponActions.SaveResponse, debugDescription: debugContents);
                 }
                 catch (Exception e)
                 {

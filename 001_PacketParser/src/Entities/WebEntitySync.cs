@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using static SharedPacketParser.Entities.EnumTypes;
 
 namespace PacketParser.Entities
 {
@@ -135,7 +134,7 @@ namespace PacketParser.Entities
                     isSync: false,
                     partitionId: partitionId,
                     isCalc: false,
-                    debugInfo: debugInfo
+                    debugDescription: debugInfo
                     );
                 }
                 catch (Exception e)

@@ -27,9 +27,16 @@ namespace PacketParser.Entities
         public string FilePath { get; set; } = "";
         public int Line { get; set; }
 
-        public WebErrorLog StartLog(Exception e, string Message = "", [CallerMemberName] string memberName = "",
+        public WebErrorLog StartLog(Exception e, string Message = "", [CallerMemberName] string functionName = "",
             [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
-            => Write(LogEventLevel.Error, e, Message, memberName, sourceFilePath, sourceLineNumber);
+            => Write(LogEventLevel.Error, e, Message, functionName, sourceFilePath, sourceLineNumber);
+
+        /// <summary>
+        /// A message with no exception behind it: logged as a warning.
+        /// </summary>
+        public WebErrorLog StartLog(string Message, [CallerMemberName] string methodName = "",
+            [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
+            => Write(LogEventLevel.Warning, null, Message, methodName, sourceFilePath, sourceLineNumber);
 
         public WebErrorLog StartLog(Exception e, string Message, LogLevel logLevel)
             => Write(logLevel >= LogLevel.Critical ? LogEventLevel.Fatal : (LogEventLevel)(int)logLevel, e, Message, "", "", 0);

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
-using PacketParser.DataReceivedEventArgs;
-using PacketParser.DTO;
 using PacketParser.EventArgs;
 using System;
 using System.Collections.Generic;

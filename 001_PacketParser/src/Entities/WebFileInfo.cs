@@ -1,8 +1,5 @@
-using EndPointLogger;
-using PellerenFileManagement_WebV8.Paths;
 using PacketParser.BusinessLayer;
 using PacketParser.EventArgs;
-using PacketParser.Listeners;
 using PersianNameAttribute;
 using System;
 using System.Collections.Generic;
@@ -12,8 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using IndentedStreamWriter;
-using PacketParser.Entities.BusinessLayer;
 using PacketParser.Entities.Interfaces;
 using Newtonsoft.Json;
 
@@ -22,7 +17,7 @@ namespace PacketParser.Entities
 {
 
     [Serializable()]
-    public class WebFileInfo : EndPointLogger.Serializable<WebFileInfo>, IFileInfo, IHasGuid, IHasModified, IHasStatus, IHasJustGuid, IReceiver, INpDisposable, IDisposable, ISyncFromClient2Server<WebFileInfo>, IDeliverableEntity, IEditableDelivery
+    public class WebFileInfo : Serializable<WebFileInfo>, IFileInfo, IHasGuid, IHasModified, IHasStatus, IHasJustGuid, IReceiver, INpDisposable, IDisposable, ISyncFromClient2Server<WebFileInfo>, IDeliverableEntity, IEditableDelivery
     {
         const int ChunckSizeKB = 100;
 
@@ -330,7 +325,7 @@ namespace PacketParser.Entities
 
                 try
                 {
-                    var r = items?.GeneratePackets(PacketType.File, (short)FileInfoActions.ReadResponse, partition: partition, isSynced: isSync);
+                    var r = items?.GeneratePackets(PacketType.File, (short)FileInfoActions.ReadResponse, partitionId: partition, isSync: isSync);
                     var isum = r?.Sum(p => p?.ToBytes(ENCompressedMode.None)?.Length) ?? 0;
                     if (isum > 20 * 1024 * 1024)
                         throw new ArgumentException($"itemsCount:{items?.Count() ?? -1}\n" +
@@ -377,7 +372,7 @@ namespace PacketParser.Entities
                 try
                 {
                     if (fileInfo == null || !fileInfo.Any()) throw new System.NullReferenceException();
-                    return fileInfo?.GeneratePackets(PacketType.File, (short)FileInfoActions.SaveRequest, partition: partitionId, isLast: false);
+                    return fileInfo?.GeneratePackets(PacketType.File, (short)FileInfoActions.SaveRequest, partitionId: partitionId, isLast: false);
                 }
                 catch (Exception ex)
                 {
@@ -394,7 +389,7 @@ namespace PacketParser.Entities
                 try
                 {
                     if (responses == null || responses.Count() <= 0) throw new System.NullReferenceException();
-                    return responses?.GeneratePackets(PacketType.File, (short)FileInfoActions.SaveResponse, partition: 0, isLast: false);
+                    return responses?.GeneratePackets(PacketType.File, (short)FileInfoActions.SaveResponse, partitionId: 0, isLast: false);
                 }
                 catch (Exception ex)
                 {
@@ -631,5 +626,11 @@ namespace PacketParser.Entities
 
         public string HostRefrenced { get; set; }
         public short Ordinal { get; set; }
+
+        #region IEditableDelivery
+        public Task<ReturnedSaveFuncInfo> SetDeliveryAsync(WebDelivery del, CancellationToken token, short tryCount = 10, string tranName = "") => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> SetSaveResultAsync(SaveResponse item, CancellationToken token, short tryCount, string tranName) => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> ResendNotSents(string contextGuid, CancellationToken token, string tranName, short maxparalelTask) => throw new NotImplementedException();
+        #endregion
     }
 }

@@ -118,6 +118,15 @@ namespace PacketParser.Entities
         {
             return HttpHelpers.GetFromApi<WebFileManagement>(_url + $"GetLastVersionByPart/{(int)item}", token);
         }
+        /// <summary>The latest file of a part; ResponseStatus is Sucess when the server answered with one.</summary>
+        public static async Task<WebResponse<WebFileManagement>> GetLastVersionByPartFromApi(FileManagement_Parts item)
+        {
+            var result = await GetLastVersionByPartFromApi(item, CancellationToken.None);
+            var response = result.value ?? new WebResponse<WebFileManagement>();
+            response.ResponseStatus = !result.HasError && response.Data != null ? ResponseStatus.Sucess : ResponseStatus.ErrorInServer;
+            response.Description = result.ErrorMessage;
+            return response;
+        }
         public static Task<ReturnedSaveFuncInfoWithValue<WebResponse<WebFileManagement>>> GetLastVersionByEnsourceFromApi(ENSource item, CancellationToken token)
         {
             return HttpHelpers.GetFromApi<WebFileManagement>(_url + $"GetLastVersionByEnSource/{(int)item}", token);

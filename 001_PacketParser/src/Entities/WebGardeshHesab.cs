@@ -9,6 +9,8 @@ namespace PacketParser.Entities
 {
     public class WebGardeshHesab : IGardeshHesab, IItemAsyncMapper<WebGardeshHesab, WebGardeshHesab>
     {
+        public string GetPacketActionEnumName(short action) => ((GardeshHesab)action).ToString();
+        public string GetPacketActionName(short action) => Utilities.GetDisplay((GardeshHesab)action);
         public Guid? AsGuid { get; set; }
         public Document AsType { get; set; }
         public DocumentDet AsTypeEnum { get; set; }

@@ -18,11 +18,11 @@ namespace PacketParser.Entities
         private const int ChunckSizeKB = 100;
         public enum GardeshTafsiliActions
         {
-            [PersianName.PersianName("نامشخص")] Unknown = 0,
-            [PersianName.PersianName("درخواست ذخیره")] SaveRequest,
-            [PersianName.PersianName("پاسخ به درخواست ذخیره")] SaveResponse,
-            [PersianName.PersianName("درخواست خواندن")] ReadRequest = 5,
-            [PersianName.PersianName("سینک")] ReadResponse,
+            [PersianName("نامشخص")] Unknown = 0,
+            [PersianName("درخواست ذخیره")] SaveRequest,
+            [PersianName("پاسخ به درخواست ذخیره")] SaveResponse,
+            [PersianName("درخواست خواندن")] ReadRequest = 5,
+            [PersianName("سینک")] ReadResponse,
         }
         #endregion
         #region Fields
@@ -42,7 +42,7 @@ namespace PacketParser.Entities
             }
             set => _Date = value;
         }
-        [JsonIgnore] public string DateSh { get => Miladi.Calendar.MiladiToShamsi(Date); set { } }
+        [JsonIgnore] public string DateSh { get => Calendar.MiladiToShamsi(Date); set { } }
         public short DepotId { get; set; }
         public Guid? DepotGuid { get; set; }
         public string Description { get; set; }
@@ -128,7 +128,7 @@ namespace PacketParser.Entities
             }
             set => _DateMoaser = value;
         }
-        public string DateMoaserSh => Miladi.Calendar.MiladiToShamsi(DateMoaser);
+        public string DateMoaserSh => Calendar.MiladiToShamsi(DateMoaser);
         public decimal Rem { get; set; }
         public int RowIndex { get; set; }
 

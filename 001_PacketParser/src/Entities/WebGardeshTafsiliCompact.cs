@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using PacketParser.Entities;
 using PacketParser.Entities.Interfaces;
 using System;
-using SharedPacketParser.Entities;
 
 namespace PacketParser.Entities
 {

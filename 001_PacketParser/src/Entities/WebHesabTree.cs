@@ -206,7 +206,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return new Packet(PacketType.HesabTree, (short)HesabActions.ReadRequest, args: new List<string>() { ((short)5).ToString(), new HesabTreeReadEventArgs() { Modified = modified }.ToString() }.ToArray(), timeout: 5 * 60 * 1000);
+                    return new Packet(PacketType.HesabTree, (short)HesabActions.ReadRequest, args: new List<string>() { ((short)5).ToString(), new HesabTreeReadEventArgs() { Modified = modified }.ToString() }.ToArray(), lifespanLimit: 5 * 60 * 1000);
                 }
                 catch (System.Exception ex)
                 {
@@ -224,7 +224,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return Utilities.GeneratePackets(items, PacketType.HesabTree, (short)HesabActions.ReadResponse, isSync: isSync, partition: partitionId);
+                    return Utilities.GeneratePackets(items, PacketType.HesabTree, (short)HesabActions.ReadResponse, isSync: isSync, partitionId: partitionId);
                 }
                 catch (System.Exception ex)
                 {
@@ -244,7 +244,7 @@ namespace PacketParser.Entities
                         throw new NullReferenceException();
 
                     var desc = Utilities.GenerateDebugDescription(hesabs.Select(p => $"{p.Guid}/{p.Name}"));
-                    return Utilities.GeneratePackets(hesabs, PacketType.HesabTree, (short)HesabActions.SaveRequest, debugDescription: desc, partition: partition);
+                    return Utilities.GeneratePackets(hesabs, PacketType.HesabTree, (short)HesabActions.SaveRequest, debugDescription: desc, partitionId: partition);
                 }
                 catch (System.Exception ex)
                 {

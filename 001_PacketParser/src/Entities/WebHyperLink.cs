@@ -1,5 +1,4 @@
 using PacketParser.EventArgs;
-using PacketParser.Services;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

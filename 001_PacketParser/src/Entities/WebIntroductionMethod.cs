@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using static SharedPacketParser.Entities.EnumTypes;
 
 namespace PacketParser.Entities
 {

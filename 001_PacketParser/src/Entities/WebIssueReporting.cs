@@ -20,15 +20,15 @@ namespace PacketParser.Entities
         public EnIssueReportingLevel Level { get; set; }
         public EnIssueReportingStatus Status { get; set; }
         public string ShInsertDate { get { return Calendar.MiladiToShamsi(InsertDate); } }
-        public string SourceForDisplay { get { return Entities.Utilities.GetDisplay(Source); } }
-        public string LevelForDisplay { get { return Entities.Utilities.GetDisplay(Level); } }
-        public string StatusForDisplay { get { return Entities.Utilities.GetDisplay(Status); } }
+        public string SourceForDisplay { get { return Utilities.GetDisplay(Source); } }
+        public string LevelForDisplay { get { return Utilities.GetDisplay(Level); } }
+        public string StatusForDisplay { get { return Utilities.GetDisplay(Status); } }
         public string CashierName { get; set; }
         public static async Task<List<WebIssueReporting>> GetAllAsync(string url = "http://api.example/issuereporting/getall", CancellationToken token = default, int timeOut = 1500)
         {
             try
             {
-                var outPut = await Entities.HttpHelpers.GetFromApi<List<WebIssueReporting>>(url, token, timeOut: timeOut);
+                var outPut = await PacketParser.HttpHelpers.GetFromApi<List<WebIssueReporting>>(url, token, timeOutMilliSeconds: timeOut);
                 if (outPut.HasError) return null;
                 return outPut.value.Data;
             }
@@ -42,7 +42,7 @@ namespace PacketParser.Entities
         {
             try
             {
-                await Entities.HttpHelpers.PostToApi<Guid>(guid, url);
+                await PacketParser.HttpHelpers.PostToApi<Guid>(guid, url);
             }
             catch (Exception ex)
             {
@@ -53,7 +53,7 @@ namespace PacketParser.Entities
         {
             try
             {
-                await Entities.HttpHelpers.PostToApi<WebIssueReporting>(item, url);
+                await PacketParser.HttpHelpers.PostToApi<WebIssueReporting>(item, url);
             }
             catch (Exception ex)
             {

@@ -18,7 +18,7 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
 using PacketParser.DefaultsCoding;
-using PacketParser.DefaultsCoding.ParentDefaults;
+using PacketParser.DefaultsCoding;
 using PacketParser.Entities.Interfaces;
 using PacketParser.Entities.Interfaces.Accounting;
 using PacketParser.EventArgs;
@@ -171,7 +171,7 @@ namespace PacketParser.Entities
                     // Action code 1. DataReceived casts the packet's action to WebKolActions, so
                     // the codes used across these Generate methods must stay in step with that
                     // enum.
-                    return webKol?.GeneratePackets(PacketType.Kol, 1, partitionId: partitionId, contextGuid: Guid.NewGuid(), debugDescription: points);
+                    return webKol?.GeneratePackets(PacketType.Kol, 1, partitionId: partitionId, TranNo: Guid.NewGuid(), debugDescription: points);
 
                 }
                 catch (Exception exception)
@@ -239,7 +239,7 @@ namespace PacketParser.Entities
                         throw new NullReferenceException();
                     // isSync is carried on the packet and decides in DataReceived whether OnSync
                     // or OnReadResponse receives it.
-                    return kols?.GeneratePackets(PacketType.Kol, 6, isSynced: isSync, partitionId: partition);
+                    return kols?.GeneratePackets(PacketType.Kol, 6, isSync: isSync, partitionId: partition);
                 }
                 catch (Exception exception)
                 {

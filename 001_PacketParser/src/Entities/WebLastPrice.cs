@@ -273,7 +273,7 @@ namespace PacketParser.Entities
             {
                 if (responses == null || (responses != null && responses.Count() == 0))
                     throw new NullReferenceException();
-                return responses?.GeneratePackets(PacketType.LastPrice, (short)LastPriceActions.SaveResponse,RequestId : RequestId);
+                return responses?.GeneratePackets(PacketType.LastPrice, (short)LastPriceActions.SaveResponse,TranNo : RequestId);
             }
             catch (System.Exception ex)
             {

@@ -64,7 +64,7 @@ namespace PacketParser.Entities
             {
                 var paramzs = new Dictionary<string, string>() { { nameof(ShortUrl), shortUrl } };
 
-                var value = await HttpHelpers.GetFromApi<WebLinkGenerator>(apiUrl + "Get", token: token, 3, data: paramzs);
+                var value = await HttpHelpers.GetFromApi<WebLinkGenerator>(apiUrl + "Get", token: token, 3, headers: paramzs);
 
                 result.AddReturnedValue(value, ReturnedState.Log);
                 if (result.HasError)

@@ -101,13 +101,12 @@ namespace PacketParser.Entities
                 args.Add(new HesabMoeinReadEventArgs { Modified = modified }.ToString());
                 return new Packet(PacketType.Moein,
                    (short)HesabMoeinActions.ReadRequest,
-                  fileBuffer: null,
+                  packetContents: null,
                   args: args.ToArray(),
                   partitionId: 0,
-                  totalPart: 1,
-                  uniqueId: Guid.NewGuid(),
-                  isPersist: false,
-                  ttl: 1000 * 60 * 5);
+                  totalParts: 1,
+                  packetReferenceId: Guid.NewGuid(),
+                  lifespanLimit: 1000 * 60 * 5);
             }
             catch (Exception ex)
             {
@@ -296,5 +295,9 @@ namespace PacketParser.Entities
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
             }
         }
+
+        #region IEditableDelivery
+        public Task<ReturnedSaveFuncInfo> SetDeliveryAsync(WebDelivery del, CancellationToken token, short tryCount = 10, string tranName = "") => throw new NotImplementedException();
+        #endregion
     }
 }

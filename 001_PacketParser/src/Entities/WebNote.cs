@@ -13,11 +13,7 @@ using PacketParser.BusinessLayer;
 using PacketParser.EventArgs;
 using PacketParser.Entities.Interfaces;
 using PacketParser.Entities.Interfaces.Accounting.Note;
-using PacketParser.Entities.Interfaces.SellBuy;
-using PacketParser.Utility;
 using Serilog;
-using Stubble.Core;
-using Stubble.Core.Imported;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -365,7 +361,7 @@ namespace PacketParser.Entities
                     // Each note adds one Guid/Title entry to the debug description attached to the
                     // generated packets.
                     var DebugDesc = Utilities.GenerateDebugDescription(titles.Select(p => $"{p.Guid}/{p.Title}"));
-                    return titles == null ? null : Utilities.GeneratePackets(titles, PacketType.Note, (short)NoteActions.SaveRequest, null, false, null, partitionId, debugDesc: DebugDesc);
+                    return titles == null ? null : Utilities.GeneratePackets(titles, PacketType.Note, (short)NoteActions.SaveRequest, null, false, null, partitionId, debugDescription: DebugDesc);
                 }
                 catch (Exception ex)
                 {
@@ -394,7 +390,7 @@ namespace PacketParser.Entities
                     // Each response is described by its Guid, SaveResultStatus and Message, so the
                     // debug description shows the outcome for every note.
                     var DebugDesc = Utilities.GenerateDebugDescription(responses.Select(p => $"Guid:{p.Guid}/Success:{p.SaveResultStatus}/{p.Message}"));
-                    return responses == null ? null : Utilities.GeneratePackets(responses, PacketType.Note, (short)NoteActions.SaveResponse, debugDesc: DebugDesc);
+                    return responses == null ? null : Utilities.GeneratePackets(responses, PacketType.Note, (short)NoteActions.SaveResponse, debugDescription: DebugDesc);
                 }
                 catch (Exception ex)
                 {

@@ -1,7 +1,5 @@
 using PacketParser.EventArgs;
-using PacketParser.Attributes;
 using PacketParser.Entities.Interfaces;
-using CoreRequest;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -84,7 +82,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return notifications?.GeneratePackets(PacketType.Notification, (short)NotificationActions.SaveRequest, null, exceptionString: "");
+                    return notifications?.GeneratePackets(PacketType.Notification, (short)NotificationActions.SaveRequest, null, debugDescription: "");
                 }
                 catch (Exception ex)
                 {
@@ -99,7 +97,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return responses?.GeneratePackets(PacketType.Notification, (short)NotificationActions.SaveResponse, null, exceptionString: "");
+                    return responses?.GeneratePackets(PacketType.Notification, (short)NotificationActions.SaveResponse, null, debugDescription: "");
                 }
                 catch (Exception ex)
                 {

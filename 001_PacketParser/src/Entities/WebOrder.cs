@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
 using PacketParser.EventArgs;
 using PacketParser.EventArgs.TaxService;
-using PacketParser.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

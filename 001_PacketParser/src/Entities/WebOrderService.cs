@@ -12,8 +12,8 @@ namespace PacketParser.Entities
             if (item.AsType != 9301)
                 throw new ArgumentException("SanadType is Out of range" + item.ToString(formattingEnum: Formatting.None));
 
-            this.Quantity = item.QT;
-            this.ServiceGuid = item.PrdGuid;
+            this.Quantity = (double)item.QT;
+            this.ServiceGuid = item.PrdGuid ?? Guid.Empty;
             this.Price = item.Price;
             this.Description = item.RowDesc;
         }

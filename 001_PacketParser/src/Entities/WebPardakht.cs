@@ -1,4 +1,3 @@
-using JaegerAPM;
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
 using PacketParser.BusinessLayer.Models;
@@ -477,7 +476,7 @@ namespace PacketParser.Entities
                         (new ReadOperationEventArgs() { Status = status, Top = Top, ChangeReadST = ChangeReadST }).ToString()
                     };
 
-                    return new Packet(PacketType.Pardakht, (short)PardakhtActions.ReadRequest, null, contents: contents.ToArray());
+                    return new Packet(PacketType.Pardakht, (short)PardakhtActions.ReadRequest, null, args: contents.ToArray());
                 }
                 catch (Exception ex)
                 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using PacketParser.BaseEntity;
 using PacketParser.Entities.Interfaces;
 using PacketParser.Entities.Interfaces.Accounting.Khazane;
 using System;

@@ -8,7 +8,7 @@ using PacketParser.Entities.Interfaces;
 
 namespace PacketParser.Entities
 {
-    public class WebPerfMonitor : System.EventArgs, IPerfMonitor
+    public class WebPerfMonitor : System.EventArgs, IPerfMonitor, IDisposable
     {
         public DateTime Start { get; set; } = DateTime.Now;
         // ReSharper disable once MemberCanBePrivate.Global

@@ -65,7 +65,7 @@ namespace PacketParser.Entities
             try
             {
                 var response = await HttpHelpers.GetFromApi<BusinessLayer.ReturnedSaveFuncInfo>(url, token, 
-                    param: param, timeOutMilliSeconds: timeOutMilliSeconds);
+                    headers: param, timeOutMilliSeconds: timeOutMilliSeconds);
                 if (response.value.HttpClietnStatusCode == HttpStatusCode.BadRequest)
                     res.AddError("عملیات حذف با موفقیت انجام نشد");
             }

@@ -165,7 +165,7 @@ namespace PacketParser.Entities
             using var m = new JaegerMonitor();
             try
             {
-                return titles == null ? null : Utilities.GeneratePackets(titles, Entities.PacketType.PrdAnbarGardani, (short)PrdAnbarGardaniActions.SaveRequest, relatedPacketId: packetRefrencedId, partitionId: partitionId);
+                return titles == null ? null : Utilities.GeneratePackets(titles, Entities.PacketType.PrdAnbarGardani, (short)PrdAnbarGardaniActions.SaveRequest, TranNo: packetRefrencedId, partitionId: partitionId);
             }
             catch(Exception ex)
             {

@@ -1,4 +1,3 @@
-using PacketParser.Entities.Enums;
 using PacketParser.Entities.Interfaces;
 using System;
 

@@ -95,9 +95,9 @@ namespace PacketParser.Entities
                     webPrdSerial,
                     Entities.PacketType.PrdSerial,
                     (short)WebSerialActions.SaveRequest,
-                    relatedPacketId: Guid.NewGuid(),
+                    TranNo: Guid.NewGuid(),
                     partitionId: partitionId,
-                    description: description);
+                    debugDescription: description);
             }
             catch (Exception ex)
             {
@@ -114,7 +114,7 @@ namespace PacketParser.Entities
                 if (responses == null || responses.Count() <= 0)
                     throw new NullReferenceException();
                 var description = Utilities.GenerateDebugDescription(responses.Select(p => $"Guid:{p.Guid}/Success:{p.SaveResultStatus}/{p.Message}"));
-                return responses == null ? null : Utilities.GeneratePackets(responses, Entities.PacketType.PrdSerial, (short)WebSerialActions.SaveResponse, description: description);
+                return responses == null ? null : Utilities.GeneratePackets(responses, Entities.PacketType.PrdSerial, (short)WebSerialActions.SaveResponse, debugDescription: description);
             }
             catch (Exception ex)
             {
@@ -125,5 +125,10 @@ namespace PacketParser.Entities
 
         #endregion
 
+        #region IEditableDelivery
+        public Task<ReturnedSaveFuncInfo> SetDeliveryAsync(WebDelivery del, CancellationToken token, short tryCount = 10, string tranName = "") => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> SetSaveResultAsync(SaveResponse item, CancellationToken token, short tryCount, string tranName) => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> ResendNotSents(string contextGuid, CancellationToken token, string tranName, short maxparalelTask) => throw new NotImplementedException();
+        #endregion
     }
 }

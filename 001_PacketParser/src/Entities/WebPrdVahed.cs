@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using PacketParser.EventArgs;
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
-using PacketParser.BusinessLayer.Serialize;
 using PacketParser.Entities.Interfaces;
 
 namespace PacketParser.Entities
@@ -84,15 +83,12 @@ namespace PacketParser.Entities
 
                     return new Packet(
                         packetType: PacketType.ProductVahed,
-                        packetAction: (short)PrdVahedActions.ReadRequest,
-                        subPacketActions: null,
-                        commandParams: paramsList.ToArray(),
-                        tryCount: 0,
-                        priority: 1,
-                        TranNo: Guid.NewGuid(),
+                        packetActions: (short)PrdVahedActions.ReadRequest,
+                        packetContents: null,
+                        args: paramsList.ToArray(),
+                        packetReferenceId: Guid.NewGuid(),
                         isSynced: false,
-                        partitionId: 0,
-                        partitionKey: "");
+                        partitionId: 0);
                 }
                 catch (Exception exc)
                 {
@@ -120,8 +116,8 @@ namespace PacketParser.Entities
                     return items == null
                         ? null
                         : Utilities.GeneratePackets(items,
-                            packetType: PacketType.ProductVahed,
-                            packetAction: (short)PrdVahedActions.ReadResponse,
+                            type: PacketType.ProductVahed,
+                            action: (short)PrdVahedActions.ReadResponse,
                             subPacketActions: null,
                             isSync: isSync,
                             TranNo: null,
@@ -154,8 +150,8 @@ namespace PacketParser.Entities
                         ? null
                         : Utilities.GeneratePackets(
                             vaheds,
-                            packetType: PacketType.ProductVahed,
-                            packetAction: (short)PrdVahedActions.SaveRequest,
+                            type: PacketType.ProductVahed,
+                            action: (short)PrdVahedActions.SaveRequest,
                             subPacketActions: null,
                             isSync: false,
                             TranNo: null,
@@ -189,8 +185,8 @@ namespace PacketParser.Entities
                         ? null
                         : Utilities.GeneratePackets(
                             responses,
-                            packetType: PacketType.ProductVahed,
-                            packetAction: (short)PrdVahedActions.SaveResponse,
+                            type: PacketType.ProductVahed,
+                            action: (short)PrdVahedActions.SaveResponse,
                             subPacketActions: null
                             );
                 }
@@ -217,8 +213,8 @@ namespace PacketParser.Entities
 
                     return Utilities.GeneratePackets(
                     vaheds,
-                    packetType: PacketType.ProductVahed,
-                    packetAction: (short)PrdVahedActions.RecieveReset,
+                    type: PacketType.ProductVahed,
+                    action: (short)PrdVahedActions.RecieveReset,
                     subPacketActions: null, isSync: false,
                     TranNo: null, partitionId: 0, status: true
                     );

@@ -188,23 +188,23 @@ namespace PacketParser.Entities
         public int Version { get; set; } = 0;
         public int ClientVersion { get; set; } = 0;
 
-        public decimal GetPrice(PacketParser.EnPriceType level)
+        public decimal GetPrice(PacketParser.Entities.EnPriceType level)
         {
             switch (level)
             {
-                case PacketParser.EnPriceType.sell2:
+                case PacketParser.Entities.EnPriceType.sell2:
                     return this.Sell2;
-                case PacketParser.EnPriceType.sell3:
+                case PacketParser.Entities.EnPriceType.sell3:
                     return this.Sell3;
-                case PacketParser.EnPriceType.sell4:
+                case PacketParser.Entities.EnPriceType.sell4:
                     return this.Sell4;
-                case PacketParser.EnPriceType.sell5:
+                case PacketParser.Entities.EnPriceType.sell5:
                     return this.Sell5;
-                case PacketParser.EnPriceType.sell6:
+                case PacketParser.Entities.EnPriceType.sell6:
                     return this.Sell6;
-                case PacketParser.EnPriceType.sell7:
+                case PacketParser.Entities.EnPriceType.sell7:
                     return this.Sell7;
-                case PacketParser.EnPriceType.sell8:
+                case PacketParser.Entities.EnPriceType.sell8:
                     return this.Sell8;
                 default:
                     return this.Sell1;
@@ -234,10 +234,8 @@ namespace PacketParser.Entities
                     new ProductReadEventArgs{ Modified= modified, ProductGuids= ProductGuids , GroupGuids= GroupGuids}
                 };
                     param.Add(JsonConvert.SerializeObject(prms));
-                    return new PacketParser.Packet(PacketParser.PacketType.Product, (short)ProductActions.ReadRequest, args: param.ToArray(),
-                        toPerson: 1,
-                        reqestGuid: Guid.NewGuid(),
-                        isCompress: false,
+                    return new PacketParser.Packet(PacketParser.Entities.PacketType.Product, (short)ProductActions.ReadRequest, args: param.ToArray(),
+                        packetReferenceId: Guid.NewGuid(),
                         partitionId: 0);
                 }
                 catch (Exception exr)
@@ -255,7 +253,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return items?.GeneratePackets(PacketType.Product, (short)ProductActions.ReadResponse, partitionId: partitionId, isSynced: isSync);
+                    return items?.GeneratePackets(PacketType.Product, (short)ProductActions.ReadResponse, partitionId: partitionId, isSync: isSync);
                 }
                 catch (Exception exr)
                 {
@@ -272,7 +270,7 @@ namespace PacketParser.Entities
                 {
                     if (products == null || (products != null && products.Count() == 0))
                         throw new System.NullReferenceException();
-                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.DeleteRequest, isSynced: false, partitionId: partitionId, deliveryRequest: true);
+                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.DeleteRequest, isSync: false, partitionId: partitionId, deliveryRequest: true);
                 }
                 catch (Exception exr)
                 {
@@ -289,7 +287,7 @@ namespace PacketParser.Entities
                 {
                     if (products == null || (products != null && products.Count() == 0))
                         throw new System.NullReferenceException();
-                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.DeleteRequest, isSynced: false, partitionId: partitionId, deliveryRequest: true);
+                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.DeleteRequest, isSync: false, partitionId: partitionId, deliveryRequest: true);
                 }
                 catch (Exception exr)
                 {
@@ -309,7 +307,7 @@ namespace PacketParser.Entities
                 try
                 {
                     var descFormat = Utilities.GenerateDebugDescription(products.Select((p) => $"{p.Guid}/{p.Name}"));
-                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.SaveRequest, partitionId: partitionId, deliveryRequest: deliveryRequest, debugFormat: descFormat);
+                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.SaveRequest, partitionId: partitionId, deliveryRequest: deliveryRequest, debugDescription: descFormat);
                 }
                 catch (Exception exr)
                 {
@@ -329,7 +327,7 @@ namespace PacketParser.Entities
                 try
                 {
                     var descFormat = Utilities.GenerateDebugDescription(responses.Select((p) => $"Guid:{p.Guid}/Success:{p.SaveResultStatus}/{p.Message}"));
-                    return responses?.GeneratePackets(PacketType.Product, (short)ProductActions.SaveResponse, debugFormat: descFormat);
+                    return responses?.GeneratePackets(PacketType.Product, (short)ProductActions.SaveResponse, debugDescription: descFormat);
                 }
                 catch (Exception exr)
                 {
@@ -344,7 +342,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.Reset, deliveryRequest: true, debugFormat: $"Count:{products?.Count()}");
+                    return products?.GeneratePackets(PacketType.Product, (short)ProductActions.Reset, deliveryRequest: true, debugDescription: $"Count:{products?.Count()}");
                 }
                 catch (Exception exr)
                 {
@@ -617,5 +615,11 @@ namespace PacketParser.Entities
         public ProductMojodiSt Mojodi { get; set; } = ProductMojodiSt.DepotDefault;
         [Newtonsoft.Json.JsonIgnore]
         public string HostRefrenced { get; set; } = "";
+
+        #region IEditableDelivery
+        public Task<BusinessLayer.ReturnedSaveFuncInfo> SetDeliveryAsync(WebDelivery del, CancellationToken token, short tryCount = 10, string tranName = "") => throw new NotImplementedException();
+        public Task<BusinessLayer.ReturnedSaveFuncInfo> SetSaveResultAsync(SaveResponse item, CancellationToken token, short tryCount, string tranName) => throw new NotImplementedException();
+        public Task<BusinessLayer.ReturnedSaveFuncInfo> ResendNotSents(string contextGuid, CancellationToken token, string tranName, short maxparalelTask) => throw new NotImplementedException();
+        #endregion
     }
 }

@@ -80,7 +80,7 @@ namespace PacketParser.Entities
                         ((short) WebProductAttributeActions.ReadRequest).ToString(),
                         (new ProductAttributeReadEventArgs {Modified = modified}).ToString()
                     };
-                    return new Packet(type: PacketType.WebProductAttribute, action: (short)WebProductAttributeActions.ReadRequest, args: args.ToArray(), delay: 300000);
+                    return new Packet(packetType: PacketType.WebProductAttribute, packetActions: (short)WebProductAttributeActions.ReadRequest, args: args.ToArray(), lifespanLimit: 300000);
                 }
                 catch (Exception ex)
                 {

@@ -1,4 +1,3 @@
-using PacketParser.Extensions;
 namespace PacketParser.Entities
 {
     public enum WebProductAttributeActions

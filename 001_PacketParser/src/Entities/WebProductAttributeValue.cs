@@ -1,5 +1,4 @@
 using PacketParser.Entities.Interfaces;
-using PacketParser.Entities.Interfaces.Accounting.ProductAttrebutes;
 using System;
 
 namespace PacketParser.Entities

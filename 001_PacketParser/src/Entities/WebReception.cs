@@ -1,15 +1,13 @@
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
 using PacketParser.Entities.Interfaces;
-using PacketParser.Enums;
 using PacketParser.EventArgs;
-using PacketParser.Shared;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using static PacketParser.Entities.Utilities;
+using static PacketParser.Utilities;
 namespace PacketParser.Entities
 {
     [Serializable]
@@ -281,7 +279,7 @@ namespace PacketParser.Entities
             {
                 if (items == null || (items != null && items.Count() == 0))
                     throw new NullReferenceException();
-                return items.GeneratePackets(PacketType.Reception, (short)ReceptionActions.ReadResponse, true);
+                return items.GeneratePackets(PacketType.Reception, (short)ReceptionActions.ReadResponse, compressResult: true);
             }
             catch (Exception ex)
             {
@@ -298,7 +296,7 @@ namespace PacketParser.Entities
         {
             if (receptions == null || (receptions != null && receptions.Count() == 0))
                 throw new NullReferenceException();
-            return receptions.GeneratePackets(PacketType.Reception, (short)ReceptionActions.Reset, true);
+            return receptions.GeneratePackets(PacketType.Reception, (short)ReceptionActions.Reset, compressResult: true);
         }
         /// <summary>
         /// Check data validation before save request

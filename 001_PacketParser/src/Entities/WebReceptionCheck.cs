@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using PacketParser.Enums;
 using System;
 using System.Xml.Serialization;
 using PacketParser.Entities.MetaData;
@@ -24,7 +23,7 @@ namespace PacketParser.Entities
         {
             get
             {
-                return PacketParser.Shared.Calendar.MiladiToCalture(Date);
+                return Calendar.MiladiToCalture(Date);
             }
         }
 

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using PacketParser.Entities.Interfaces;
 using PacketParser.Entities.Interfaces.Accounting.Khazane;
-using PacketParser.Enums;
 using PersianNameAttribute;
 using System;
 using System.ComponentModel;
@@ -22,7 +21,7 @@ namespace PacketParser.Entities
         {
             get
             {
-                return PacketParser.Shared.Calendar.MiladiToCalture(Date);
+                return Calendar.MiladiToCalture(Date);
             }
         }
         public string Number { get; set; } = "";

@@ -15,7 +15,7 @@ namespace PacketParser.Entities
         public string Description { get; set; }
         public DateTime DateM { get; set; }
         public DateTime? DateMUtc { get; set; }
-        [Newtonsoft.Json.JsonIgnore] public string DateSh => Miladi.Calendar.MiladiToCalture(DateM);
+        [Newtonsoft.Json.JsonIgnore] public string DateSh => Calendar.MiladiToCalture(DateM);
         [JsonIgnore]
         public Guid MasterGuid { get; set; }
         public Guid TafsilGuid { get; set; }

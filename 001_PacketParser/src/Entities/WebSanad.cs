@@ -1,6 +1,5 @@
 using PacketParser.Entities.MetaData;
 using System;
-using WebErrorLog;
 using PacketParser.Entities.Interfaces;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -222,7 +221,7 @@ namespace PacketParser.Entities
                 {
                     if (lst == null || (lst != null && lst.Count() == 0))
                         throw new NullReferenceException();
-                    return lst?.GeneratePackets(PacketType.Sanad, (short)SanadActions.SaveResponse,compress:false);
+                    return lst?.GeneratePackets(PacketType.Sanad, (short)SanadActions.SaveResponse,compressResult:false);
                 }
                 catch (Exception ex)
                 {

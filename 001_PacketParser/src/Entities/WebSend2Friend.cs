@@ -61,7 +61,7 @@ namespace PacketParser.Entities
             }
             catch (Exception ex)
             {
-                Serializable<WebErrorLog>.Instance.StartLog(ex, "");
+                WebErrorLog.Instance.StartLog(ex, "");
                 return $"Error({action})";
             }
         }
@@ -73,7 +73,7 @@ namespace PacketParser.Entities
             }
             catch (Exception ex)
             {
-                Serializable<WebErrorLog>.Instance.StartLog(ex, "");
+                WebErrorLog.Instance.StartLog(ex, "");
                 return $"Error({action})";
             }
         }

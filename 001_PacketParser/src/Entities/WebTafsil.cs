@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using Valuation.ZeroLevelFiles;
 
 namespace PacketParser.Entities
 {

@@ -13,8 +13,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 
-using static PacketParser.BusinessLayer.NetCoreReplacements;
-using static PacketParser.BusinessLayer.NetReplacements;
 
 #endregion
 
@@ -86,7 +84,7 @@ namespace PacketParser.Entities {
                 };
                 requests.Add(readEventArgs.ToString());
             }
-            return new Packet(PacketType.TafsilGroup, (short) TafsilLevelActions.ReadRequest, null, requests.ToArray(), connectionMethodType: 0, isZipped: 1, connectionUniqueId: Guid.NewGuid(), useDefaultOperatorGuids: false, timeOutSec: 5 * 60 * 1000);
+            return new Packet(PacketType.TafsilGroup, (short) TafsilLevelActions.ReadRequest, null, requests.ToArray(), packetReferenceId: Guid.NewGuid(), lifespanLimit: 5 * 60 * 1000);
 
             }catch(Exception e)
             {
@@ -285,7 +283,7 @@ namespace PacketParser.Entities {
         {
             try
             {
-                return GetDisplay((TafsilLevelActions) action);
+                return Utilities.GetDisplay((TafsilLevelActions) action);
             }
             catch (Exception e)
             {
@@ -336,6 +334,12 @@ namespace PacketParser.Entities {
         public string DeliveryShortMessage { get; set; }
         public string HostRefrenced { get; set; }
 
+        #endregion
+
+        #region IEditableDelivery
+        public Task<ReturnedSaveFuncInfo> SetDeliveryAsync(WebDelivery del, CancellationToken token, short tryCount = 10, string tranName = "") => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> SetSaveResultAsync(SaveResponse item, CancellationToken token, short tryCount, string tranName) => throw new NotImplementedException();
+        public Task<ReturnedSaveFuncInfo> ResendNotSents(string contextGuid, CancellationToken token, string tranName, short maxparalelTask) => throw new NotImplementedException();
         #endregion
     }
 }

@@ -89,8 +89,8 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return items?.GeneratePackets(packetType: PacketType.AccTafsilLevel,
-                                                            action: (short)TafsilLevelActions.ReadResponse, isSynced: isSync);
+                    return items?.GeneratePackets(type: PacketType.AccTafsilLevel,
+                                                            action: (short)TafsilLevelActions.ReadResponse, isSync: isSync);
                 }
                 catch (Exception e)
                 {
@@ -138,7 +138,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return levels.GeneratePackets(packetType: PacketType.AccTafsilLevel, action: (short)TafsilLevelActions.Reset);
+                    return levels.GeneratePackets(type: PacketType.AccTafsilLevel, action: (short)TafsilLevelActions.Reset);
                 }
                 catch (Exception e)
                 {

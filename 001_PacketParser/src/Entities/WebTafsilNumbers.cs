@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using PacketParser.Mapping;
 
-using static PacketParser.BusinessLayer.NetReplacements;
 
 #endregion
 
@@ -41,6 +40,13 @@ namespace PacketParser.Entities {
         [XmlIgnore]
         [JsonIgnore]
         public long CalcedNumber { get; private set; }
+
+        /// <summary>
+        /// The number without its prefix (the local part, or the whole mobile number).
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public long Number2 => CalcedNumber;
 
         [XmlIgnore]
         [JsonIgnore]

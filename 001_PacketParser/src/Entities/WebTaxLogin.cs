@@ -10,8 +10,6 @@ namespace PacketParser.Entities
     using System.Xml.Serialization;
     using Newtonsoft.Json;
     using Serilog;
-    using static PacketParser.BusinessLayer.NetCoreReplacements;
-    using static PacketParser.BusinessLayer.NetReplacements;
     using static System.Linq.Enumerable;
     using EventArgs;
 
@@ -83,7 +81,7 @@ namespace PacketParser.Entities
 
         public string GetPacketActionName(short action)
         {
-            return GetDisplay((TaxLoginActions)action);
+            return Utilities.GetDisplay((TaxLoginActions)action);
         }
 
         public async Task DataReceived(Packet pack, string ConnectionUniqueId, ConnectionData Connection)

@@ -20,10 +20,6 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Threading.Tasks.Dataflow;
-using PacketParser.Extensions;
-using PacketParser.Loggers;
-using PacketParser.Enums;
-using PacketParser.Monitoring.Jaeger;
 
 namespace PacketParser.Entities
 {

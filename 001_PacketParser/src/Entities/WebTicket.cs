@@ -106,7 +106,7 @@ namespace PacketParser.Entities
                     var args = new List<string>();
                     args.Add(((short)TicketActions.ReadRequest).ToString());
                     args.Add(new EventArgs.TicketEventArgs() { Modified = modified }.ToString());
-                    return new Packet(PacketType.Ticket, (short)TicketActions.ReadRequest, args: args.ToArray(), loggingTimeOut: 60000 * 5);
+                    return new Packet(PacketType.Ticket, (short)TicketActions.ReadRequest, args: args.ToArray(), lifespanLimit: 60000 * 5);
                 }
                 catch (Exception e)
                 {

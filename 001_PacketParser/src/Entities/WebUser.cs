@@ -46,16 +46,16 @@ namespace PacketParser.Entities
         public Guid CashierGuid { get; set; }
         public int DefDepotId { get; set; }
         public ENSource Type { get; set; }
-        private PacketParser.Settings.Accounting.WebsitePriceDiscount wordPressDiscountedPriceSetting = new Settings.Accounting.WebsitePriceDiscount();
+        private global::PacketParser.Settings.Accounting.WebsitePriceDiscount wordPressDiscountedPriceSetting = new global::PacketParser.Settings.Accounting.WebsitePriceDiscount();
 
 
-        public PacketParser.Settings.Accounting.WebsitePriceDiscount WordPressDiscountedPriceSetting
+        public global::PacketParser.Settings.Accounting.WebsitePriceDiscount WordPressDiscountedPriceSetting
         {
             get
             {
                 if (wordPressDiscountedPriceSetting == null)
                 {
-                    wordPressDiscountedPriceSetting = new Settings.Accounting.WebsitePriceDiscount() { Type = EnPriceType.sell1 };
+                    wordPressDiscountedPriceSetting = new global::PacketParser.Settings.Accounting.WebsitePriceDiscount() { Type = EnPriceType.sell1 };
                 }
                 return wordPressDiscountedPriceSetting;
             }
@@ -64,15 +64,15 @@ namespace PacketParser.Entities
                 wordPressDiscountedPriceSetting = value;
             }
         }
-        private PacketParser.Settings.Accounting.WebsitePriceDiscount wordPressRegularPriceSetting = new Settings.Accounting.WebsitePriceDiscount();
+        private global::PacketParser.Settings.Accounting.WebsitePriceDiscount wordPressRegularPriceSetting = new global::PacketParser.Settings.Accounting.WebsitePriceDiscount();
 
-        public PacketParser.Settings.Accounting.WebsitePriceDiscount WordPressReqularPriceSetting
+        public global::PacketParser.Settings.Accounting.WebsitePriceDiscount WordPressReqularPriceSetting
         {
             get
             {
                 if (wordPressRegularPriceSetting == null)
                 {
-                    wordPressRegularPriceSetting = new Settings.Accounting.WebsitePriceDiscount() { Type = EnPriceType.Regular };
+                    wordPressRegularPriceSetting = new global::PacketParser.Settings.Accounting.WebsitePriceDiscount() { Type = EnPriceType.Regular };
                 }
                 return wordPressRegularPriceSetting;
             }

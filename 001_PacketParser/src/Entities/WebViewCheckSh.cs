@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using AccountSystem;
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
 using PacketParser.Entities;

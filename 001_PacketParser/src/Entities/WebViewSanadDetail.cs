@@ -1,4 +1,3 @@
-using AccountSystem;
 using PacketParser.Entities.Interfaces.Accounting;
 using System;
 

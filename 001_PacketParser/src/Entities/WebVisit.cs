@@ -142,7 +142,7 @@ namespace PacketParser.Entities
                 try
                 {
                     var description = Utilities.GenerateDebugDescription(titles.Select(p => string.Format("{0}/{1}", p.Guid, p.Guid)), 5);
-                    return titles?.GeneratePackets(PacketType.Visit, (short)VisitActions.SaveRequest, partitionId: partitionId, description: description);
+                    return titles?.GeneratePackets(PacketType.Visit, (short)VisitActions.SaveRequest, partitionId: partitionId, debugDescription: description);
                 }
                 catch (Exception ex)
                 {
@@ -159,7 +159,7 @@ namespace PacketParser.Entities
                 try
                 {
                     var description = Utilities.GenerateDebugDescription(responses.Select(p => string.Format("Guid:{0}/Success:{1}/{2}", p.Guid, p.SaveResultStatus, p.Message)), 5);
-                    return responses?.GeneratePackets(PacketType.Visit, (short)VisitActions.SaveResponse, description: description);
+                    return responses?.GeneratePackets(PacketType.Visit, (short)VisitActions.SaveResponse, debugDescription: description);
                 }
                 catch (Exception ex)
                 {
@@ -197,7 +197,7 @@ namespace PacketParser.Entities
 
         public string GetSerializedTicketGuids()
         {
-            return Json.ToStringJson(TicketGuids, indent: false);
+            return Json.ToStringJson(TicketGuids, indented: false);
         }
 
         public string GetPacketActionEnumName(short action)

@@ -67,7 +67,7 @@ namespace PacketParser.Entities
         {
             try
             {
-                var ret = await HttpHelpers.GetFromApi<List<WebWage>>(url, token, timeOutMiliseconds: timeOutMiliseconds);
+                var ret = await HttpHelpers.GetFromApi<List<WebWage>>(url, token, timeOutMilliSeconds: timeOutMiliseconds);
                 if (ret.HasError) return null;
                 return ret.value.Data;
             }

@@ -122,7 +122,7 @@ namespace PacketParser.Files
                     return ret.AddError(EnSystem.NPAccountAPI, " Fiel " + webFile.FullPath + " Not DownLoad " + downloadResult.value + " =>" + downloadResult.ErrorList.FirstOrDefault());
                 }
 
-                if (downloadResult.value != DownLoadStatus.FileExist)
+                if (downloadResult.value != DownLoadStatus.FileExsistOnLocal)
                 {
                     return ret.AddInformation(" Fiel Not Exsist " + webFile.FullPath + " For Download Or Download Later");
                 }

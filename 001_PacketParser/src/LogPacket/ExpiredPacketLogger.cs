@@ -24,7 +24,7 @@ namespace PacketParser.LogPacket
             this.delay = delay;
         }
 
-        public void GetOrAdd(Entities.Packets.Packet packet, Action<PacketSignature> action, bool isReceivedPacket,
+        public void GetOrAdd(PacketParser.Packet packet, Action<PacketSignature> action, bool isReceivedPacket,
             string actionString)
         {
             try

@@ -92,7 +92,7 @@ namespace PacketParser.LogPacket
 
         private string GetStringPacketAction()
         {
-            return PacketParser.Entities.Packets.Packet.GetPacketActionName((PacketType)PacketType, PacketAction);
+            return PacketParser.Packet.GetPacketActionName((PacketType)PacketType, PacketAction);
         }
 
         public static System.Collections.Generic.List<string> HexColorList()

@@ -25,7 +25,7 @@ namespace PacketParser.TaxService
             return ret;
         }
 
-        private static void Ret_OnDisposed(object sender, EventArgs e)
+        private static void Ret_OnDisposed(object sender, System.EventArgs e)
         {
             try
             {

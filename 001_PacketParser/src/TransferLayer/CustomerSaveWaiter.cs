@@ -13,7 +13,7 @@ using Serilog;
 
 namespace PacketParser.TransferLayer
 {
-    public class CustomerSaveWaiter : Waiters.Accounting.Hesab.WaiterBase
+    public class CustomerSaveWaiter : Waiters.WaiterBase
     {
         bool _isDisposed;
         private CancellationToken _token;
@@ -31,7 +31,7 @@ namespace PacketParser.TransferLayer
 
         public CustomerSaveWaiter(WebContextHolder context, Guid guid,
             CancellationToken Token = default, int timeout = 30000) :
-            base(context, guid, Token, timeout)
+            base(context, guid, Token, timeout, nameof(CustomerSaveWaiter))
         {
             try
             {

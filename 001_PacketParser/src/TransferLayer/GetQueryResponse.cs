@@ -1,7 +1,5 @@
 using PacketParser.Entities;
 using PacketParser.EventArgs;
-using PacketParser.Processes.Accounting;
-using PacketParser.Services;
 using System;
 using System.Linq;
 using System.Threading;

@@ -1,8 +1,6 @@
 using PacketParser.Entities;
 using PacketParser.Entities.Interfaces;
 using PacketParser.EventArgs;
-using PacketParser.Processes.Accounting.Customer;
-using PacketParser.Services;
 using PacketParser.TransferLayer.Waiters.Accounting.Hesab;
 using System;
 using System.Linq;
@@ -11,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace PacketParser.TransferLayer
 {
-    public class OrderSaveTempWaiter : WaiterBase, INpDisposable
+    public class OrderSaveTempWaiter : Waiters.WaiterBase, INpDisposable
     {
         private bool _isDisposed;
 

@@ -8,10 +8,10 @@ using System.Threading.Tasks;
 
 namespace PacketParser.TransferLayer
 {
-    public class OrderWaiter : Waiters.Accounting.Hesab.WaiterBase
+    public class OrderWaiter : Waiters.WaiterBase
     {
         bool _isDisposed;
-        public OrderWaiter(WebContextHolder context, Guid entityGuid, CancellationToken token = default, int timeout = 30000) : base(context, entityGuid, token, timeout)
+        public OrderWaiter(WebContextHolder context, Guid entityGuid, CancellationToken token = default, int timeout = 30000) : base(context, entityGuid, token, timeout, nameof(OrderWaiter))
         {
             Instance.WebOrder.OnSaveResponse += FactorInstance_OnSaveResponse;
         }

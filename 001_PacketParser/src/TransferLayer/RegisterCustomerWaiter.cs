@@ -1,8 +1,6 @@
 using PacketParser.BusinessLayer;
 using PacketParser.Entities;
 using PacketParser.EventArgs;
-using PacketParser.Processes.Accounting.Customer;
-using PacketParser.Services;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

@@ -10,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using PacketParser;
 using PacketParser.BusinessLayer;
 using PacketParser.Entities;
-using PersianNumberToString;
 
 namespace PacketParser.Assistance.MultiLingual;
 

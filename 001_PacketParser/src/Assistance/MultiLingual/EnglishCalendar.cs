@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using PacketParser.Entities;
-using PersianNumberToString;
 using PacketParser.BusinessLayer;
 
 namespace PacketParser.Assistance.MultiLingual;
@@ -332,7 +331,7 @@ public class EnglishCalendar : BaseCalendar, ICalendar
                 string str = MiladiToCalendar(dateM);
 
 
-                var sol = GetDayNameOfWeek((Utilities.CalendarToMiladi(str)));
+                var sol = GetDayNameOfWeek((CalendarToMiladi(str)));
 
                 result = (GetDayNameOfWeek(dateM) + " " + GetYearOfDate(str) + '/' + GetMonthOfDate(str) + '/' + sol);
             }

@@ -1,5 +1,4 @@
 using PacketParser.BusinessLayer;
-using PacketParser.DalInterfaces;
 using PacketParser.Entities;
 using PacketParser.Entities.Attendance;
 using PersianNameAttribute;

@@ -2,7 +2,6 @@
  * Lists the tax-table message actions, each labelled with a Persian display name through
  * PersianName.
  */
-using PacketParser.PersianNameAttribute;
 
 namespace PacketParser.Attendance.LaborLaw
 {

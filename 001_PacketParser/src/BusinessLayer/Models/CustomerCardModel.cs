@@ -1,4 +1,3 @@
-using PacketParser.DataLayer.BaseEntitys;
 using System;
 
 namespace PacketParser.BusinessLayer.Models

@@ -20,12 +20,12 @@ namespace PacketParser.BusinessLayer.Models
 
 		public List<string> FullTextIndexOnAllFields()
 		{
-			return PacketParser.BusinessLayer.Text.PrepareForIndexing(Name + " " + Description + " " + IdProduct + "  " + T1 + " " + T2 + " " + T3 + " " + T4 + " " + T5 + " " + T6 + " " + T7 + " " + T8);
+			return PacketParser.Text.PrepareForIndexing(Name + " " + Description + " " + IdProduct + "  " + T1 + " " + T2 + " " + T3 + " " + T4 + " " + T5 + " " + T6 + " " + T7 + " " + T8);
 		}
 
 		public List<string> FullTextIndexOnName_CodeFields()
 		{
-			return PacketParser.BusinessLayer.Text.PrepareForIndexing(Name + " " + IdProduct);
+			return PacketParser.Text.PrepareForIndexing(Name + " " + IdProduct);
 		}
 	}
 }

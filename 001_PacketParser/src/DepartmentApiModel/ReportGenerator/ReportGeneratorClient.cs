@@ -123,7 +123,7 @@ namespace PacketParser.DepartmentApiModel.ReportGenerator
                                                              };
                 // Only the success or error state from the bool response is kept, because
                 // ReturnedSaveFuncInfo carries no value.
-                ret.AddReturnedValue(await HttpHelpers.GetFromApi<bool>(url, userName, pass, dic: dic));
+                ret.AddReturnedValue(await HttpHelpers.GetFromApi<bool>(url, userName, pass, headers: dic));
             }
             catch (Exception exp)
             {

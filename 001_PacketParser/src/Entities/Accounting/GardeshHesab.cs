@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using PacketParser.Assistance;
 using PacketParser.BusinessLayer;
-using PacketParser.DalInterfaces;
-using PacketParser.Entities.Filters;
 using PacketParser.Entities.Interfaces.Accounting;
 using Serilog;
 using System;

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
-using PacketParser.DalInterfaces;
 using PacketParser.Entities.Interfaces;
-using PacketParser.Extentions;
 using PacketParser.Mapping;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using PacketParser.Helper;
 
 namespace PacketParser.Entities.Attendance
 {

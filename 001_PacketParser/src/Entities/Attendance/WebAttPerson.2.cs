@@ -118,7 +118,7 @@ namespace PacketParser.Entities.Attendance
 				{
 					{ "Authorization", resAuth.value.RestToken ?? ""}
 				};
-				var resApi = await HttpHelpers.GetFromApi<List<WebAttPersonChanges>>(apiUrl + "GetAll", token, 3, headers: dic, timeout: 15000);
+				var resApi = await HttpHelpers.GetFromApi<List<WebAttPersonChanges>>(apiUrl + "GetAll", token, 3, headers: dic, timeOutMilliSeconds: 15000);
 				result.AddReturnedValue(resApi);
 
 				if (result.HasError)

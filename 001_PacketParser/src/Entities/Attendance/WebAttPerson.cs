@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Stubble.Core.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -171,7 +170,7 @@ namespace PacketParser.Entities.Attendance
                  Guid=personInfo.Guid,
                  FullName=personInfo.FullName,
                  HashPassword=personInfo.HashPassword,
-                 Data= await Compression.GZip.Compress(Json.ToBytesJson(personInfo))
+                 Data= await PacketParser.GZip.Compress(Json.ToBytesJson(personInfo))
             };
             
             var loginInfo = new LoginInfo() { UserName = userName, Password = password, Source = ENSource.TimeAttendance };

@@ -4,7 +4,6 @@ using PacketParser.BusinessLayer;
 using PacketParser.DepartmentApiModel;
 using PacketParser.Entities.Interfaces;
 using PacketParser.Entities.Interfaces.Attendance;
-using PacketParser.ErrorLogInfo;
 using PacketParser.Models;
 using Serilog;
 using System;
@@ -135,7 +134,7 @@ namespace PacketParser.Entities.Attendance
 					Source = ENSource.TimeAttendance
 				};
 
-				return await HttpHelpers.PostToApiAsync(personInfo, apiUrl + "SaveBytes",
+				return await HttpHelpers.PostToApiAsync<bool, WebAttPersonLeave>(personInfo, apiUrl + "SaveBytes",
 					loginInfo, null, 15 * 1000, 5, token: token);
 			}
 			catch (Exception ex)
@@ -183,7 +182,7 @@ namespace PacketParser.Entities.Attendance
 				if (status != null) headers.Add("Status", ((short)status).ToString());
 
 				var res = await HttpHelpers.GetFromApi<List<WebAttPersonLeave>>(apiUrl + "GetAll", token,
-					WebSrv.EnMethodType.GetWithoutBody, headers, 15 * 1000);
+					headers: headers, timeOutMilliSeconds: 15 * 1000);
 
 				result.AddReturnedValue(res);
 				if (result.HasError) return result;
@@ -211,7 +210,7 @@ namespace PacketParser.Entities.Attendance
 
 					var desc = Utilities.GenerateDebugDescription(list.Select(p=>$"{p.Guid}/{p.PersonGuid}"));
 					return Utilities.GeneratePackets(list, (PacketType)Models.TrafficLiveType.PersonLeave,
-						(short)WebAttPersonLeave.AttPersonLeaveActions.SaveRequest, partitionId: partitionId, debugDesc: desc);
+						(short)WebAttPersonLeave.AttPersonLeaveActions.SaveRequest, partitionId: partitionId, debugDescription: desc);
 				}
 				catch (Exception ex)
 				{
@@ -232,7 +231,7 @@ namespace PacketParser.Entities.Attendance
 					var desc = Utilities
 						.GenerateDebugDescription(responses.Select(p => $"Guid:{p.Guid}/Success:{p.SaveResultStatus}/{p.Message}"));
 					return Utilities.GeneratePackets(responses, (PacketType)Models.TrafficLiveType.PersonLeave,
-						(short)WebAttPersonLeave.AttPersonLeaveActions.SaveResponse, debugDesc: desc);
+						(short)WebAttPersonLeave.AttPersonLeaveActions.SaveResponse, debugDescription: desc);
 				}
 				catch (Exception ex)
 				{

@@ -88,7 +88,7 @@ namespace PacketParser.Entities.Attendance
 				}
 				else
 				{
-					return PacketParser.Attendance.Time.IntToTime(Karkard) + ":00";
+					return PacketParser.Time.IntToTime(Karkard) + ":00";
 				}
 			}
 		}

@@ -339,7 +339,7 @@ namespace PacketParser.Entities.Attendance
 
                 params2.Add("UserName", "YOUR_API_USERNAME");
                 params2.Add("Password", "YOUR_API_PASSWORD");
-                var reultVava = await HttpHelpers.GetFromApi<List<WebAttendanceDeviceInfo>>(Url, token, @params: params2);
+                var reultVava = await HttpHelpers.GetFromApi<List<WebAttendanceDeviceInfo>>(Url, token, headers: params2);
                 if (reultVava.HasError)
                 {
                     ret.AddReturnedValue(reultVava);

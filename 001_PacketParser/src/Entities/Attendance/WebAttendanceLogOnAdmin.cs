@@ -5,10 +5,7 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
-using PacketParser.Entities.Admin;
-using PacketParser.Entities.Attendance.Dto;
 using PacketParser.Entities.Interfaces;
-using PacketParser.Entities.Interfaces.Admin;
 using Serilog;
 
 namespace PacketParser.Entities.Attendance
@@ -100,7 +97,7 @@ namespace PacketParser.Entities.Attendance
                     if (attendanceRecord == null || attendanceRecord.Count() <= 0)
                         throw new NullReferenceException();
 
-                    var packets = attendanceRecord?.GeneratePackets(PacketType.AttendanceLogOnAdmin, (short)AttendanceLogOnAdminActions.ReadResponse, partition: partition,
+                    var packets = attendanceRecord?.GeneratePackets(PacketType.AttendanceLogOnAdmin, (short)AttendanceLogOnAdminActions.ReadResponse, partitionId: partition,
                         isSync: isSync);
 
                     return packets;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
-using PacketParser.Entities.Attendance.Dto;
 using PacketParser.Entities.Interfaces;
 using PacketParser.Entities.Interfaces.Attendance;
 
@@ -75,7 +74,7 @@ namespace PacketParser.Entities.Attendance
                     if (attendanceRecord == null || attendanceRecord.Count() <= 0)
                         throw new NullReferenceException();
 
-                    return attendanceRecord?.GeneratePackets(PacketType.AttendanceLogOnAlarm, (short)AttendanceLogOnAlarmActions.ReadResponse, partition: partition,
+                    return attendanceRecord?.GeneratePackets(PacketType.AttendanceLogOnAlarm, (short)AttendanceLogOnAlarmActions.ReadResponse, partitionId: partition,
                         isSync: isSync);
                 }
                 catch (Exception e)

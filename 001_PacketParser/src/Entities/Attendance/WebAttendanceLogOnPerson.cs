@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using PacketParser.BusinessLayer;
-using PacketParser.Entities.Attendance.Dto;
 using PacketParser.Entities.Interfaces;
 using PacketParser.Entities.Interfaces.Attendance;
 
@@ -56,7 +55,7 @@ namespace PacketParser.Entities.Attendance
                     }
 
                     var packets = attendanceRecords?.GeneratePackets(PacketType.AttendanceLogOnPerson, (short)AttendanceLogOnPersonActions.ReadResponse,
-                        partition: partition, isSync: isSync);
+                        partitionId: partition, isSync: isSync);
 
                     return packets;
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using PacketParser.Enums.CRM.Live;
+using System.Threading.Tasks;
+using PacketParser.Entities.CRM.CallerId;
 
 namespace PacketParser.Entities.CRM
 {
@@ -34,6 +35,38 @@ namespace PacketParser.Entities.CRM
             }
         }
 
+        /// <summary>
+        /// Raised by <see cref="New_AnswerEvent"/> for an event read from the caller-id device.
+        /// </summary>
+        public static event Func<object, AnswerEventArgument, Task> AnswerEvent;
 
+        public AnswerEventArgument(AnswerData ret, bool isTcpEvent)
+        {
+            DateM = DateTime.Now;
+            try
+            {
+                Guid = ret.AnswerSetting.Guid;
+                DeviceNumber = ret.AnswerSetting.DeviceNumber;
+                LineNumber = ret.AnswerSetting.LineNumber;
+                IsTcpEvent = isTcpEvent;
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
+
+        public void New_AnswerEvent(object sender, AnswerEventArgument e)
+        {
+            try
+            {
+                if (e != null)
+                    AnswerEvent?.Invoke(sender, e);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
     }
 }

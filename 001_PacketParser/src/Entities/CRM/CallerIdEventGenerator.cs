@@ -9,7 +9,6 @@ using PacketParser.Entities.CRM.MissedCall;
 using PacketParser.Entities.CRM.Number;
 using PacketParser.Entities.CRM.OtherEvent;
 using PacketParser.Entities.CRM.Ring;
-using PerformanceEntities.Device;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -200,7 +199,7 @@ namespace PacketParser.Entities.CRM
                             info.CalleIdNumber = info.Temp;
 
                         WebTafsilNumbers WebTafsilNumbers = new WebTafsilNumbers(info.CalleIdNumber);
-                        info.Prefix = WebTafsilNumbers.Prefix;
+                        info.Prefix = WebTafsilNumbers.Prefix.ToString();
                         info.Mobile = WebTafsilNumbers.Mobile;
                         info.Number = WebTafsilNumbers.Number2.ToString();
 

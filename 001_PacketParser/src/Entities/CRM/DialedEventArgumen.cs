@@ -1,5 +1,7 @@
 using PacketParser;
 using System;
+using System.Threading.Tasks;
+using PacketParser.Entities.CRM.CallerId;
 
 namespace PacketParser.Entities.CRM
 {
@@ -60,6 +62,44 @@ namespace PacketParser.Entities.CRM
             }
 
 
+        }
+
+        /// <summary>
+        /// Raised by <see cref="New_DialedEvent"/> for an event read from the caller-id device.
+        /// </summary>
+        public static event Func<object, DialedEventArgumen, Task> DialedEvent;
+
+        public DialedEventArgumen(DialedData ret, bool isTcpEvent)
+        {
+            try
+            {
+                Guid = ret.DialedSetting.Guid;
+                DeviceNumber = ret.DialedSetting.DeviceNumber;
+                LineNumber = ret.DialedSetting.LineNumber;
+                Duration = ret.DialedSetting.Duration;
+                Number = ret.DialedSetting.Number;
+                IsTcpEvent = isTcpEvent;
+                // The device reports only the duration, so the call is taken to end now.
+                EndDateM = DateTime.Now;
+                StartDateM = EndDateM.AddSeconds(-Duration);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
+
+        public void New_DialedEvent(object sender, DialedEventArgumen e)
+        {
+            try
+            {
+                if (e != null)
+                    DialedEvent?.Invoke(sender, e);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
         }
     }
 }

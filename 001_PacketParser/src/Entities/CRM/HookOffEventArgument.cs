@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using PacketParser.Entities.CRM.CallerId;
 
 namespace PacketParser.Entities.CRM
 {
@@ -31,6 +33,40 @@ namespace PacketParser.Entities.CRM
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
             }
 
+        }
+
+        /// <summary>
+        /// Raised by <see cref="New_HookOff"/> for an event read from the caller-id device.
+        /// </summary>
+        public static event Func<object, HookOffEventArgument, Task> HookOffEvent;
+
+        public HookOffEventArgument(HookOffData ret, bool isTcpEvent)
+        {
+            DateM = DateTime.Now;
+            try
+            {
+                Guid = ret.HookOffSetting.Guid;
+                DeviceNumber = ret.HookOffSetting.DeviceNumber;
+                LineNumber = ret.HookOffSetting.LineNumber;
+                IsTcpEvent = isTcpEvent;
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
+
+        public void New_HookOff(object sender, HookOffEventArgument e)
+        {
+            try
+            {
+                if (e != null)
+                    HookOffEvent?.Invoke(sender, e);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using PacketParser.Entities.CRM.CallerId;
 
 namespace PacketParser.Entities.CRM
 {
@@ -31,6 +33,40 @@ namespace PacketParser.Entities.CRM
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
             }
 
+        }
+
+        /// <summary>
+        /// Raised by <see cref="New_HookOn"/> for an event read from the caller-id device.
+        /// </summary>
+        public static event Func<object, HookOnEventArgument, Task> HookOnEvent;
+
+        public HookOnEventArgument(HookOnData ret, bool isTcpEvent)
+        {
+            DateM = DateTime.Now;
+            try
+            {
+                Guid = ret.HookOnSetting.Guid;
+                DeviceNumber = ret.HookOnSetting.DeviceNumber;
+                LineNumber = ret.HookOnSetting.LineNumber;
+                IsTcpEvent = isTcpEvent;
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
+
+        public void New_HookOn(object sender, HookOnEventArgument e)
+        {
+            try
+            {
+                if (e != null)
+                    HookOnEvent?.Invoke(sender, e);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using PacketParser.Entities.CRM.MissedCall;
 
 namespace PacketParser.Entities.CRM
 {
@@ -34,6 +36,41 @@ namespace PacketParser.Entities.CRM
             }
 
 
+        }
+
+        /// <summary>
+        /// Raised by <see cref="New_MissedCallEvent"/> for an event read from the caller-id device.
+        /// </summary>
+        public static event Func<object, MissedCallEventArgument, Task> MissedCallEvent;
+
+        public MissedCallEventArgument(MissedCallData ret, bool isTcpEvent)
+        {
+            DateM = DateTime.Now;
+            try
+            {
+                Guid = ret.MissedCallSetting.Guid;
+                DeviceNumber = ret.MissedCallSetting.DeviceNumber;
+                LineNumber = ret.MissedCallSetting.LineNumber;
+                Action = ret.MissedCallSetting.Action;
+                IsTcpEvent = isTcpEvent;
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
+
+        public void New_MissedCallEvent(object sender, MissedCallEventArgument e)
+        {
+            try
+            {
+                if (e != null)
+                    MissedCallEvent?.Invoke(sender, e);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
         }
     }
 }

@@ -1,5 +1,4 @@
 using PacketParser.Entities.CRM;
-using PacketParser.Entities.MetaData.Cash;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using PacketParser.Entities.CRM.Number;
 
 namespace PacketParser.Entities.CRM
 {
@@ -54,6 +56,34 @@ namespace PacketParser.Entities.CRM
 
 
 
+        }
+
+        /// <summary>
+        /// Raised by <see cref="New_NumberEvent"/> for a caller id read from the device.
+        /// </summary>
+        public static event Func<object, NumberEventArgument, Task> NumberEvent;
+
+        /// <summary>
+        /// Takes the caller id the device reported and cleans it like the main constructor.
+        /// </summary>
+        public NumberEventArgument(NumberData ret, bool isTcpEvent)
+            : this(ret?.NumberSetting?.CalleIdNumber ?? "", ret?.NumberSetting?.Guid ?? Guid.Empty,
+                  ret?.NumberSetting?.DeviceNumber ?? default, ret?.NumberSetting?.LineNumber ?? default, isTcpEvent, "")
+        {
+            Temp = ret?.NumberSetting?.Temp;
+        }
+
+        public void New_NumberEvent(object sender, NumberEventArgument e)
+        {
+            try
+            {
+                if (e != null)
+                    NumberEvent?.Invoke(sender, e);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
         }
     }
 }

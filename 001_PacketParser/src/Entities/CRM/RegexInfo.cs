@@ -1,4 +1,3 @@
-using PacketParser.Saves;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -605,6 +604,12 @@ namespace PacketParser.Entities.CRM
             }
             return returnValue;
         }
+        /// <summary>
+        /// Forms used by WebModem, whose patterns come from ModemRegex: the same matching as
+        /// PacketParser.Assistance.RegexInfo.
+        /// </summary>
+        public static List<string> Calc(string data, List<string> reg, string content) => global::PacketParser.Assistance.RegexInfo.Calc(data, reg, content);
+        public static List<string> CalcDialFromServer(string data, List<string> reg) => global::PacketParser.Assistance.RegexInfo.CalcDialFromServer(data, reg);
         public static List<string> CalcNumber(string data, List<string> reg)
         {
             var returnValue = new List<string>();

@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using PacketParser.Entities.CRM.Ring;
 
 namespace PacketParser.Entities.CRM
 {
@@ -33,6 +35,41 @@ namespace PacketParser.Entities.CRM
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
             }
 
+        }
+
+        /// <summary>
+        /// Raised by <see cref="New_Ring"/> for an event read from the caller-id device.
+        /// </summary>
+        public static event Func<object, RingEventArgument, Task> RingEvent;
+
+        public RingEventArgument(RingData ret, bool isTcpEvent)
+        {
+            try
+            {
+                Guid = ret.RingSetting.Guid;
+                DateM = ret.RingSetting.DateM;
+                DeviceNumber = ret.RingSetting.DeviceNumber;
+                LineNumber = ret.RingSetting.LineNumber;
+                RingNo = ret.RingSetting.RingNo;
+                IsTcpEvent = isTcpEvent;
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
+
+        public void New_Ring(object sender, RingEventArgument e)
+        {
+            try
+            {
+                if (e != null)
+                    RingEvent?.Invoke(sender, e);
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
         }
     }
 }

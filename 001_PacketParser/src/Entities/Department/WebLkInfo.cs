@@ -443,7 +443,7 @@ namespace PacketParser.Entities.Department
 					{
 						{ "TafsilGuid", tafsilGuid.ToString() },
 					};
-					var aret = await HttpHelpers.GetFromApi<WebResponse<IEnumerable<WebLkInfo>>>(HttpHelpers.ApiUrl + "LK/GetByTafsilGuid", token, param: param);
+					var aret = await HttpHelpers.GetFromApi<WebResponse<IEnumerable<WebLkInfo>>>(HttpHelpers.ApiUrl + "LK/GetByTafsilGuid", token, headers: param);
 					ret.AddReturnedValue(aret);
 					ret.value = aret.value.Data;
 				}
@@ -465,7 +465,7 @@ namespace PacketParser.Entities.Department
 					{
 						{ "taxClientId", taxClientId },
 					};
-				var lret = await HttpHelpers.GetFromApi<WebLkInfo>(HttpHelpers.ApiUrl + "LkTaxClient/GetInfo", token, param: param);
+				var lret = await HttpHelpers.GetFromApi<WebLkInfo>(HttpHelpers.ApiUrl + "LkTaxClient/GetInfo", token, headers: param);
 				result.AddReturnedValue(lret);
 				if (result.HasError)
 					return result;

@@ -33,6 +33,11 @@ namespace PacketParser.Entities.Department
 
         public string DepotName { get; set; }
 
+        private ReturnedSaveFuncInfo GetKalaDepot(string depUserName, string DepPassword, ENSource source, short _ID)
+        {
+            return Task.Run(() => GetKalaDepotAsync(depUserName, DepPassword, source, _ID)).GetAwaiter().GetResult();
+        }
+
         private async Task<ReturnedSaveFuncInfo> GetKalaDepotAsync(string depUserName, string DepPassword, ENSource source, short _ID)
         {
             ReturnedSaveFuncInfo returned = new ReturnedSaveFuncInfo();
@@ -40,7 +45,7 @@ namespace PacketParser.Entities.Department
             {
                 if (ParentOrder?.ProductGuid != null && ParentOrder?.ProductGuid != Guid.Empty)
                 {
-                    var returnedPro = (await DepartmentApiModel.ProductClient.GetProductAsync(depUserName, DepPassword, source, ParentOrder.ProductGuid));
+                    var returnedPro = (await DepartmentApiModel.ProductClient.GetProductAsync(depUserName, DepPassword, source, ParentOrder.ProductGuid, default));
                     if (!returnedPro.HasError)
                     {
                         Product = returnedPro.value;
@@ -55,7 +60,7 @@ namespace PacketParser.Entities.Department
 
                 if (ParentOrder?.DepotGuid != null && ParentOrder?.DepotGuid != Guid.Empty)
                 {
-                    var returnedDep = (await DepartmentApiModel.DepotClient.GetDepotAsync(depUserName, DepPassword, source, ParentOrder.DepotGuid));
+                    var returnedDep = (await DepartmentApiModel.DepotClient.GetDepotAsync(depUserName, DepPassword, source, ParentOrder.DepotGuid, default));
                     if (!returnedDep.HasError)
                     {
                         Depot = returnedDep.value;

@@ -73,6 +73,20 @@ namespace PacketParser.Entities.Department
             }
         }
 
+        private void GetCustomer()
+        {
+            try
+            {
+                var res = Task.Run(() => CustomerClient.GetCustomerAsync(TafsilGuid, DepUserNmae, Source, DepPass)).GetAwaiter().GetResult();
+                if (!res.HasError)
+                    OrderCus = res.value?.Data;
+            }
+            catch (Exception ex)
+            {
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
+            }
+        }
+
         public WebCus OrderCus { get; set; }
 
         public string SourceFa => Utilities.GetDisplay(Source);

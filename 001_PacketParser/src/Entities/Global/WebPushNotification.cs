@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using PacketParser.BusinessLayer;
 using PacketParser.Entities.Interfaces.Global;
-using PacketParser.Enums.Global;
 
 namespace PacketParser.Entities.Global
 {

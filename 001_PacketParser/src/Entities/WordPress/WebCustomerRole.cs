@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using PacketParser;
 using PacketParser.EventArgs;
-using PacketParser.Processes;
 using System;
 using System.Collections.Generic;
 using System.Linq;

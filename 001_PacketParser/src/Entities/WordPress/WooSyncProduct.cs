@@ -1,6 +1,4 @@
-using PacketParser.Entities.WordPress.Interfaces;
 using Newtonsoft.Json;
-using PacketParser.Entities.Product;
 using System.ComponentModel;
 
 namespace PacketParser.Entities.WordPress

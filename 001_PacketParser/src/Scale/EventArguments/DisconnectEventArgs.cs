@@ -10,5 +10,12 @@ namespace PacketParser.Scale.EventArguments
             this.Reason = reason;
             this.ScaleInfo = scale;
         }
+
+        /// <summary>
+        /// For a connection known only by its address (BaseTcpClientConnection).
+        /// </summary>
+        public DisconnectEventArgs(string reason, string ip, int port) : this(reason, new MicroScaleInfo { Ip = ip, Port = port })
+        {
+        }
     }
 }

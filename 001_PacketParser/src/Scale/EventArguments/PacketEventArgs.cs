@@ -2,7 +2,7 @@ using System;
 
 namespace PacketParser.Scale.EventArguments
 {
-    public class PacketEventArgs : EventArgs
+    public class PacketEventArgs : System.EventArgs
     {
         public string MessageBody { get; set; }
         public PacketEventArgs()

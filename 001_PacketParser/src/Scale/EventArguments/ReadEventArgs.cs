@@ -2,7 +2,7 @@ using System;
 
 namespace PacketParser.Scale.EventArguments
 {
-    public class ReadEventArgs : EventArgs
+    public class ReadEventArgs : System.EventArgs
     {
         public string Data { get; set; }
         public ReadEventArgs()

@@ -2,7 +2,7 @@ using System;
 
 namespace PacketParser.Scale.EventArguments
 {
-    public class ScaleConnectionEventArgs : EventArgs
+    public class ScaleConnectionEventArgs : System.EventArgs
     {
         public MicroScaleInfo Scale { get; set; }
         public bool Status { get; set; }

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using PacketParser.DefaultsCoding.ParentDefaults;
+using static PacketParser.DefaultsCoding.ParentDefaults;
 using PacketParser.Entities;
 using System;
 using System.ComponentModel;
@@ -638,7 +638,7 @@ namespace PacketParser.Settings.Accounting
 
             try
             {
-                return this.ToStringJson(Formatting.None);
+                return this.ToStringJson(false);
             }
             catch (Exception ex)
             {

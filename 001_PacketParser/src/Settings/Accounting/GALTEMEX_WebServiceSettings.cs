@@ -1,4 +1,3 @@
-using PacketParser.Connection;
 using PacketParser.Entities;
 using Serilog;
 using System;

@@ -1,11 +1,8 @@
 using Newtonsoft.Json;
 using PacketParser.DefaultsCoding;
 using PacketParser.Entities;
-using PacketParser.Enums;
-using PacketParser.Helpers;
 using System;
 using System.Resources;
-using HesabDefault = PacketParser.DefaultsCoding.ParentDefaults.HesabDefault;
 
 namespace PacketParser.Settings.Accounting
 {
@@ -20,7 +17,7 @@ namespace PacketParser.Settings.Accounting
                 {
                     return _kosoratDebitTafsilGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.KosoratDebitTafsilGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.KosoratDebitTafsilGuid; }
             }
             set
             {
@@ -37,7 +34,7 @@ namespace PacketParser.Settings.Accounting
                 {
                     return _kosoratCreditTafsilGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.kosoratCreditTafsilGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.kosoratCreditTafsilGuid; }
             }
             set
             {
@@ -54,7 +51,7 @@ namespace PacketParser.Settings.Accounting
                 {
                     return _ezafatDebitTafsilGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.EzafatDebitTafsilGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.EzafatDebitTafsilGuid; }
             }
             set
             {
@@ -71,7 +68,7 @@ namespace PacketParser.Settings.Accounting
                 {
                     return _ezafatCreditTafsilGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.EzafatCreditTafsilGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.EzafatCreditTafsilGuid; }
             }
             set
             {
@@ -86,10 +83,10 @@ namespace PacketParser.Settings.Accounting
             {
                 try
                 {
-                    if (_kosoratDebitMoeinGuid == Guid.Empty) { _kosoratDebitMoeinGuid = HesabDefault.KosoratDebitMoeinGuid; }
+                    if (_kosoratDebitMoeinGuid == Guid.Empty) { _kosoratDebitMoeinGuid = ParentDefaults.HesabDefault.KosoratDebitMoeinGuid; }
                     return _kosoratDebitMoeinGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.KosoratDebitMoeinGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.KosoratDebitMoeinGuid; }
             }
             set
             {
@@ -104,10 +101,10 @@ namespace PacketParser.Settings.Accounting
             {
                 try
                 {
-                    if (_kosoratCreditMoeinGuid == Guid.Empty) { _kosoratCreditMoeinGuid = HesabDefault.kosoratCreditMoeinGuid; }
+                    if (_kosoratCreditMoeinGuid == Guid.Empty) { _kosoratCreditMoeinGuid = ParentDefaults.HesabDefault.kosoratCreditMoeinGuid; }
                     return _kosoratCreditMoeinGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.kosoratCreditMoeinGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.kosoratCreditMoeinGuid; }
             }
             set
             {
@@ -122,10 +119,10 @@ namespace PacketParser.Settings.Accounting
             {
                 try
                 {
-                    if (_ezafatDebitMoeinGuid == Guid.Empty) { _ezafatDebitMoeinGuid = HesabDefault.EzafatDebitMoeinGuid; }
+                    if (_ezafatDebitMoeinGuid == Guid.Empty) { _ezafatDebitMoeinGuid = ParentDefaults.HesabDefault.EzafatDebitMoeinGuid; }
                     return _ezafatDebitMoeinGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.EzafatDebitMoeinGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.EzafatDebitMoeinGuid; }
             }
             set
             {
@@ -140,10 +137,10 @@ namespace PacketParser.Settings.Accounting
             {
                 try
                 {
-                    if (_ezafatCreditMoeinGuid == Guid.Empty) { _ezafatCreditMoeinGuid = HesabDefault.EzafatCreditMoeinGuid; }
+                    if (_ezafatCreditMoeinGuid == Guid.Empty) { _ezafatCreditMoeinGuid = ParentDefaults.HesabDefault.EzafatCreditMoeinGuid; }
                     return _ezafatCreditMoeinGuid;
                 }
-                catch (Exception ex) { ex.StartErrorLog(); return HesabDefault.EzafatCreditMoeinGuid; }
+                catch (Exception ex) { ex.StartErrorLog(); return ParentDefaults.HesabDefault.EzafatCreditMoeinGuid; }
             }
             set
             {

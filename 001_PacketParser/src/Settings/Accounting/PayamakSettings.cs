@@ -1,4 +1,3 @@
-using PacketParser.Enums;
 using System;
 using System.ComponentModel;
 using PacketParser.Entities;

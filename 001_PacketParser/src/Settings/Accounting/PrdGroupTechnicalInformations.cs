@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using PacketParser.DatabaseCommands;
 using PacketParser.Entities;
 
 namespace PacketParser.Settings.Accounting

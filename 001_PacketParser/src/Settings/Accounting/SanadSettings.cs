@@ -1,4 +1,3 @@
-using PacketParser.Main.Classes.Accounting;
 using System;
 using System.ComponentModel;
 

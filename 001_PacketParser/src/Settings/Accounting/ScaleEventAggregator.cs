@@ -33,14 +33,14 @@ namespace PacketParser.Settings.Accounting
             }
         }
 
-        public static void RaiseChanged(string contextGuid, object sender, EventArgs e)
+        public static void RaiseChanged(string contextGuid, object sender, System.EventArgs e)
         {
             GetInstance(contextGuid)?.RaiseChanged_(sender, e);
         }
 
 
         public event EventHandler Changed;
-        private void RaiseChanged_(object sender, EventArgs e)
+        private void RaiseChanged_(object sender, System.EventArgs e)
         {
             Changed?.Invoke(sender, e);
         }

@@ -14,7 +14,7 @@ namespace PacketParser.Settings.Accounting
             using var mslog = new JaegerMonitor();
             try
             {
-                TaxUnits res = PacketParser.Entities.Json.FromJson<TaxUnits>(data);
+                TaxUnits res = PacketParser.Json.FromJson<TaxUnits>(data);
                 return res;
 
             }

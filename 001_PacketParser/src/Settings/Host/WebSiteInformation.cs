@@ -50,7 +50,7 @@ namespace PacketParser.Settings.Host
                     Catched = new List<WebSiteInformation>();
                     return Catched;
                 }
-                Catched = PacketParser.Entities.Json.FromJson<List<WebSiteInformation>>(Data);
+                Catched = PacketParser.Json.FromJson<List<WebSiteInformation>>(Data);
                 if (Catched is null)
                 {
                     Catched = new List<WebSiteInformation>();

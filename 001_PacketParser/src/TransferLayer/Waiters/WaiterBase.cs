@@ -158,10 +158,10 @@ namespace PacketParser.TransferLayer.Waiters
 
                     ret.value = new SaveResponse
                                (
-                                  id: 0,
+                                  referencedId: 0,
                                   guid: EntityGuid,
-                                  deliveryDate: DateTime.Now,
-                                  success: false,
+                                  date: DateTime.Now,
+                                  saveResultStatus: false,
                                   shortMessage: caption,
                                   message: ""
                                );

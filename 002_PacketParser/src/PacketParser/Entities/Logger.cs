@@ -17,10 +17,10 @@ using System.Net;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using PerformanceEntities.Entities;
 
 namespace PacketParser.Entities
 {
+#if DUPLICATE_OF_001 // 001 builds its own InternalLogger
     public class InternalLogger
     {
         /// <summary>
@@ -58,6 +58,7 @@ namespace PacketParser.Entities
             }
         }
     }
+#endif
 
     public class DebugLoger
     {
@@ -545,6 +546,7 @@ namespace PacketParser.Entities
     /// fields. DbGuid defaults to Guid.Empty and the serial strings default to empty rather than
     /// null.
     /// </summary>
+#if DUPLICATE_OF_001 // 001 builds its own PerfMonitorStandard
     public class PerfMonitorStandard
     {
         public Guid DbGuid { get; set; } = Guid.Empty;
@@ -568,4 +570,5 @@ namespace PacketParser.Entities
 
         public List<WebPerfMonitor> Monitors { get; set; }
     }
+#endif
 }

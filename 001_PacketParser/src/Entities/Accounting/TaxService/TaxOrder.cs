@@ -30,7 +30,7 @@ namespace PacketParser.Entities.Accounting.TaxService
             };
             try
             {
-                var res = await HttpHelpers.GetFromApi<List<TaxOrder>>(url, token, parameters: parameters, timeOut: timeOut);
+                var res = await HttpHelpers.GetFromApi<List<TaxOrder>>(url, token, headers: parameters, timeOutMilliSeconds: timeOut);
                 return res.value.Data;
             }
             catch (Exception ex)

@@ -102,7 +102,7 @@ namespace PacketParser.Entities.CRM.Number
 
                         #region new_Event
 
-                        DialedEventArgumen ex = new DialedEventArgumen(
+                        DialedEventArgumen ex = new DialedEventArgumen(Guid.Empty,
                             deviceNumber, lineNumber,
                             cls.DialedNumber,
                             cls.DateM, DateTime.Now);
@@ -148,7 +148,7 @@ namespace PacketParser.Entities.CRM.Number
             }
         }
 
-        public void CheckStatus(object sender, EventArgs e)
+        public void CheckStatus(object sender, System.EventArgs e)
         {
             try
             {

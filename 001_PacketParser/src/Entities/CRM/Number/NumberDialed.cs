@@ -10,7 +10,6 @@
 using System;
 using PacketParser.Entities;
 using System.Collections.Concurrent;
-using PacketParser.BussinessRules;
 using PacketParser.Entities.CRM.LineDisconnect;
 using PacketParser.Entities.CRM.Dialed;
 using PacketParser.Entities.CRM.HookOff;
@@ -194,7 +193,7 @@ namespace PacketParser.Entities.CRM.Number
                         // The start is DateM, which Dialed refreshes on every digit, and the end
                         // is now. After a pause-triggered pop the duration therefore comes out
                         // near the 10-second delay; for example, 10.02 s becomes 10.
-                        var DialedEventArgs = new DialedEventArgumen(deviceNumber, lineNumber, NumberDialed.DialedNumber, NumberDialed.DateM, DateTime.Now);
+                        var DialedEventArgs = new DialedEventArgumen(aggregateGuid, deviceNumber, lineNumber, NumberDialed.DialedNumber, NumberDialed.DateM, DateTime.Now);
 
                         var lstPackets = WebModem.GenerateDialedResponse(new List<DialedEventArgumen>{DialedEventArgs}, aggregateGuid);
 

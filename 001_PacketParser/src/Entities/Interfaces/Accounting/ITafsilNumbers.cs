@@ -1,4 +1,3 @@
-using PacketParser.Base;
 using System;
 
 namespace PacketParser.Entities.Interfaces.Accounting

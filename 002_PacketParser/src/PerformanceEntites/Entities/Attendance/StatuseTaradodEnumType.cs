@@ -1,6 +1,6 @@
 using static PacketParser.PersianNameAttribute;
 
-namespace PerformanceEntites.Entities.Attendance
+namespace PacketParser.Attendance
 {
     public enum StatuseTaradodEnumType : short
     {

@@ -1,4 +1,3 @@
-using Stubble.Core.Builders;
 using System.Linq;
 using System.Threading;
 using System;

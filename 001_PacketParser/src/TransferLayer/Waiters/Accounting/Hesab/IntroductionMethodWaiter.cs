@@ -1,6 +1,5 @@
 using PacketParser.Entities;
 using PacketParser.Entities.Interfaces;
-using PacketParser.Manager;
 using System;
 using System.Linq;
 using System.Threading;

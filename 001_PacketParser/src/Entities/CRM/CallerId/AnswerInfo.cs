@@ -1,0 +1,11 @@
+using System;
+
+namespace PacketParser.Entities.CRM.CallerId
+{
+    public class AnswerInfo : Serializable<AnswerInfo>
+    {
+        public Guid Guid { get; set; } = Guid.NewGuid();
+        public short DeviceNumber { get; set; }
+        public short LineNumber { get; set; }
+    }
+}

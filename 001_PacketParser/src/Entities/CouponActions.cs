@@ -1,0 +1,20 @@
+using PersianNameAttribute;
+
+namespace PacketParser.Entities
+{
+    public enum CouponActions
+    {
+        [PersianName("نامشخص")]
+        Unknown = 0,
+        [PersianName("درخواست ذخیره")]
+        SaveRequest = 1,
+        [PersianName("پاسخ به درخواست ذخیره")]
+        SaveResponse = 2,
+        [PersianName("درخواست خواندن")]
+        ReadRequest = 5,
+        [PersianName("سینک")]
+        ReadResponse = 6,
+        [PersianName("درخواست حذف")]
+        DeleteRequest = 8
+    }
+}

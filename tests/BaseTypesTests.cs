@@ -1,0 +1,58 @@
+using System.IO;
+using PacketParser;
+using PacketParser.BusinessLayer;
+using PacketParser.Entities;
+using Xunit;
+
+namespace Tests
+{
+    public class BaseTypesTests
+    {
+        [Fact]
+        public void GetDisplayReadsPersianNameAndFallsBackToTheMemberName()
+        {
+            Assert.Equal("حسابداری", ENSource.Accounting.GetDisplay());
+            Assert.Equal("Complate", DownLoadStatus.Complate.GetDisplay());
+        }
+
+        [Fact]
+        public void ResultReportsErrorsButNotWarningsOrIgnoredStates()
+        {
+            var result = new ReturnedSaveFuncInfo().AddWarning("low stock");
+            Assert.False(result.HasError);
+            Assert.Equal("low stock", result.WarningMessage);
+
+            var inner = new ReturnedSaveFuncInfo().AddError(EnSystem.ClientSystem, "no customer");
+            Assert.False(new ReturnedSaveFuncInfo().AddReturnedValue(inner, ReturnedState.Error).HasError);
+            result.AddReturnedValue(inner);
+            Assert.True(result.HasError);
+            Assert.Equal("no customer", result.ErrorMessage);
+            Assert.True(new ReturnedSaveFuncInfo(result).HasError);
+            Assert.True(new ReturnedSaveFuncInfo().AddReturnedHttpStatusCode(System.Net.HttpStatusCode.NotFound).HasError);
+            Assert.False(new ReturnedSaveFuncInfo().AddReturnedHttpStatusCode(System.Net.HttpStatusCode.OK).HasError);
+        }
+
+        [Fact]
+        public void StartLogWritesTheEntryToTheConfiguredLogFile()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "pp-log-" + System.Guid.NewGuid());
+            Directory.CreateDirectory(dir);
+            LogCache.Instance.Value.Init(ENSource.Accounting, "1.0.0.0", dir);
+            var entry = new System.InvalidOperationException("disk full").StartLog("while saving");
+            Assert.Equal("disk full", entry.ExceptionMessage);
+            string text;
+            using (var reader = new StreamReader(new FileStream(Directory.GetFiles(dir)[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                text = reader.ReadToEnd();
+            Assert.Contains("disk full", text);
+            Assert.Contains("while saving", text);
+        }
+
+        [Fact]
+        public void VersionStringsOrderAsVersions()
+        {
+            Assert.Equal(50500000, "5.5.0.0".VersionStringToLong());
+            Assert.True("6.0.5.0".VersionStringToLong() > "5.12.3.4".VersionStringToLong());
+            Assert.Equal(0, "beta".VersionStringToLong(false));
+        }
+    }
+}
