@@ -23,7 +23,7 @@ namespace Tests
             Assert.Equal("low stock", result.WarningMessage);
 
             var inner = new ReturnedSaveFuncInfo().AddError(EnSystem.ClientSystem, "no customer");
-            Assert.False(new ReturnedSaveFuncInfo().AddReturnedValue(inner, ReturnedState.Error).HasError);
+            Assert.False(new ReturnedSaveFuncInfo().AddReturnedValue(inner, PacketParser.Entities.ReturnedState.Error).HasError);
             result.AddReturnedValue(inner);
             Assert.True(result.HasError);
             Assert.Equal("no customer", result.ErrorMessage);
