@@ -6,6 +6,11 @@ using Xunit;
 
 namespace Tests
 {
+    // LogCache is process-wide: the log test runs alone so that no other test makes its logger first.
+    [CollectionDefinition("process-wide log", DisableParallelization = true)]
+    public class ProcessWideLog { }
+
+    [Collection("process-wide log")]
     public class BaseTypesTests
     {
         [Fact]

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using PacketParser;
+using PacketParser.Access;
+using PacketParser.Entities;
+using Xunit;
+
+namespace Tests
+{
+    public class ModelRulesTests
+    {
+        private static WebUserAcc User(bool seeProducts, int visitorId = 1) => new WebUserAcc
+        {
+            Id = 4,
+            VisitorId = visitorId,
+            UserAccess = new AccessLevel { PrdGroupList = new List<short> { 1, 2 }, Product = { Product_See = seeProducts } }
+        };
+
+        [Fact]
+        public void UserAccessChangesAskOnlyForTheResetsThatTheChangeNeeds()
+        {
+            var same = new UserAccessChanges(User(true), User(true), 1);
+            Assert.False(same.HasChanged);
+
+            var products = new UserAccessChanges(User(true), User(false), 1);
+            Assert.True(products.ResetProducts && products.ResetProductsGroup);
+            Assert.False(products.ResetCustomers);
+
+            var visitor = new UserAccessChanges(User(true, 1), User(true, 2), 1);
+            Assert.True(visitor.ResetCustomers && visitor.ResetHesabTree);
+            Assert.False(visitor.ResetProducts);
+        }
+
+        [Fact]
+        public void ScaleBarcodeIsSplitByItsPatternAndCheckedByTheControlCharacter()
+        {
+            var barcode = new BarcodeSeprator("HHFFFFFDDDDDC", "2112345001507", 0.001m, 1, "21");
+            Assert.True(barcode.IsValid);
+            Assert.Equal("12345", barcode.Code);
+            Assert.Equal(0.15m, barcode.Weight);
+
+            Assert.False(new BarcodeSeprator("HHFFFFFDDDDDC", "2212345001507", 0.001m, 1, "21").IsValid);
+            Assert.False(new BarcodeSeprator("HHFFFFFDDDDDC", "21123", 0.001m, 1, "21").IsValid);
+        }
+
+        [Fact]
+        public void TimeConvertsBetweenMinutesAndHoursMinutes()
+        {
+            Assert.Equal(90, Time.IntToTime("01:30"));
+            Assert.Equal("01:30", Time.IntToTime(90));
+            Assert.Equal(125, Time.TimeToInt("2:05"));
+            Assert.Equal(0, Time.IntToTime("x:y"));
+        }
+
+        [Fact]
+        public void ShamsiAndMiladiDatesConvertBothWays()
+        {
+            Assert.Equal("1403/01/01", PacketParser.Calendar.MiladiToShamsi(new System.DateTime(2024, 3, 20)));
+            Assert.Equal(new System.DateTime(2024, 3, 20), PacketParser.Calendar.ShamsiToMiladi("1403/01/01").Date);
+            Assert.Equal(30, PacketParser.Calendar.EndDayOfMonth(1403, 12));
+            Assert.Equal(29, PacketParser.Calendar.EndDayOfMonth(1402, 12));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task CollectionWatcherHandsOnItemsWhenFullOrTimedOut()
+        {
+            var batches = new List<List<int>>();
+            var done = new System.Threading.Tasks.TaskCompletionSource<bool>();
+            var watcher = new CollectionWatcher<int>(200, 2);
+            watcher.DataReady += (s, items) => { lock (batches) batches.Add(items); done.TrySetResult(true); return System.Threading.Tasks.Task.CompletedTask; };
+            await watcher.Add(new[] { 1, 2, 3 });
+            await System.Threading.Tasks.Task.WhenAny(done.Task, System.Threading.Tasks.Task.Delay(5000));
+            Assert.Contains(batches, b => b.Count == 3);
+            Assert.Equal(0, watcher.Count());
+
+            done = new System.Threading.Tasks.TaskCompletionSource<bool>();
+            await watcher.Add(7);
+            await System.Threading.Tasks.Task.WhenAny(done.Task, System.Threading.Tasks.Task.Delay(5000));
+            Assert.Contains(batches, b => b.Count == 1 && b[0] == 7);
+        }
+    }
+}
