@@ -105,7 +105,7 @@ namespace FormCustom.Excel
                                 item.RowIndex = 0;
                             }
                         }
-                        dal.Filds[index].RowIndex = index;
+                        dal.Filds.First(p => p.PropertyEnName == mnu.Name).RowIndex = index;
                         DGrid.Columns[index - 1].DefaultCellStyle.BackColor = System.Drawing.Color.Thistle;
                         // Headers are redrawn so the mapped column shows the field's PropertyName
                         // instead of the sheet's column name.
@@ -115,7 +115,7 @@ namespace FormCustom.Excel
                     {
                         // Unchecking sets the mapping back to 0, and the column's header falls
                         // back to its sheet name.
-                        dal.Filds[index].RowIndex = 0;
+                        dal.Filds.First(p => p.PropertyEnName == mnu.Name).RowIndex = 0;
                         DGrid.Columns[index - 1].DefaultCellStyle.BackColor = System.Drawing.Color.White;
                         ReDrawHeaders();
                     }

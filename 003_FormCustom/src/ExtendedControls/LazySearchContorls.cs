@@ -133,7 +133,7 @@ namespace FormCustom.ExtendedControls
             OtherExpresion = otherExpresion;
 
             if (FirstExpresion == null || string.IsNullOrEmpty(SeachText))
-                SetControlDataSource(Items.Take(perPage));
+                SetControlDataSource(Items.Take(perPage).ToList());
             else
             {
                 SearchedItems = Items.ToList();

@@ -49,10 +49,12 @@ namespace FormCustom.ExtendedGridView
             this.OrginItems = items;
             this.gridView = gridView;
             this.gridView.Scroll += NpGridView_Scroll;
-            this.gridView.DataSource = bindingSource;
             this.bindingSource = bindingSource;
-            // Shows only the first page; the rest is appended by NpGridView_Scroll.
-            SetGridDataSource(OrginItems.Take(perPage));
+            // Shows only the first page; the rest is appended by NpGridView_Scroll. The page is in
+            // the binding source before the grid is bound to it: Mono's DataGridView makes no
+            // columns when a bound source that was empty gets its list.
+            SetGridDataSource(OrginItems.Take(perPage).ToList());
+            this.gridView.DataSource = bindingSource;
         }
 
         public virtual void SetExpersions(Func<T, bool> firstExpresion, Func<T, bool> otherExpresion)
@@ -133,7 +135,7 @@ namespace FormCustom.ExtendedGridView
             // Without a first filter, or with empty text, the grid goes back to the first page of
             // all items.
             if (FirstExpresion == null || string.IsNullOrEmpty(SeachText))
-                SetGridDataSource(OrginItems.Take(perPage));
+                SetGridDataSource(OrginItems.Take(perPage).ToList());
             else
             {
                 // Copied to a list so the chain starts from a fixed snapshot of the original

@@ -187,7 +187,9 @@ namespace FormCustom.ExtendedGridView
                 HeaderPanel.Width = FooterPanel.Width = this.Width;
                 SearchBox.Width = HeaderPanel.Width - seachText.Width;
             }
-
+            // Mono's DataGridView does not dock its child controls, so the footer is also placed
+            // at the bottom by hand.
+            FooterPanel.Top = ClientSize.Height - FooterPanel.Height;
         }
     }
 }

@@ -177,7 +177,7 @@ public class FRMGetPass : Form
         Label1.Size = new Size(100, 23);
         Label1.TabIndex = 0;
         Label1.Text = "رمز مدیریت :";
-        Label1.TextAlign = ContentAlignment.MiddleRight;
+        Label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 
         TXTPas.Location = new Point(12, 12);
         TXTPas.Name = "TXTPas";
@@ -195,7 +195,7 @@ public class FRMGetPass : Form
         Label2.Size = new Size(169, 23);
         Label2.TabIndex = 3;
         Label2.Text = "05155501234 پیش فرض : ";
-        Label2.TextAlign = ContentAlignment.MiddleCenter;
+        Label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
         AcceptButton = OK_Button;
         AutoScaleDimensions = new SizeF(6F, 13F);

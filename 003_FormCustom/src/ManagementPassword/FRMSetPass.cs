@@ -21,7 +21,7 @@ namespace FormCustom.ManagementPassword
                 // The check is an exact, case-sensitive string comparison. Focus moves to the
                 // failing box before the message box, so the caret is back in that field once the
                 // message is dismissed.
-                if (TXTPas.Text != CLSSystem.GlobalPass)
+                if (TXTPas.Text != (string)CLSSystem.GlobalPass)
                 {
                     TXTPas.Focus();
                     MessageBox.Show("رمز وارد شده صحیح نیست", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -96,7 +96,8 @@ namespace FormCustom.ManagementPassword
                     // the user steps through current, new and repeat fields.
                     case Keys.Enter:
                         {
-                            System.Windows.Forms.SendKeys.Send("{Tab}");
+                            // Moves on as Tab does; SendKeys.Send("{Tab}") does nothing under Mono.
+                            SelectNextControl(ActiveControl, true, true, true, true);
                             break;
                         }
 

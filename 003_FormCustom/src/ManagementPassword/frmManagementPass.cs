@@ -144,7 +144,7 @@ public class frmManagementPass : Form
         Label1.Size = new Size(100, 23);
         Label1.TabIndex = 4;
         Label1.Text = "رمز مدیریت :";
-        Label1.TextAlign = ContentAlignment.MiddleRight;
+        Label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 
         TableLayoutPanel1.ColumnCount = 2;
         TableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));

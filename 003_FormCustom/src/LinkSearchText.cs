@@ -1,0 +1,20 @@
+/*
+ * Text clean-up for the list searches of LazySearchContorls and NpExtendedGridView.
+ */
+using System.Linq;
+
+namespace FormCustom
+{
+    public static class LinkSearchText
+    {
+        /// <summary>
+        /// Keeps only the characters found in allowedCharacters, in their order, and drops every
+        /// other one; null stays null.
+        /// </summary>
+        public static string RemoveCharactersForLinkSearch(this string input, string allowedCharacters)
+        {
+            if (input == null || allowedCharacters == null) return input;
+            return new string(input.Where(c => allowedCharacters.IndexOf(c) >= 0).ToArray());
+        }
+    }
+}

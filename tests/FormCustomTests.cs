@@ -1,0 +1,195 @@
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using FormCustom;
+using FormCustom.Excel;
+using FormCustom.ExtendedGridView;
+using FormCustom.ManagementPassword;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests
+{
+    // WinForms needs a display: run with xvfb-run. Each test drives its forms on a thread of its own.
+    [Collection("WinForms")]
+    public class FormCustomTests
+    {
+        private const string PasswordName = "X9806539";
+
+        public class Item
+        {
+            public string Name { get; set; }
+            public double Price { get; set; }
+        }
+
+        private static List<Item> Items(int count) =>
+            Enumerable.Range(1, count).Select(i => new Item { Name = $"Item {i}", Price = i }).ToList();
+
+        private static void OnUiThread(Action body)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        // Lets queued Invoke calls and async continuations run until done() holds.
+        private static bool PumpUntil(Func<bool> done, int milliseconds = 10000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        // A message box would wait for a click: each one that opens is closed, and its text kept.
+        private static System.Windows.Forms.Timer CloseMessageBoxes(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    shown.Add(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Type(Control form, string name, string text) => form.Controls.Find(name, true).Single().Text = text;
+
+        private static void Click(Control form, string name) => ((Button)form.Controls.Find(name, true).Single()).PerformClick();
+
+        [Fact]
+        public void SetPassTakesTheRightCurrentPasswordAndGetPassThenChecksTheNewOne()
+        {
+            var saved = CLSRegistry.Read(PasswordName);
+            try
+            {
+                CLSSystem.GlobalPass = "old-pass";
+                var messages = new List<string>();
+                OnUiThread(() =>
+                {
+                    using (CloseMessageBoxes(messages))
+                    using (var setPass = new FRMSetPass())
+                    {
+                        setPass.Show();
+                        Type(setPass, "TXTPas", "old-pass");
+                        Type(setPass, "New1", "new-pass");
+                        Type(setPass, "New2", "new-pass");
+                        Click(setPass, "OK_Button");
+                        Assert.Empty(messages);
+                        Assert.Equal(DialogResult.OK, setPass.DialogResult);
+                    }
+                    Assert.Equal("new-pass", CLSRegistry.Read(PasswordName));
+
+                    using (var getPass = new FRMGetPass())
+                    {
+                        getPass.Show();
+                        Type(getPass, "TXTPas", "new-pass");
+                        Click(getPass, "OK_Button");
+                        Assert.Equal(DialogResult.OK, getPass.DialogResult);
+                    }
+                });
+            }
+            finally
+            {
+                if (saved != "") CLSRegistry.Write(PasswordName, saved);
+                else using (var key = Registry.CurrentUser.OpenSubKey(CLSRegistry.KeyPath, true)) key?.DeleteValue(PasswordName, false);
+            }
+        }
+
+        [Fact]
+        public void ExcelToObjectPairsTheSheetColumnsWithTheWritableProperties()
+        {
+            var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "people.xls");
+            OnUiThread(() =>
+            {
+                using (var grid = new DataGridView())
+                {
+                    new ExcelToObject<FakeData>().SetupGrid(grid, file).GetAwaiter().GetResult();
+
+                    var sheetColumns = (DataGridViewComboBoxColumn)grid.Columns[0];
+                    var properties = (DataGridViewComboBoxColumn)grid.Columns[1];
+                    Assert.Equal(new[] { "Row", "Name", "Phone", "City", "Amount" }, sheetColumns.Items.Cast<string>());
+                    Assert.Equal(new[] { "Name", "Amount", "Price", "Id", "Id2" }, properties.Items.Cast<string>().ToArray());
+                    Assert.Equal(4, grid.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
+                }
+            });
+        }
+
+        [Fact]
+        public void NpGridViewFooterShowsTheRowCountAndTheColumnSum()
+        {
+            OnUiThread(() =>
+            {
+                using (var form = new Form())
+                {
+                    var grid = new NpGridView { Dock = DockStyle.Fill };
+                    form.Controls.Add(grid);
+                    form.Show();
+                    var view = new NpExtendedNpGridView<Item>(grid, Items(120), new BindingSource(), p => p.Price);
+                    var sum = view.PreColumnSumText + 7260.0.ToString("0.00");
+                    Assert.True(PumpUntil(() => grid.ColumnSumBox.Text == sum), grid.ColumnSumBox.Text);
+                    Assert.Equal(view.PreRowsCountText + "120", grid.RowsCountBox.Text);
+                    view.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void PagedGridShowsTheFirstPageAndFiltersBySearch()
+        {
+            OnUiThread(() =>
+            {
+                using (var form = new Form())
+                {
+                    var grid = new NpGridView { Dock = DockStyle.Fill };
+                    form.Controls.Add(grid);
+                    form.Show();
+                    var view = new NpExtendedNpGridView<Item>(grid, Items(120), new BindingSource());
+                    view.SetExpersions(p => p.Name.Contains(view.SeachText), null);
+                    Assert.Equal(50, grid.Rows.Count);
+                    Assert.Equal("Item 1", grid.Rows[0].Cells[0].Value);
+
+                    grid.SearchBox.Text = "11";
+                    // Item 11 and Item 110 to Item 119
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 11 && grid.RowsCountBox.Text == view.PreRowsCountText + "11"),
+                        $"{grid.Rows.Count} rows, {grid.RowsCountBox.Text}");
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), row => Assert.Contains("11", (string)row.Cells[0].Value));
+                    view.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void FrmBaseMarksTheTitleWhenAFieldChanges()
+        {
+            OnUiThread(() =>
+            {
+                using (var form = new FrmBase())
+                {
+                    var box = new TextBox();
+                    form.Controls.Add(box);
+                    form.Show();
+                    Assert.Equal("FrmBase", form.Text);
+                    box.Text = "changed";
+                    Assert.Equal("FrmBase*", form.Text);
+                }
+            });
+        }
+    }
+}
