@@ -44,6 +44,7 @@ namespace Internet_UpdateOrgin
             UserExecute = userExecute;
             this.fileManagement_Parts = fileManagement_Parts;
             InitializeComponent();
+            if (Type.GetType("Mono.Runtime") != null) FitLayoutToMono();
             if (fileManagement_Parts.Count == 1)
             {
                 Size = new System.Drawing.Size(1, 1);
@@ -53,6 +54,25 @@ namespace Internet_UpdateOrgin
             System.Threading.Thread th = new System.Threading.Thread(new ThreadStart(() => Classes.SyncDatetime.CheckSync(fileManagement_Parts.Count > 1)));
             th.IsBackground = false;
             th.Start();
+        }
+
+        /// <summary>
+        /// Mono stacks a docked Splitter and a grid above the buttons and labels laid over them, and leaves
+        /// the fixed columns of a Fill grid out of view: the splitters (footers) are hidden, the grids end
+        /// where the footers begin and those columns keep their width.
+        /// </summary>
+        private void FitLayoutToMono()
+        {
+            foreach (var splitter in new[] { splitter1, splitter2, splitter3 })
+                splitter.Visible = false;
+            foreach (var grid in new[] { DgProgrammes, DgRequireFiles })
+            {
+                grid.Dock = DockStyle.None;
+                grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                grid.Bounds = new Rectangle(0, 0, grid.Parent.Width, grid.Parent.Height - splitter2.Height);
+            }
+            downloadItDataGridViewCheckBoxColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            statusDataGridViewImageColumn1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
         }
 
         #endregion ctor
@@ -67,8 +87,13 @@ namespace Internet_UpdateOrgin
 
         #region Event
 
+        private bool loaded;
+
         private void FrmUpdate_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when a property change recreates the window's handle.
+            if (loaded) return;
+            loaded = true;
             ErrorManager.Init(ENSource.Updator, this);
             using (var monitor = new PerfMonitor())
             {
@@ -401,8 +426,7 @@ namespace Internet_UpdateOrgin
                     {
                         if (!string.IsNullOrEmpty(versionResult.Data?.VersionTXT))
                         {
-                            var localVersion = Utilities.LocalFileVersionInt(versionResult.Data.FileName);
-                            if ((localVersion == 0 && fileManagement_Parts.Count > 1) || (localVersion != 0 && localVersion < ((decimal)versionResult.Data.VersionTXT.VersionStringToLong())))
+                            if (NewAppVersion.IsOffered(versionResult.Data, fileManagement_Parts.Count))
                             {
                                 try
                                 {
