@@ -2,9 +2,9 @@
  * Sends a packet and waits for a response event to confirm it, resending after a pause until it is
  * confirmed or the retries run out. Each packet key gets one manager in a static map, holding a
  * completion source per key and the connection ids that have answered. Send attaches the response
- * handler once, fires the send without awaiting it and waits on the completion source. The handler
- * completes that source when a matching response arrives, and the waiter accepts it only if its
- * connection id has been recorded.
+ * handler to its web context once, fires the send without awaiting it and waits on the completion
+ * source. The handler completes that source when a matching response arrives, and the waiter
+ * accepts it only if its connection id has been recorded.
  */
 using System;
 using System.Collections.Concurrent;
@@ -23,12 +23,6 @@ namespace PacketParser
         public ConcurrentBag<string> Guids { get; set; } = new ConcurrentBag<string>();
 
         private static readonly ConcurrentDictionary<string, PacketDeliveryManager> _dic = new ConcurrentDictionary<string, PacketDeliveryManager>();
-
-        /// <summary>
-        /// Static flag, so only the first Send's web context gets the handler; later contexts are
-        /// never subscribed.
-        /// </summary>
-        private static bool Inited = false;
         public PacketDeliveryManager()
         {
             using (var m = new JaegerMonitor())
@@ -45,10 +39,8 @@ namespace PacketParser
             {
                 WebErrorLog.Instance.Trace("http://DataSent.com" + packet.PacketType);
 
-                if (!Inited)
-                    webContext.Packet.OnResponse += PacketInstance_OnResponse;
-
-                Inited = true;
+                webContext.Packet.OnResponse -= PacketInstance_OnResponse;
+                webContext.Packet.OnResponse += PacketInstance_OnResponse;
 
 
                 packet.DeliveryRequested = true;

@@ -68,8 +68,7 @@ namespace PacketParser.Assistance
         {
             try
             {
-                port = port.ToLower();
-                if (System.IO.Ports.SerialPort.GetPortNames().Select(p => p.ToLower()).ToList().Select(p => p.ToLower()).ToList().Contains(port))
+                if (System.IO.Ports.SerialPort.GetPortNames().Select(p => p.ToLower()).ToList().Select(p => p.ToLower()).ToList().Contains(port.ToLower()) || System.IO.File.Exists(port))
                 {
 					_LastRecivedDate = DateTime.Now;
                     _port = new System.IO.Ports.SerialPort();
@@ -138,6 +137,8 @@ namespace PacketParser.Assistance
 
 					if (PortOpened)
 					{
+						if (_port.BytesToRead > 0)
+							_port_DataReceived(_port, null); // Mono never raises DataReceived
 						continue;
 					}
 

@@ -566,6 +566,7 @@ namespace PacketParser.Attendance
                 }
                 terminal.RestartAliveTimer();
                 terminal.m_Stream.BeginRead(terminal.m_TmpBuffer, 0, MaxMessageSize, OnReceive, terminal);
+                terminal = null; // reading on: the connection stays open
             }
             catch (IOException) { }
             catch (ObjectDisposedException) { }

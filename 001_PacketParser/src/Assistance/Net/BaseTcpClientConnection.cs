@@ -38,7 +38,7 @@ namespace PacketParser.Assistance.Net
 		protected DateTime LastReceivedDate = DateTime.Now;
 		protected readonly Serilog.ILogger logger;
 		private System.Timers.Timer disconnectionTimer;
-		public const int ConnectionTimeoutDuration = 20000; //Miliseconds
+		public static int ConnectionTimeoutDuration { get; set; } = 20000; //Miliseconds
 		public const int ConnectionTimeoutCount = 3;
 
 		public abstract string PingCommand { get; }

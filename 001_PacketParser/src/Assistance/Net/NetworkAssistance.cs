@@ -17,6 +17,11 @@ namespace PacketParser.Assistance.Net
         #region Properties ...
         public string GateWayAddress { get; set; }
 
+        /// <summary>
+        /// When set, the internet check pings this address instead of its fixed list (e.g. 127.0.0.1 in a test run).
+        /// </summary>
+        public static string PingAddressOverride { get; set; }
+
         #endregion Properties ...
 
         #region Method ...
@@ -55,7 +60,7 @@ namespace PacketParser.Assistance.Net
             try
             {
                 pinger = new Ping();
-                pingable = pinger.Send(nameOrAddress)?.Status == IPStatus.Success;
+                pingable = pinger.Send(PingAddressOverride ?? nameOrAddress)?.Status == IPStatus.Success;
             }
             catch (PingException)
             {

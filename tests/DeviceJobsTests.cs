@@ -1,0 +1,198 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using PacketParser.Assistance.Net;
+using PacketParser.Attendance;
+using PacketParser.BusinessLayer;
+using PacketParser.Scale.Entities;
+using Xunit;
+
+namespace Tests
+{
+    public class DeviceJobsTests
+    {
+        private class ScaleConnection : BaseTcpClientConnection
+        {
+            public ScaleConnection(TcpClient client) : base(((IPEndPoint)client.Client.RemoteEndPoint).Port, client, Serilog.Log.Logger)
+            {
+            }
+
+            public override string PingCommand => "PING$";
+        }
+
+        // A connected pair on 127.0.0.1: the program's end and the device's end.
+        private static async Task<(TcpClient ours, TcpClient device)> Connect(bool deviceDials)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var dialer = new TcpClient();
+            var accept = listener.AcceptTcpClientAsync();
+            await dialer.ConnectAsync(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+            var accepted = await accept;
+            listener.Stop();
+            return deviceDials ? (accepted, dialer) : (dialer, accepted);
+        }
+
+        private static async Task<string> ReadUntil(NetworkStream stream, string end)
+        {
+            var text = new StringBuilder();
+            var buffer = new byte[4096];
+            stream.ReadTimeout = 5000;
+            while (!text.ToString().Contains(end))
+            {
+                var count = await stream.ReadAsync(buffer, 0, buffer.Length);
+                if (count == 0)
+                    break;
+                text.Append(Encoding.ASCII.GetString(buffer, 0, count));
+            }
+            return text.ToString();
+        }
+
+        private static async Task Send(NetworkStream stream, string text)
+        {
+            var bytes = Encoding.ASCII.GetBytes(text + "\0");
+            await stream.WriteAsync(bytes, 0, bytes.Length);
+        }
+
+        private const string Head = "<?xml version=\"1.0\"?><Message><TerminalType>ebio</TerminalType><TerminalID>3</TerminalID><DeviceSerialNo>SN9</DeviceSerialNo>";
+
+        private static TerminalEbio Terminal(List<string> log)
+            => new TerminalEbio(
+                (type, id, sn, trans, time, user, door, attend, verify, job, ap, photo, t) =>
+                {
+                    log.Add($"time {type} {id} {sn} {trans} {time:yyyy-MM-dd HH:mm:ss} {user} {door} {attend} {verify} {job} {ap}");
+                    t.SendReply("TimeLog", trans);
+                    return Task.FromResult(new ReturnedSaveFuncInfo());
+                },
+                (type, id, sn, trans, time, admin, user, action, result, t) =>
+                {
+                    log.Add($"admin {trans} {time:HH:mm:ss} {admin} {user} {action} {result}");
+                    t.SendReply("AdminLog", trans);
+                    return Task.FromResult(new ReturnedSaveFuncInfo());
+                },
+                null,
+                (type, id, sn, trans, time, t) =>
+                {
+                    log.Add($"alive {sn} {trans}");
+                    t.SendReply("KeepAlive", trans);
+                });
+
+        [Fact]
+        public async Task TerminalPassesEachMessageToItsCallbackAndTheDeviceGetsTheReply()
+        {
+            var (ours, device) = await Connect(deviceDials: true);
+            var log = new List<string>();
+            var terminal = Terminal(log);
+            terminal.EstablishConnect(ours);
+            var stream = device.GetStream();
+            const string time = "<Year>2024</Year><Month>3</Month><Day>9</Day><Hour>8</Hour><Minute>5</Minute><Second>7</Second>";
+            await Send(stream, Head + "<TransID>11</TransID><Event>TimeLog</Event>" + time + "<UserID>42</UserID><DoorID>1</DoorID><AttendStat>In</AttendStat><VerifMode>FP</VerifMode><JobCode>5</JobCode><APStat>0</APStat></Message>");
+            await ReadUntil(stream, "<TransID>11</TransID>");
+            await Send(stream, Head + "<TransID>12</TransID><Event>AdminLog</Event>" + time + "<AdminID>1</AdminID><UserID>42</UserID><Action>Enroll</Action><Stat>0</Stat></Message>");
+            await ReadUntil(stream, "<TransID>12</TransID>");
+            await Send(stream, Head + "<TransID>13</TransID><Event>KeepAlive</Event></Message>");
+            await ReadUntil(stream, "<Request>KeepAlive</Request><TransID>13</TransID>");
+            Assert.Equal(new[] { "time ebio 3 SN9 11 2024-03-09 08:05:07 42 1 In FP 5 0", "admin 12 08:05:07 1 42 Enroll 0", "alive SN9 13" }, log);
+            terminal.Dispose();
+        }
+
+        [Fact]
+        public async Task TerminalPassesOverAMessageThatIsNotWellFormed()
+        {
+            var (ours, device) = await Connect(deviceDials: true);
+            var log = new List<string>();
+            var terminal = Terminal(log);
+            terminal.EstablishConnect(ours);
+            var stream = device.GetStream();
+            await Send(stream, Head + "<TransID>21</TransID><Event>KeepAlive</Event></Mess");
+            await Task.Delay(100); // one message a read, as the device sends them
+            await Send(stream, Head + "<TransID>22</TransID><Event>KeepAlive</Event></Message>");
+            var reply = await ReadUntil(stream, "<TransID>22</TransID>");
+            Assert.DoesNotContain("<TransID>21</TransID>", reply);
+            Assert.Contains("<TransID>22</TransID>", reply);
+            Assert.Equal(new[] { "alive SN9 22" }, log);
+            terminal.Dispose();
+        }
+
+        [Fact]
+        public async Task ScaleConnectionSendsAndReadsAReceiptAndThePluList()
+        {
+            var (ours, scale) = await Connect(deviceDials: false);
+            var connection = new ScaleConnection(ours);
+            var received = new StringBuilder();
+            var gotAll = new TaskCompletionSource<bool>();
+            connection.Received += (s, e) =>
+            {
+                received.Append(e.Data);
+                if (received.ToString().EndsWith("$"))
+                    gotAll.TrySetResult(true);
+                return Task.CompletedTask;
+            };
+            await connection.InitializeAsync();
+            await connection.SendAsync("RECEIPT$");
+            var scaleStream = scale.GetStream();
+            Assert.Equal("RECEIPT$", await ReadUntil(scaleStream, "$"));
+            var receipt = Encoding.ASCII.GetBytes("@1,0930,240309,S1,2,17,285000,2,0,0,1253,0,1,1250,120000,150000,101,2,3,45000,135000,102$");
+            await scaleStream.WriteAsync(receipt, 0, receipt.Length);
+            await gotAll.Task;
+            var factor = new FactorModel(received.ToString());
+            Assert.True(factor.FactorValid);
+            Assert.Equal(new[] { "101", "102" }, factor.Items.Select(i => i.ProductCode));
+            Assert.Equal("09:30", factor.Time);
+            var plu = ProductModel.Parse("@D120000,Apple,0,101,6260000000017,45000,Bread,1,102,6260000000024,$", 1);
+            Assert.Equal(new[] { "Apple", "Bread" }, plu.Select(p => p.Name));
+            Assert.Equal(new short[] { 1, 2 }, plu.Select(p => p.MemoryNumber));
+            Assert.Equal(ProductModel.ProductType.Number, plu[1].Type);
+            Assert.Equal("6260000000024", plu[1].BarCode);
+            connection.Dispose();
+        }
+
+        [Fact]
+        public async Task ScaleConnectionPingsASilentScaleThenReportsThePingTimeout()
+        {
+            var (ours, scale) = await Connect(deviceDials: false);
+            BaseTcpClientConnection.ConnectionTimeoutDuration = 100;
+            try
+            {
+                var connection = new ScaleConnection(ours);
+                var reason = new TaskCompletionSource<string>();
+                connection.Disconnected += (s, e) => { reason.TrySetResult(e.Reason); return Task.CompletedTask; };
+                await connection.InitializeAsync();
+                Assert.StartsWith("PING$", await ReadUntil(scale.GetStream(), "$"));
+                Assert.Same(reason.Task, await Task.WhenAny(reason.Task, Task.Delay(5000)));
+                Assert.Contains("maximum timeout count", reason.Task.Result);
+            }
+            finally
+            {
+                BaseTcpClientConnection.ConnectionTimeoutDuration = 20000;
+            }
+        }
+
+        [Fact]
+        public async Task ScaleConnectionReportsTheScaleHangingUp()
+        {
+            var (ours, scale) = await Connect(deviceDials: false);
+            var connection = new ScaleConnection(ours);
+            var reason = new TaskCompletionSource<string>();
+            connection.Disconnected += (s, e) => { reason.TrySetResult(e.Reason); return Task.CompletedTask; };
+            await connection.InitializeAsync();
+            scale.Close();
+            Assert.Same(reason.Task, await Task.WhenAny(reason.Task, Task.Delay(5000)));
+            Assert.Contains("half closed", reason.Task.Result);
+        }
+
+        [Fact]
+        public async Task InternetCheckPingsTheAddressSetFor127001()
+        {
+            NetworkAssistance.PingAddressOverride = "127.0.0.1";
+            try
+            {
+                Assert.True(await NetworkAssistance.CheckIntenetAccessAsync());
+            }
+            finally
+            {
+                NetworkAssistance.PingAddressOverride = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using System.Text;
+using PacketParser;
+using PacketParser.Assistance;
+using PacketParser.BusinessLayer;
+using PacketParser.Entities;
+using PacketParser.EventArgs;
+using PacketParser.TransferLayer.Waiters.Accounting.Product;
+using Xunit;
+
+namespace Tests
+{
+    public class PacketJobsTests
+    {
+        // One end of a connection: parses what the other end sends and answers a packet that asks for delivery.
+        private class Side
+        {
+            public WebContextHolder Context { get; } = WebContextHolder.GetWebContextHolder();
+            public ConnectionData Connection { get; }
+            public Side Peer { get; set; }
+            public bool AnswerDelivery { get; set; } = true;
+
+            public Side()
+            {
+                Connection = new ConnectionData(CancellationToken.None, Context);
+            }
+
+            public async Task<ReturnedSaveFuncInfoWithValue<Packet>> ReceiveAsync(byte[] bytes)
+            {
+                var ret = await Packet.ParsePacket(Context, bytes, "c1", Connection, new StringBuilder());
+                if (ret.value != null && ret.value.PacketType != PacketType.Packet && ret.value.DeliveryRequested && AnswerDelivery)
+                    await Peer.ReceiveAsync(ret.value.GenerateDeliveryResponse().ToBytes());
+                return ret;
+            }
+        }
+
+        private class Sender : ISender
+        {
+            private readonly Side _to;
+            public int Lose { get; set; }
+            public int Sent { get; private set; }
+
+            public Sender(Side to)
+            {
+                _to = to;
+            }
+
+            public Task SendData(Packet packet, string connectionUniqueId)
+            {
+                Sent++;
+                return Lose-- > 0 ? Task.CompletedTask : _to.ReceiveAsync(packet.ToBytes());
+            }
+        }
+
+        private static (Side a, Side b) Pair()
+        {
+            var a = new Side();
+            var b = new Side { Peer = a };
+            a.Peer = b;
+            return (a, b);
+        }
+
+        private static List<WebProduct> Products(int count)
+            => Enumerable.Range(1, count).Select(i => new WebProduct { Guid = Guid.NewGuid(), Name = "p" + i }).ToList();
+
+        [Fact]
+        public async Task PartsRaiseTheEntityEventsAndCompleteWithTheLastPart()
+        {
+            var (_, b) = Pair();
+            var names = new List<string>();
+            var complete = new List<bool>();
+            b.Context.WebProduct.OnSaveRequest += (s, e) =>
+            {
+                names.AddRange(e.ConnectionData.Select(p => p.Name));
+                complete.Add(InstanceOnSyncManagement.PacketManager(e.Part, e.TotalParts, e.PacketReferenceId));
+                return Task.CompletedTask;
+            };
+            var products = Products(Utilities.MaxItemsPerPart + 1);
+            foreach (var packet in products.GeneratePackets(PacketType.Product, (short)ProductActions.SaveRequest, deliveryRequest: false))
+                await b.ReceiveAsync(packet.ToBytes());
+            Assert.Equal(products.Select(p => p.Name), names);
+            Assert.Equal(new[] { false, true }, complete);
+        }
+
+        [Fact]
+        public async Task APacketOfUnknownTypeRaisesNothing()
+        {
+            var (_, b) = Pair();
+            var raised = false;
+            b.Context.WebProduct.OnSaveRequest += (s, e) => { raised = true; return Task.CompletedTask; };
+            var ret = await b.ReceiveAsync(new Packet((PacketType)(-7), (short)ProductActions.SaveRequest, Json.ToBytesJson(Products(1))).ToBytes());
+            Assert.False(ret.HasError);
+            Assert.Equal((PacketType)(-7), ret.value.PacketType);
+            Assert.False(raised);
+        }
+
+        [Fact]
+        public async Task DeliveryResendsUntilTheResponseComes()
+        {
+            var (a, b) = Pair();
+            b.Context.WebProduct.OnSaveRequest += (s, e) => Task.CompletedTask;
+            var sender = new Sender(b) { Lose = 1 };
+            var packet = WebProduct.GenerateSaveRequest(Products(1), 0).Single();
+            Assert.True(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 3, 0, "c1"));
+            Assert.Equal(2, sender.Sent);
+        }
+
+        [Fact]
+        public async Task DeliveryGivesUpAfterItsRetriesWithNoResponse()
+        {
+            var (a, b) = Pair();
+            b.AnswerDelivery = false;
+            b.Context.WebProduct.OnSaveRequest += (s, e) => Task.CompletedTask;
+            var sender = new Sender(b);
+            var packet = WebProduct.GenerateSaveRequest(Products(1), 0).Single();
+            Assert.False(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 2, 0, "c1"));
+            Assert.Equal(2, sender.Sent);
+            Assert.False(packet.SendResult);
+        }
+
+        [Fact]
+        public async Task ProductWaiterReturnsTheSaveResponseThatComesBack()
+        {
+            var (a, b) = Pair();
+            b.Context.WebProduct.OnSaveRequest += async (s, e) =>
+            {
+                var responses = e.ConnectionData.Select(p => new SaveResponse(0, p.Guid, DateTime.Now, true, "saved " + p.Name)).ToList();
+                foreach (var packet in WebProduct.GenerateSaveResponse(responses))
+                    await a.ReceiveAsync(packet.ToBytes());
+            };
+            var products = Products(2);
+            var waiter = new ProductWaiter(a.Context, products[1].Guid, CancellationToken.None, 5000);
+            foreach (var packet in WebProduct.GenerateSaveRequest(products, 0, deliveryRequest: false))
+                await b.ReceiveAsync(packet.ToBytes());
+            var ret = await waiter.WaitForSaveResponse("test");
+            Assert.Equal(products[1].Guid, ret.value.Guid);
+            Assert.Equal("saved p2", ret.value.Shortmessage);
+            Assert.True(ret.value.SaveResultStatus);
+        }
+
+        [Fact]
+        public async Task ProductWaiterTimesOutWhenNoResponseComes()
+        {
+            var (a, _) = Pair();
+            var ret = await new ProductWaiter(a.Context, Guid.NewGuid(), CancellationToken.None, 300).WaitForSaveResponse("test");
+            Assert.True(ret.HasError);
+            Assert.False(ret.value.SaveResultStatus);
+        }
+    }
+}
