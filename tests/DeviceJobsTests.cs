@@ -194,5 +194,35 @@ namespace Tests
                 NetworkAssistance.PingAddressOverride = null;
             }
         }
+
+        // The serial job as the example runs it: Assistance.SerialPort on one end of a socat pty pair, the
+        // stand-in scale on the other, the modem lines a pty lacks preloaded from stubs/PtyModemLines.
+        [Fact]
+        public void SerialPortSendsAndReceivesThroughAPseudoTerminalPair()
+        {
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            var dir = Path.Combine(Path.GetTempPath(), "pp-serial-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            System.Diagnostics.Process.Start("gcc", $"-shared -fPIC -o {dir}/ptymodem.so {root}/stubs/PtyModemLines/ptymodem.c -ldl").WaitForExit();
+            var socat = System.Diagnostics.Process.Start("socat", $"pty,raw,echo=0,link={dir}/ttyA pty,raw,echo=0,link={dir}/ttyB");
+            try
+            {
+                for (var i = 0; i < 50 && !File.Exists($"{dir}/ttyB"); i++)
+                    Thread.Sleep(100);
+                var start = new System.Diagnostics.ProcessStartInfo("mono", $"examples/PacketParserExample/bin/Debug/net48/PacketParserExample.exe serial {dir}/ttyA {dir}/ttyB")
+                { WorkingDirectory = root, UseShellExecute = false, RedirectStandardOutput = true };
+                start.EnvironmentVariables["LD_PRELOAD"] = $"{dir}/ptymodem.so";
+                var example = System.Diagnostics.Process.Start(start);
+                var output = example.StandardOutput.ReadToEnd();
+                example.WaitForExit();
+                Assert.Contains("received: @OK$", output);
+            }
+            finally
+            {
+                socat.Kill();
+            }
+        }
     }
 }
