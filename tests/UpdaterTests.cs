@@ -13,12 +13,13 @@ namespace Tests
 {
     /// <summary>
     /// The updater (004) against the stand-in update server (stubs/ApiServer), started here on 127.0.0.1
-    /// over a temporary folder. ApiUrl is set before WebFileManagement and InternetUpdate copy it.
+    /// over a temporary folder. ApiUrl is set before WebFileManagement and InternetUpdate copy it;
+    /// WebApiJobsTests shares this server.
     /// </summary>
     public class UpdaterTests
     {
-        private static readonly string Root = Path.Combine(Path.GetTempPath(), "updater-tests-" + Guid.NewGuid().ToString("N"));
-        private static readonly UpdateServer Server = StartServer();
+        internal static readonly string Root = Path.Combine(Path.GetTempPath(), "updater-tests-" + Guid.NewGuid().ToString("N"));
+        internal static readonly UpdateServer Server = StartServer();
 
         private static UpdateServer StartServer()
         {
@@ -32,7 +33,7 @@ namespace Tests
             return server;
         }
 
-        private static string ServerFile(string relativePath, byte[] content)
+        internal static string ServerFile(string relativePath, byte[] content)
         {
             var path = Path.Combine(Root, relativePath);
             Directory.CreateDirectory(Path.GetDirectoryName(path));

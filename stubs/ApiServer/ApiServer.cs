@@ -1,6 +1,7 @@
 /*
- * Stand-in for the update server of the internet updater (004): the web API's Department/File
- * routes and the host of the files, on http://127.0.0.1:<port>/, serving a folder of real files.
+ * Stand-in for the central web API (HttpHelpers.ApiUrl) on http://127.0.0.1:<port>/: the update
+ * server of the internet updater (004) and a plain JSON store for the library's web-API clients,
+ * over a folder of real files.
  *
  *   mono ApiServer.exe <port> <folder>
  *
@@ -9,14 +10,25 @@
  *   POST Department/File/GetRequireFiles               body [{"Source":part},...]: every file under
  *        <folder>/required/<Part>/ of each part (WebFileInfo fields; SubDirectory = its folder there)
  *   GET  files/<path>                                  the bytes of <folder>/<path>
+ *   POST login, adminlogin                             {"Result":{"Token":...}}: a new token for the
+ *        body's Username, valid for an hour (base64url of "<Username>:<random>", fit for a header)
+ *   Lk/..., LK/..., crm/locks/..., LkTaxClient/...    the licence routes: always 403, nothing passes
+ *   any other route                                    the JSON store: a request with a body keeps it
+ *        under the route's key; every request answers <folder>/<route>.json when that file exists,
+ *        else what was kept under its key, else 404. The key is the route without its last segment
+ *        plus the id: the body's "Guid", else a GUID last segment, "Guid" header or query value,
+ *        else the last segment (so Report/ReportGenerator/Save of an item is read back by
+ *        Report/ReportGenerator/Get with its Guid, and a post is read back from its own route).
  *
  * <Part> is a FileManagement_Parts name or number (apps/Accounting, required/12). Name, version
  * (PacketParser.Utilities.VersionStringToLong of the file version) and CRC (PacketParser.Utilities.FileCrc32) are read from
  * the files on every request, by the rules the updater checks them with.
  */
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using PacketParser.Entities;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -31,6 +43,8 @@ namespace ApiServer
     public class UpdateServer : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
+        private readonly ConcurrentDictionary<string, string> store = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private static readonly string[] LicenceRoutes = { "Lk/", "crm/locks/", "LkTaxClient/" };
 
         public string Root { get; }
         public string BaseUrl { get; }
@@ -48,7 +62,7 @@ namespace ApiServer
         {
             if (args.Length != 2 || !int.TryParse(args[0], out var port) || !Directory.Exists(args[1]))
             {
-                Console.Error.WriteLine("usage: ApiServer.exe <port> <folder>   (folder/apps/<Part>/*.exe, folder/required/<Part>/**)");
+                Console.Error.WriteLine("usage: ApiServer.exe <port> <folder>   (folder/apps/<Part>/*.exe, folder/required/<Part>/**, folder/<route>.json)");
                 Environment.ExitCode = 2;
                 return;
             }
@@ -103,8 +117,10 @@ namespace ApiServer
                         context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     }
                 }
+                else if (LicenceRoutes.Any(r => path.StartsWith(r, StringComparison.OrdinalIgnoreCase)))
+                    Send(context, 403, new { Message = "licence routes are refused by the stand-in" });
                 else
-                    Send(context, 404, new { Message = "no route " + path });
+                    Store(context, path);
             }
             catch (Exception ex)
             {
@@ -118,9 +134,49 @@ namespace ApiServer
             }
         }
 
-        private static void Send(HttpListenerContext context, int status, object value)
+        private void Store(HttpListenerContext context, string route)
         {
-            var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(value));
+            string body;
+            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            var json = Parse(body) as JObject;
+            if (route.Equals("login", StringComparison.OrdinalIgnoreCase) || route.Equals("adminlogin", StringComparison.OrdinalIgnoreCase))
+            {
+                var user = (string)json?.GetValue("Username", StringComparison.OrdinalIgnoreCase);
+                if (string.IsNullOrEmpty(user))
+                    Send(context, 400, new { Message = "no Username" });
+                else
+                    Send(context, 200, new { Message = "", Result = new { Token = Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + Guid.NewGuid().ToString("N"))).TrimEnd('=').Replace('+', '-').Replace('/', '_'), CreationDate = DateTime.Now, ExpirationDate = DateTime.Now.AddHours(1) } });
+                return;
+            }
+            var last = route.Substring(route.LastIndexOf('/') + 1);
+            var id = (string)json?.GetValue("Guid", StringComparison.OrdinalIgnoreCase)
+                ?? new[] { last, context.Request.Headers["Guid"], context.Request.QueryString["Guid"] }.FirstOrDefault(v => Guid.TryParse(v, out _))
+                ?? last;
+            var key = route.Substring(0, route.Length - last.Length) + id;
+            if (body != "")
+                store[key] = body;
+            var file = Path.GetFullPath(Path.Combine(Root, route + ".json"));
+            if (file.StartsWith(Root + Path.DirectorySeparatorChar) && File.Exists(file))
+                SendText(context, 200, File.ReadAllText(file));
+            else if (store.TryGetValue(key, out var kept))
+                SendText(context, 200, kept);
+            else
+                Send(context, 404, new { Message = "nothing kept under " + key });
+        }
+
+        private static JToken Parse(string body)
+        {
+            try { return JToken.Parse(body); }
+            catch (JsonException) { return null; }
+        }
+
+        private static void Send(HttpListenerContext context, int status, object value) =>
+            SendText(context, status, JsonConvert.SerializeObject(value));
+
+        private static void SendText(HttpListenerContext context, int status, string text)
+        {
+            var bytes = Encoding.UTF8.GetBytes(text);
             context.Response.StatusCode = status;
             context.Response.ContentType = "application/json; charset=utf-8";
             context.Response.ContentLength64 = bytes.Length;

@@ -85,6 +85,11 @@ namespace PacketParser.Entities
         /// </summary>
         public static string UserInfo { get; set; } = null;
 
+        /// <summary>
+        /// The Telegram relay that Sent2web posts to.
+        /// </summary>
+        public static string RelayUrl { get; set; } = "http://www.webservice.example/Telegram/SendMessage/";
+
         public string ApiKey { get; set; }
 
         public long ContactId { get; set; }
@@ -596,7 +601,7 @@ namespace PacketParser.Entities
                     // The token covers cancellation by a newer send with the same Guid, the
                     // consumer's token and the 30-second timer. Any of them ends up in the
                     // OperationCanceledException handler.
-                    var response = await client.PostAsync("http://www.webservice.example/Telegram/SendMessage/", body, token);
+                    var response = await client.PostAsync(RelayUrl, body, token);
                     return await response.Content.ReadAsStringAsync();
                 }
                 finally

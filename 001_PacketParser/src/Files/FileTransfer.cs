@@ -23,6 +23,12 @@ namespace PacketParser.Files
         private List<WebDepartment> LstDep;
         public FileTransfer(String userName, String password, String hostAddress, BusinessLayer.Interfaces.IReturnedSaveFuncInfo iReturnedSaveFuncInfo, String destinationAddress = "")
         {
+            UserName = userName;
+            Password = password;
+            HostAddress = hostAddress;
+            ErrorList = new ReturnedSaveFuncInfo(iReturnedSaveFuncInfo);
+            if (!String.IsNullOrEmpty(destinationAddress))
+                BaseDirectoryAddress = destinationAddress;
         }
         public async Task<ReturnedSaveFuncInfo> BackUpDeleteOnServer(long maxCapcity, CancellationToken token, short maxParalelDownloads = 5)
         {
@@ -33,6 +39,13 @@ namespace PacketParser.Files
 
                 if (ErrorList.HasError == true)//برای اشان ارور جدیدی درج نشه
                     return ErrorList;
+
+                if (LstDep == null)
+                {
+                    var deps = await DepClient.GetAllDep(token);
+                    ErrorList.AddReturnedValue(deps);
+                    LstDep = deps.value ?? new List<WebDepartment>();
+                }
 
                 foreach (var dep in LstDep)
                 {

@@ -25,6 +25,8 @@ namespace PacketParser.Performance.Monitor
         public static string Username { get; set; }
         public static string Password { get; set; }
         public static ENSource ENSource { get; set; } = ENSource.None;
+        /// <summary>The monitoring service that SendLog posts the statistics to.</summary>
+        public static string MonitorUrl { get; set; } = "http://api.monitoring.example/api/monitorlogservice";
         private static int sendToNpApiInterval_seconds = 5 * 60 * 1000;
         private static DateTime _nextSendToNpApi = DateTime.Now.AddSeconds(60);
         private readonly ITraceSummaryMetrics metrics;
@@ -196,7 +198,7 @@ namespace PacketParser.Performance.Monitor
             {
                 string uri = null;
                 
-                uri = $"http://api.monitoring.example/api/monitorlogservice";
+                uri = MonitorUrl;
                 
                 await HttpHelpers.PostStreamAsync(monitorLog, uri);
                 monitorLog.Dispose();
