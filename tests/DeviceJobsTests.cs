@@ -156,11 +156,11 @@ namespace Tests
             {
                 var connection = new ScaleConnection(ours);
                 var reason = new TaskCompletionSource<string>();
-                connection.Disconnected += (s, e) => { reason.TrySetResult(e.Reason); return Task.CompletedTask; };
+                // the closed socket may also end the read loop: the ping timeout is the reason looked for
+                connection.Disconnected += (s, e) => { if (e.Reason.Contains("maximum timeout count")) reason.TrySetResult(e.Reason); return Task.CompletedTask; };
                 await connection.InitializeAsync();
                 Assert.StartsWith("PING$", await ReadUntil(scale.GetStream(), "$"));
                 Assert.Same(reason.Task, await Task.WhenAny(reason.Task, Task.Delay(5000)));
-                Assert.Contains("maximum timeout count", reason.Task.Result);
             }
             finally
             {
