@@ -75,8 +75,7 @@ namespace PacketParser.BusinessLayer
             var message = exception?.Message ?? "";
             if (!string.IsNullOrEmpty(descriptions))
                 message += "//" + descriptions;
-            var state = exception is OperationCanceledException ? Entities.ReturnedState.Warning : Entities.ReturnedState.Error;
-            return Add(state, EnSystem.ClientSystem, message, exception?.GetType().Name, memberName, sourceFilePath, sourceLineNumber);
+            return Add(Entities.ReturnedState.Error, EnSystem.ClientSystem, message, exception?.GetType().Name, memberName, sourceFilePath, sourceLineNumber);
         }
 
         public ReturnedSaveFuncInfo AddReturnedValue(Entities.ReturnedState state, string message, string RVType = "", [CallerMemberName] string memberName = "", [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
