@@ -69,8 +69,6 @@ namespace PacketParser.Assistance.Net
 
 				disconnectionTimer.Elapsed -= DisconnectionTimer_Elapsed;
 
-				Connection.Close();
-				_receivedTokenSource?.Cancel();
 				if (reason == DisconnectionReason.ReceiveTimeout)
 				{
 					Utilities.RaiseEvent(Disconnected, this, new DisconnectEventArgs("Connection closed due receive timeout.", Ip
@@ -89,6 +87,9 @@ namespace PacketParser.Assistance.Net
 						.ToString(), Port));
 					logger?.Warning("Connection is being disconnected. It has been suddenly cut off from the other side.");
 				}
+				// closed after the reason is reported: the read loop ends on the closed socket and may dispose this
+				Connection.Close();
+				_receivedTokenSource?.Cancel();
 			}
 			catch (Exception ex)
 			{
