@@ -5,52 +5,13 @@ using PacketParser.BusinessLayer;
 using PacketParser.Entities;
 using PacketParser.EventArgs;
 using PacketParser.TransferLayer.Waiters.Accounting.Product;
+using PacketParserExample;
 using Xunit;
 
 namespace Tests
 {
     public class PacketJobsTests
     {
-        // One end of a connection: parses what the other end sends and answers a packet that asks for delivery.
-        private class Side
-        {
-            public WebContextHolder Context { get; } = WebContextHolder.GetWebContextHolder();
-            public ConnectionData Connection { get; }
-            public Side Peer { get; set; }
-            public bool AnswerDelivery { get; set; } = true;
-
-            public Side()
-            {
-                Connection = new ConnectionData(CancellationToken.None, Context);
-            }
-
-            public async Task<ReturnedSaveFuncInfoWithValue<Packet>> ReceiveAsync(byte[] bytes)
-            {
-                var ret = await Packet.ParsePacket(Context, bytes, "c1", Connection, new StringBuilder());
-                if (ret.value != null && ret.value.PacketType != PacketType.Packet && ret.value.DeliveryRequested && AnswerDelivery)
-                    await Peer.ReceiveAsync(ret.value.GenerateDeliveryResponse().ToBytes());
-                return ret;
-            }
-        }
-
-        private class Sender : ISender
-        {
-            private readonly Side _to;
-            public int Lose { get; set; }
-            public int Sent { get; private set; }
-
-            public Sender(Side to)
-            {
-                _to = to;
-            }
-
-            public Task SendData(Packet packet, string connectionUniqueId)
-            {
-                Sent++;
-                return Lose-- > 0 ? Task.CompletedTask : _to.ReceiveAsync(packet.ToBytes());
-            }
-        }
-
         private static (Side a, Side b) Pair()
         {
             var a = new Side();
@@ -98,9 +59,9 @@ namespace Tests
         {
             var (a, b) = Pair();
             b.Context.WebProduct.OnSaveRequest += (s, e) => Task.CompletedTask;
-            var sender = new Sender(b) { Lose = 1 };
+            var sender = new LoopbackSender(b) { Lose = 1 };
             var packet = WebProduct.GenerateSaveRequest(Products(1), 0).Single();
-            Assert.True(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 3, 0, "c1"));
+            Assert.True(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 3, 0, Side.ConnectionId));
             Assert.Equal(2, sender.Sent);
         }
 
@@ -110,9 +71,9 @@ namespace Tests
             var (a, b) = Pair();
             b.AnswerDelivery = false;
             b.Context.WebProduct.OnSaveRequest += (s, e) => Task.CompletedTask;
-            var sender = new Sender(b);
+            var sender = new LoopbackSender(b);
             var packet = WebProduct.GenerateSaveRequest(Products(1), 0).Single();
-            Assert.False(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 2, 0, "c1"));
+            Assert.False(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 2, 0, Side.ConnectionId));
             Assert.Equal(2, sender.Sent);
             Assert.False(packet.SendResult);
         }
