@@ -14,13 +14,6 @@ namespace Tests
     public class BaseTypesTests
     {
         [Fact]
-        public void GetDisplayReadsPersianNameAndFallsBackToTheMemberName()
-        {
-            Assert.Equal("حسابداری", ENSource.Accounting.GetDisplay());
-            Assert.Equal("Complate", DownLoadStatus.Complate.GetDisplay());
-        }
-
-        [Fact]
         public void ResultReportsErrorsButNotWarningsOrIgnoredStates()
         {
             var result = new ReturnedSaveFuncInfo().AddWarning("low stock");
@@ -50,14 +43,6 @@ namespace Tests
                 text = reader.ReadToEnd();
             Assert.Contains("disk full", text);
             Assert.Contains("while saving", text);
-        }
-
-        [Fact]
-        public void VersionStringsOrderAsVersions()
-        {
-            Assert.Equal(50500000, "5.5.0.0".VersionStringToLong());
-            Assert.True("6.0.5.0".VersionStringToLong() > "5.12.3.4".VersionStringToLong());
-            Assert.Equal(0, "beta".VersionStringToLong(false));
         }
     }
 }

@@ -4,21 +4,16 @@ using System.Text;
 using PacketParser.Assistance.Net;
 using PacketParser.Attendance;
 using PacketParser.BusinessLayer;
+using PacketParser.Entities.CRM;
 using PacketParser.Scale.Entities;
+using PacketParserExample;
 using Xunit;
 
 namespace Tests
 {
     public class DeviceJobsTests
     {
-        private class ScaleConnection : BaseTcpClientConnection
-        {
-            public ScaleConnection(TcpClient client) : base(((IPEndPoint)client.Client.RemoteEndPoint).Port, client, Serilog.Log.Logger)
-            {
-            }
-
-            public override string PingCommand => "PING$";
-        }
+        private static ScaleConnection Scale(TcpClient ours) => new ScaleConnection(ours, ((IPEndPoint)ours.Client.RemoteEndPoint).Port);
 
         // A connected pair on 127.0.0.1: the program's end and the device's end.
         private static async Task<(TcpClient ours, TcpClient device)> Connect(bool deviceDials)
@@ -115,10 +110,22 @@ namespace Tests
         }
 
         [Fact]
+        public async Task AnIdleTerminalIsClosedWhenItsAliveTimerRunsOut()
+        {
+            var (ours, device) = await Connect(deviceDials: true);
+            var terminal = Terminal(new List<string>());
+            terminal.EstablishConnect(ours);
+            terminal.OnAliveTimerExpired(null);
+            var read = ReadUntil(device.GetStream(), "$");
+            Assert.Same(read, await Task.WhenAny(read, Task.Delay(5000)));
+            Assert.Equal("", read.Result);
+        }
+
+        [Fact]
         public async Task ScaleConnectionSendsAndReadsAReceiptAndThePluList()
         {
             var (ours, scale) = await Connect(deviceDials: false);
-            var connection = new ScaleConnection(ours);
+            var connection = Scale(ours);
             var received = new StringBuilder();
             var gotAll = new TaskCompletionSource<bool>();
             connection.Received += (s, e) =>
@@ -154,7 +161,7 @@ namespace Tests
             BaseTcpClientConnection.ConnectionTimeoutDuration = 100;
             try
             {
-                var connection = new ScaleConnection(ours);
+                var connection = Scale(ours);
                 var reason = new TaskCompletionSource<string>();
                 // the closed socket may also end the read loop: the ping timeout is the reason looked for
                 connection.Disconnected += (s, e) => { if (e.Reason.Contains("maximum timeout count")) reason.TrySetResult(e.Reason); return Task.CompletedTask; };
@@ -172,13 +179,38 @@ namespace Tests
         public async Task ScaleConnectionReportsTheScaleHangingUp()
         {
             var (ours, scale) = await Connect(deviceDials: false);
-            var connection = new ScaleConnection(ours);
+            var connection = Scale(ours);
             var reason = new TaskCompletionSource<string>();
             connection.Disconnected += (s, e) => { reason.TrySetResult(e.Reason); return Task.CompletedTask; };
             await connection.InitializeAsync();
             scale.Close();
             Assert.Same(reason.Task, await Task.WhenAny(reason.Task, Task.Delay(5000)));
             Assert.Contains("half closed", reason.Task.Result);
+        }
+
+        [Fact]
+        public void CallerIdEventsCarryTheirDeviceLineAndDuration()
+        {
+            RegexInfo.Path = Path.GetTempPath();
+            var events = new List<string>();
+            Func<object, HookOnEventArgument, Task> on = (s, e) => { events.Add($"on {e.DeviceNumber} {e.LineNumber}"); return Task.CompletedTask; };
+            Func<object, HookOffEventArgument, Task> off = (s, e) => { events.Add($"off {e.DeviceNumber} {e.LineNumber}"); return Task.CompletedTask; };
+            HookOnEventArgument.HookOnEvent += on;
+            HookOffEventArgument.HookOffEvent += off;
+            try
+            {
+                new CallerIdEventGenerator().DataReceived("D1:L2:HookOn.", Guid.NewGuid(), true, path: RegexInfo.Path);
+                new CallerIdEventGenerator().DataReceived("D3:L4:HookOff.", Guid.NewGuid(), true, path: RegexInfo.Path);
+            }
+            finally
+            {
+                HookOnEventArgument.HookOnEvent -= on;
+                HookOffEventArgument.HookOffEvent -= off;
+            }
+            Assert.Equal(new[] { "on 1 2", "off 3 4" }, events);
+
+            var start = new DateTime(2024, 3, 9, 10, 0, 0);
+            Assert.Equal(70, new DialedEventArgumen(Guid.Empty, 1, 2, "02112345678", start, start.AddSeconds(70)).Duration);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using PacketParser;
 using PacketParser.Access;
+using PacketParser.Attendance.Access;
 using PacketParser.Entities;
 using Xunit;
 
@@ -31,7 +32,34 @@ namespace Tests
         }
 
         [Fact]
-        public void ScaleBarcodeIsSplitByItsPatternAndCheckedByTheControlCharacter()
+        public void AttendanceAccessLevelsAreAndedTwoByTwo()
+        {
+            var level = new AccessLevelClass(true);
+            var other = new AccessLevelClass(true);
+            level.Personnel.PersonnelMain = false;
+            other.Taradod.TaradodMain = false;
+
+            level.ApllyAndTwoClass(other);
+
+            Assert.False(level.Personnel.PersonnelMain);
+            Assert.False(level.Taradod.TaradodMain);
+            Assert.True(level.Personnel.PersonnelInsert);
+        }
+
+        [Fact]
+        public void WhatADepartmentOrANotificationLacksIsSeen()
+        {
+            Assert.False(new WebDepartment().HaveAccountingWebService);
+            Assert.True(new WebDepartment { SiteType = SiteType.WebStore }.HaveAccountingWebService);
+
+            var notification = new PacketParser.Entities.Global.WebPushNotification { Message = "Sale today", Title = "Shop" };
+            Assert.True(notification.CheckValidation().HasError);
+            notification.Source = ENSource.Accounting;
+            Assert.False(notification.CheckValidation().HasError);
+        }
+
+        [Fact]
+        public void ScaleAndPosBarcodesAreSplitByTheirPatterns()
         {
             var barcode = new BarcodeSeprator("HHFFFFFDDDDDC", "2112345001507", 0.001m, 1, "21");
             Assert.True(barcode.IsValid);
@@ -40,6 +68,11 @@ namespace Tests
 
             Assert.False(new BarcodeSeprator("HHFFFFFDDDDDC", "2212345001507", 0.001m, 1, "21").IsValid);
             Assert.False(new BarcodeSeprator("HHFFFFFDDDDDC", "21123", 0.001m, 1, "21").IsValid);
+
+            var slip = new PossBarcodeSeprator("AAAAAABBBB", "1500000042");
+            Assert.True(slip.IsValid);
+            Assert.Equal(150000m, slip.Price);
+            Assert.Equal("0042", slip.PeygiriNo);
         }
 
         [Fact]
@@ -49,6 +82,7 @@ namespace Tests
             Assert.Equal("01:30", Time.IntToTime(90));
             Assert.Equal(125, Time.TimeToInt("2:05"));
             Assert.Equal(0, Time.IntToTime("x:y"));
+            Assert.Equal(150, Time.Diff("08:00", "10:30"));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using PacketParser.Assistance;
 using PacketParser.BusinessLayer;
 using PacketParser.Entities;
 using PacketParser.EventArgs;
+using PacketParser.TransferLayer.Waiters.Accounting.Hesab;
 using PacketParser.TransferLayer.Waiters.Accounting.Product;
 using PacketParserExample;
 using Xunit;
@@ -52,6 +53,31 @@ namespace Tests
             Assert.False(ret.HasError);
             Assert.Equal((PacketType)(-7), ret.value.PacketType);
             Assert.False(raised);
+        }
+
+        [Fact]
+        public async Task ADeliveryReadRequestRaisesOnReadRequest()
+        {
+            var (_, b) = Pair();
+            var read = new List<Guid>();
+            b.Context.WebDelivery.OnReadRequest += (s, e) => { read.AddRange(e.Requests.Select(r => r.Guid)); return Task.CompletedTask; };
+            var guid = Guid.NewGuid();
+            foreach (var packet in WebDelivery.GenerateReadRequest(new[] { new DeliveryReadModel { Guid = guid, Entity = EntityPart.Product } }))
+                await b.ReceiveAsync(packet.ToBytes());
+            Assert.Equal(new[] { guid }, read);
+        }
+
+        [Fact]
+        public async Task DiscountCouponWaiterReturnsTheSaveResponseThatComesBack()
+        {
+            var (a, _) = Pair();
+            var guid = Guid.NewGuid();
+            var waiter = new DiscountCouponWaiter(a.Context, guid, CancellationToken.None, 5000);
+            foreach (var packet in WebDiscountCoupon.GenerateSaveResponse(new[] { new SaveResponse(0, guid, DateTime.Now, true, "saved") }))
+                await a.ReceiveAsync(packet.ToBytes());
+            var ret = await waiter.WaitForSaveResponse("test");
+            Assert.Equal(guid, ret.value.Guid);
+            Assert.True(ret.value.SaveResultStatus);
         }
 
         [Fact]

@@ -58,11 +58,11 @@ namespace Tests
                 var newerApp = await WebFileManagement.GetLastVersionByPartFromApi(FileManagement_Parts.Accounting);
                 var sameApp = await WebFileManagement.GetLastVersionByPartFromApi(FileManagement_Parts.TimeAttendance);
 
-                Assert.Equal(ResponseStatus.Sucess, newerApp.ResponseStatus);
+                Assert.Equal(ResponseStatus.Success, newerApp.ResponseStatus);
                 Assert.Equal(names[0], newerApp.Data.FileName);
                 Assert.Equal(Utilities.TempFileVersionInt(newer), newerApp.Data.Version);
                 Assert.True(NewAppVersion.IsOffered(newerApp.Data, 2));
-                Assert.Equal(ResponseStatus.Sucess, sameApp.ResponseStatus);
+                Assert.Equal(ResponseStatus.Success, sameApp.ResponseStatus);
                 Assert.False(NewAppVersion.IsOffered(sameApp.Data, 2));
             }
             finally

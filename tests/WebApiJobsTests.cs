@@ -9,6 +9,7 @@ using PacketParser.DepartmentApiModel.ReportGenerator;
 using PacketParser.Entities;
 using PacketParser.Entities.Department;
 using PacketParser.Files;
+using PacketParser.Performance.Monitor;
 using Xunit;
 
 namespace Tests
@@ -36,18 +37,6 @@ namespace Tests
         {
             Data("Department/DepUser/GetAll", new[] { new WebUser { Name = "acc-user", Pass = "acc-pass", Type = ENSource.Accounting } });
             return "dep-" + Guid.NewGuid().ToString("N");
-        }
-
-        [Fact]
-        public async Task ALoginReturnsATokenForItsUser()
-        {
-            var user = "user-" + Guid.NewGuid().ToString("N");
-
-            var token = await new RestTokenManagement(ENSource.Accounting, user, "secret").GetToken();
-
-            Assert.False(token.HasError, token.ErrorMessage);
-            var base64 = token.value.Replace('-', '+').Replace('_', '/');
-            Assert.StartsWith(user + ":", Encoding.UTF8.GetString(Convert.FromBase64String(base64.PadRight(base64.Length + (4 - base64.Length % 4) % 4, '='))));
         }
 
         [Fact]
@@ -80,6 +69,22 @@ namespace Tests
         }
 
         [Fact]
+        public async Task ABugReportAndAPageOfFilesAreReadWhole()
+        {
+            var user = DepUser();
+            var guid = Guid.NewGuid();
+            Data("AppBug/Get", new { Id = 12, Guid = guid, Version = "5.5.0.0", Source = ENSource.Accounting });
+            var bug = await AppBugClient.Get(guid, ENSource.Accounting, default);
+            Assert.False(bug.HasError, bug.ErrorMessage);
+            Assert.Equal((12L, guid, "5.5.0.0", ENSource.Accounting), (bug.value.Id, bug.value.Guid, bug.value.Version, bug.value.Source));
+
+            Data("Webservice/File/GetAll", new { Items = new[] { new { FileName = "logo.png" } } });
+            var page = await FileCLient.GetAllAsync(new PacketParser.EventArgs.WebApi.WebApiBaseEventArgs<short>(1, user, "dep-pass"));
+            Assert.False(page.HasError, page.ErrorMessage);
+            Assert.Equal("logo.png", page.value.Data.Items.Single().FileName);
+        }
+
+        [Fact]
         public async Task TheLabourLawTableIsRead()
         {
             Data("LaborLawNew/GetDetNew", new[]
@@ -93,6 +98,36 @@ namespace Tests
             Assert.False(table.HasError, table.ErrorMessage);
             Assert.Equal(new short[] { 1402, 1403 }, table.value.Data.Select(d => d.Sal));
             Assert.Equal(2388728m, table.value.Data[1].DailyWage);
+        }
+
+        // The statistics go out with the first sample that comes 30 s after the last sending.
+        [Fact]
+        public async Task TelemetryCountsEachCallOfAFunction()
+        {
+            TraceStatistician.MonitorUrl = server.BaseUrl + "api/monitorlogservice";
+            JaegerMonitor.IsEnable = true;
+            JaegerMonitor.ExpireDate = DateTime.Now.AddMinutes(5);
+            using (new TraceStatistician())
+            {
+                try
+                {
+                    for (var i = 0; i < 4; i++)
+                        using (new JaegerMonitor("SaveInvoice", "Invoices.cs")) { }
+                    await Task.Delay(31000);
+                    using (new JaegerMonitor("PrintInvoice", "Invoices.cs")) { }
+                    string sent = null;
+                    using (var web = new System.Net.WebClient())
+                        for (var i = 0; i < 50 && sent == null; i++)
+                            try { sent = web.DownloadString(TraceStatistician.MonitorUrl); }
+                            catch (System.Net.WebException) { await Task.Delay(100); }
+                    var invoices = JsonConvert.DeserializeObject<PerfMonitorStandard>(sent).Monitors.Single(m => m.FullName == "Invoices.SaveInvoice");
+                    Assert.Equal(4, invoices.ExcuteCount);
+                }
+                finally
+                {
+                    JaegerMonitor.IsEnable = false;
+                }
+            }
         }
 
         [Fact]

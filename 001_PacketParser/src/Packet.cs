@@ -355,6 +355,8 @@ namespace PacketParser
                         await context.WebOrder.DataReceived(packet, ConnectionUniqueId, connection); break;
                     case Entities.PacketType.AttPersonLeave:
                         await context.AttPersonLeave.DataReceived(packet, ConnectionUniqueId, connection); break;
+                    case Entities.PacketType.DiscountCoupon:
+                        await context.DiscoupntCoupon.DataReceived(packet, ConnectionUniqueId, connection); break;
 
                     default:
                         {
@@ -724,6 +726,8 @@ namespace PacketParser
                         return new WebOrder().GetPacketActionName(action);
                     case PacketParser.Entities.PacketType.AttPersonLeave:
                         return new Entities.Attendance.WebAttPersonLeave().GetPacketActionName(action);
+                    case PacketParser.Entities.PacketType.DiscountCoupon:
+                        return new WebDiscountCoupon().GetPacketActionEnumName(action);
 
                     default: throw new ArgumentOutOfRangeException($"type({(short)type}):{type}//action:{action}");
                 }
@@ -888,6 +892,8 @@ namespace PacketParser
                         return new WebOrder().GetPacketActionName(action);
                     case PacketParser.Entities.PacketType.AttPersonLeave:
                         return new Entities.Attendance.WebAttPersonLeave().GetPacketActionName(action);
+                    case PacketParser.Entities.PacketType.DiscountCoupon:
+                        return new WebDiscountCoupon().GetPacketActionName(action);
                     case PacketParser.Entities.PacketType.none:
                         return "";
                     default: throw new ArgumentOutOfRangeException($"type({(short)type}):{type}//action:{action}");

@@ -42,7 +42,7 @@ namespace PacketParser
                         return default;
                     }
 
-                    Price = Convert.ToDecimal(Utilities.ParseToShort(GetSpecialParameter("A").Trim(), 0));
+                    Price = Convert.ToDecimal(Utilities.ParseToLong(GetSpecialParameter("A").Trim(), 0));
                     PeygiriNo = GetSpecialParameter("B").Trim();
                     DateSh = GetSpecialParameter("C").Trim();
                     Time = GetSpecialParameter("D").Trim();

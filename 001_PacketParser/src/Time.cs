@@ -42,7 +42,7 @@ namespace PacketParser
                 TimeSpan diff = Convert.ToDateTime(d2) - myD1;
 
 
-                return diff.Minutes;
+                return (int)diff.TotalMinutes;
             }
             catch (Exception ex)
             {

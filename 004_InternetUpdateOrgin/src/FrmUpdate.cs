@@ -422,7 +422,7 @@ namespace Internet_UpdateOrgin
                 {
                     var versionResult = await WebFileManagement.GetLastVersionByPartFromApi(part);
 
-                    if (versionResult?.ResponseStatus == ResponseStatus.Sucess)
+                    if (versionResult?.ResponseStatus == ResponseStatus.Success)
                     {
                         if (!string.IsNullOrEmpty(versionResult.Data?.VersionTXT))
                         {

@@ -1,4 +1,5 @@
 using PacketParser.Entities;
+using System;
 
 namespace PacketParser.AppBug
 {
@@ -7,6 +8,9 @@ namespace PacketParser.AppBug
     /// </summary>
     public class AppBug
     {
+        public long Id { get; set; }
+        public Guid Guid { get; set; }
+        public string Version { get; set; }
         public ENSource Source { get; set; }
     }
 }

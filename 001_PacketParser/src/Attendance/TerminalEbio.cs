@@ -117,7 +117,6 @@ namespace PacketParser.Attendance
         {
             try
             {
-                m_Disposed = true;
                 Dispose();
             }
             catch (Exception ex)

@@ -73,7 +73,7 @@ namespace PacketParser.Attendance
             {
                 try
                 {
-                    return new Packet(PacketType.Attendance, (short)TaxTableActions.ReadRequest, null, new List<string>()
+                    return new Packet(PacketType.AttendanceTaxTable, (short)TaxTableActions.ReadRequest, null, new List<string>()
                     {
                         ((short)TaxTableActions.ReadRequest).ToString(),
                         new GeneralReadEventArgs(){ Modified=modified }.ToString()
@@ -92,7 +92,7 @@ namespace PacketParser.Attendance
             {
                 try
                 {
-                    return items == null ? null : items.GeneratePackets(PacketType.Attendance, (Int16)TaxTableActions.ReadResponse, null, isSync, null, partitionId);
+                    return items == null ? null : items.GeneratePackets(PacketType.AttendanceTaxTable, (Int16)TaxTableActions.ReadResponse, null, isSync, null, partitionId);
                 }
                 catch (Exception ex)
                 {
@@ -107,7 +107,7 @@ namespace PacketParser.Attendance
             {
                 try
                 {
-                    return items == null ? null : items.GeneratePackets(PacketType.Attendance, (Int16)TaxTableActions.SaveRequest, null, false, null, partitionId);
+                    return items == null ? null : items.GeneratePackets(PacketType.AttendanceTaxTable, (Int16)TaxTableActions.SaveRequest, null, false, null, partitionId);
                 }
                 catch (Exception ex)
                 {
@@ -122,7 +122,7 @@ namespace PacketParser.Attendance
             {
                 try
                 {
-                    return responses == null ? null : responses.GeneratePackets(PacketType.Attendance, (Int16)TaxTableActions.SaveResponse);
+                    return responses == null ? null : responses.GeneratePackets(PacketType.AttendanceTaxTable, (Int16)TaxTableActions.SaveResponse);
                 }
                 catch (Exception ex)
                 {
@@ -138,7 +138,7 @@ namespace PacketParser.Attendance
             {
                 try
                 {
-                    return items == null ? null : items.GeneratePackets(PacketType.Attendance, (short)TaxTableActions.Reset);
+                    return items == null ? null : items.GeneratePackets(PacketType.AttendanceTaxTable, (short)TaxTableActions.Reset);
                 }
                 catch (Exception ex)
                 {

@@ -1,7 +1,7 @@
 /*
  * The result of a function that saves, sends or checks something: it collects messages (errors,
  * warnings and information), each with its state, the system it came from, a key and the place in
- * the code that added it. HasError tells whether any of them is an error.
+ * the code that added it. HasError tells whether any of them is an error, or it was set.
  */
 using PacketParser.BusinessLayer.Interfaces;
 using PacketParser.Entities;
@@ -32,7 +32,9 @@ namespace PacketParser.BusinessLayer
 
         public List<ReturnedMessage> Messages { get; } = new List<ReturnedMessage>();
 
-        public bool HasError { get { lock (Messages) return Messages.Any(m => ErrorStates.Contains(m.State)); } }
+        private bool _hasError;
+
+        public bool HasError { get { lock (Messages) return _hasError || Messages.Any(m => ErrorStates.Contains(m.State)); } set => _hasError = value; }
 
         public string ErrorMessage => Join(m => ErrorStates.Contains(m.State));
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace PacketParser.DepartmentApiModel
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace PacketParser.DepartmentApiModel
     /// </summary>
     public class WebPageContainer<T>
     {
+        public List<T> Items { get; set; }
     }
 }

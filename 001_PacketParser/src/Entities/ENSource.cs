@@ -107,7 +107,6 @@ namespace PacketParser.Entities
         [TelegramName("🌍🌍#IssableSever🌍🌍")] [PersianName("ایزابل سرور")] IssableSever = 53,
         [TelegramName("🌍🌍#IssableUiTest🌍🌍")] [PersianName("ایزابل تست UI")] IssableUiTest = 54,
         [TelegramName("🌍🌍#TaxService🌍🌍")] [PersianName("سامانه مودیان")] TaxService = 55,
-        Unkoun = 56,
         [TelegramName("😍😍#Updator😍😍")] [PersianName("بروزرسانی اینترنتی")] Updator = 57
     }
 }

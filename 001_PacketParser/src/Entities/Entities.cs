@@ -505,11 +505,7 @@ namespace PacketParser.Entities
         TaxTrackingOrder,
         [PersianName("")]
         AttPersonLeave,
-        Attendance = 119,
-        AttendanceLogOnPerson = 120,
-        WebDelivery = 121,
-        DiscountCoupon = 122,
-        AccTafsilLevel = 123
+        DiscountCoupon
         
     }
     public enum PagingPosition
@@ -637,8 +633,7 @@ namespace PacketParser.Entities
         [PersianName("سینک")]
         ReadResponse,
         [PersianName("ریست")]
-        Reset,
-        RecieveReset = 8
+        Reset
     }
     public enum PrintFormat
     {
@@ -848,8 +843,6 @@ namespace PacketParser.Entities
         [PersianName("خطا 400 درخواست شما برای سرور معتبر نیست")]
         BadRequest,
         [PersianName("از سمت سرور به دلایل مشخص نتیجه ای بازنگردانده نشد")]
-        ErrorHandledByUser,
-        [PersianName("موفق")]
-        Sucess = 16
+        ErrorHandledByUser
     }
 }

@@ -218,8 +218,7 @@ namespace PacketParser.Entities
         [PersianName("فروشگاهی")]
         WebStore = 2,
         [PersianName("ابتدا لاگین")]
-        FirstLogin = 3,
-        NoWeb = 4
+        FirstLogin = 3
     }
 
     public enum SmsDelivery

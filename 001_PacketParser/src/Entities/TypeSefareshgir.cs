@@ -15,7 +15,6 @@ namespace PacketParser.Entities
         [PersianName("سطح4")]
         Level4,
         [PersianName("سطح5")]
-        Level5,
-        No = 6
+        Level5
     }
 }

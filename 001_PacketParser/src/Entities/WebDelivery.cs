@@ -50,7 +50,7 @@ namespace PacketParser.Entities
                     throw new NullReferenceException();
                 }
                 string desc = Utilities.GenerateDebugDescription(models.Select(p => $"{p.Guid}/{p.Entity}"));
-                return Utilities.GeneratePackets(models, PacketType.WebDelivery, (short)DeliverytActions.ReadRequest, null, false, null, 0, true, desc);
+                return Utilities.GeneratePackets(models, PacketType.Delivery, (short)DeliverytActions.ReadRequest, null, false, null, 0, true, desc);
             }
             catch (Exception ex)
             {
@@ -72,7 +72,7 @@ namespace PacketParser.Entities
                     throw new NullReferenceException();
                 }
                 string desc = Utilities.GenerateDebugDescription(items.Select(p => $"Guid:{p.Guid}/DeliveryStatus:{p.DeliveryStatus}/{p.Message}"));
-                return items?.Where(p => p != null && p.Part == EntityPart.None).GeneratePackets(PacketType.WebDelivery, (short)DeliverytActions.ReadResponse, null, isSync, packetRefrencedId, 0, false, desc);
+                return items?.Where(p => p != null && p.Part == EntityPart.None).GeneratePackets(PacketType.Delivery, (short)DeliverytActions.ReadResponse, null, isSync, packetRefrencedId, 0, false, desc);
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace PacketParser.Entities
             using JaegerMonitor monitor = new JaegerMonitor();
             try
             {
-                return items?.Where(p => p != null && p.Part == EntityPart.None).GeneratePackets(PacketType.WebDelivery, (short)DeliverytActions.ReadResponse, null, isSync, null, partition, false, "");
+                return items?.Where(p => p != null && p.Part == EntityPart.None).GeneratePackets(PacketType.Delivery, (short)DeliverytActions.ReadResponse, null, isSync, null, partition, false, "");
             }
             catch (Exception ex)
             {

@@ -133,7 +133,7 @@ namespace PacketParser.Entities
         {
             get
             {
-                if (AndroidCount <= 0 && BajeCount <= 0 && Android_Sefareshgir == TypeSefareshgir.No && SiteType == SiteType.NoWeb)
+                if (AndroidCount <= 0 && BajeCount <= 0 && Android_Sefareshgir == TypeSefareshgir.None && SiteType == SiteType.NOSite)
                 {
                     return WebSiteWordPress;
                 }

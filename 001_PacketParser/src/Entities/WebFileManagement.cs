@@ -123,7 +123,7 @@ namespace PacketParser.Entities
         {
             var result = await GetLastVersionByPartFromApi(item, CancellationToken.None);
             var response = result.value ?? new WebResponse<WebFileManagement>();
-            response.ResponseStatus = !result.HasError && response.Data != null ? ResponseStatus.Sucess : ResponseStatus.ErrorInServer;
+            response.ResponseStatus = !result.HasError && response.Data != null ? ResponseStatus.Success : ResponseStatus.ErrorInServer;
             response.Description = result.ErrorMessage;
             return response;
         }

@@ -214,7 +214,7 @@ namespace PacketParser.Entities
                     return Utilities.GeneratePackets(
                     vaheds,
                     type: PacketType.ProductVahed,
-                    action: (short)PrdVahedActions.RecieveReset,
+                    action: (short)PrdVahedActions.Reset,
                     subPacketActions: null, isSync: false,
                     TranNo: null, partitionId: 0, status: true
                     );

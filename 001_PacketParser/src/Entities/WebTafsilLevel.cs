@@ -71,7 +71,7 @@ namespace PacketParser.Entities
                         Modified = modified,
                     }.ToString());
 
-                    return new Packet(PacketType.AccTafsilLevel, (short)TafsilLevelActions.ReadRequest, null, obj.ToArray(), 0, 1, Guid.NewGuid(), false, 0);
+                    return new Packet(PacketType.TafsilGroup, (short)TafsilLevelActions.ReadRequest, null, obj.ToArray(), 0, 1, Guid.NewGuid(), false, 0);
                 }
                 catch (Exception e)
                 {
@@ -89,7 +89,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return items?.GeneratePackets(type: PacketType.AccTafsilLevel,
+                    return items?.GeneratePackets(type: PacketType.TafsilGroup,
                                                             action: (short)TafsilLevelActions.ReadResponse, isSync: isSync);
                 }
                 catch (Exception e)
@@ -106,7 +106,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return levels?.GeneratePackets(PacketType.AccTafsilLevel, (int)TafsilLevelActions.SaveRequest);
+                    return levels?.GeneratePackets(PacketType.TafsilGroup, (int)TafsilLevelActions.SaveRequest);
                 }
                 catch (Exception e)
                 {
@@ -122,7 +122,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return responses?.GeneratePackets(PacketType.AccTafsilLevel, (int)TafsilLevelActions.SaveResponse);
+                    return responses?.GeneratePackets(PacketType.TafsilGroup, (int)TafsilLevelActions.SaveResponse);
                 }
                 catch (Exception e)
                 {
@@ -138,7 +138,7 @@ namespace PacketParser.Entities
             {
                 try
                 {
-                    return levels.GeneratePackets(type: PacketType.AccTafsilLevel, action: (short)TafsilLevelActions.Reset);
+                    return levels.GeneratePackets(type: PacketType.TafsilGroup, action: (short)TafsilLevelActions.Reset);
                 }
                 catch (Exception e)
                 {

@@ -54,7 +54,7 @@ namespace PacketParser.Entities.Attendance
                         attendanceRecord.DeviceInfo = deviceInfo;
                     }
 
-                    var packets = attendanceRecords?.GeneratePackets(PacketType.AttendanceLogOnPerson, (short)AttendanceLogOnPersonActions.ReadResponse,
+                    var packets = attendanceRecords?.GeneratePackets(PacketType.AttendanceLogOnPersonel, (short)AttendanceLogOnPersonActions.ReadResponse,
                         partitionId: partition, isSync: isSync);
 
                     return packets;

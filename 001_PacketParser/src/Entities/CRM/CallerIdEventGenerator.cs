@@ -239,7 +239,7 @@ namespace PacketParser.Entities.CRM
                     {
                         HookOnData ret = new HookOnData();
                         HookOnInfo info = new HookOnInfo();
-                        List<string> HookOnLst = RegexInfo.Calc(sms, RegexInfo.RegexHookOn, path, content);
+                        List<string> HookOnLst = RegexInfo.CalcOtherEvent(sms, RegexInfo.RegexHookOn);
 
                         info.Guid = ConnectionUniqueId;
 
@@ -276,7 +276,7 @@ namespace PacketParser.Entities.CRM
                     {
                         HookOffData ret = new HookOffData();
                         HookOffInfo info = new HookOffInfo();
-                        List<string> HookOffLst = RegexInfo.Calc(sms, RegexInfo.RegexHookOff, path, content);
+                        List<string> HookOffLst = RegexInfo.CalcOtherEvent(sms, RegexInfo.RegexHookOff);
 
                         info.Guid = ConnectionUniqueId;
 

@@ -31,7 +31,7 @@ namespace PacketParser.Entities.CRM
                 Number = data;
                 StartDateM = date1;
                 EndDateM = date2;
-                Duration = Convert.ToInt16(date2.Subtract(date1).Seconds);
+                Duration = Convert.ToInt16(date2.Subtract(date1).TotalSeconds);
                 Guid = guid;
 
             }

@@ -79,7 +79,7 @@ namespace PacketParser.Entities.Global
                     this.Title = "اطلاعیه درون برنامه ای";
                 }
 
-                if (this.Source == ENSource.Unkoun)
+                if (this.Source == ENSource.None)
                 {
                     ret.AddError(EnSystem.WebServer, "لطفا سورس مورد نظر را انتخاب کنید");
                 }

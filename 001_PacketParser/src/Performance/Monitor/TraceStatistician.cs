@@ -154,9 +154,8 @@ namespace PacketParser.Performance.Monitor
                     _dic.TryGetValue(monitoring.FullName, out var jaegerMonitor);
                     if (jaegerMonitor == null)
                     {
-                        jaegerMonitor = new WebPerfMonitor(monitoring.ClassName);
-                        jaegerMonitor.FuncName = monitoring.FuncName;
-                        _dic.TryAdd(monitoring.FuncName, jaegerMonitor);
+                        jaegerMonitor = new WebPerfMonitor(monitoring.FuncName) { ClassName = monitoring.ClassName, ExcuteCount = 0 };
+                        _dic.TryAdd(monitoring.FullName, jaegerMonitor);
                     }
 
                     jaegerMonitor.ExcuteCount += monitoring.ExcuteCount;
