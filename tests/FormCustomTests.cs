@@ -1,10 +1,12 @@
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using FormCustom;
 using FormCustom.Excel;
+using FormCustom.ExtendedControls;
 using FormCustom.ExtendedGridView;
 using FormCustom.ManagementPassword;
 using Microsoft.Win32;
@@ -170,7 +172,75 @@ namespace Tests
                     Assert.True(PumpUntil(() => grid.Rows.Count == 11 && grid.RowsCountBox.Text == view.PreRowsCountText + "11"),
                         $"{grid.Rows.Count} rows, {grid.RowsCountBox.Text}");
                     Assert.All(grid.Rows.Cast<DataGridViewRow>(), row => Assert.Contains("11", (string)row.Cells[0].Value));
+
+                    // each word filters with its own value
+                    grid.SearchBox.Text = "11 2";
+                    Assert.True(PumpUntil(() => grid.RowsCountBox.Text == view.PreRowsCountText + "1"), grid.RowsCountBox.Text);
+                    Assert.Equal("Item 112", grid.Rows[0].Cells[0].Value);
                     view.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void LazyListPagesToTheLastItemOnScrollAndSearchesEveryWord()
+        {
+            OnUiThread(() =>
+            {
+                using (var form = new Form())
+                {
+                    var grid = new DataGridView { Dock = DockStyle.Fill };
+                    form.Controls.Add(grid);
+                    var items = Items(120);
+                    var bindingSource = new BindingSource { DataSource = items.Take(50).ToList() };
+                    var callerScrolls = 0;
+                    var lazy = new LazySearchContorls<Item, DataGridView>(items, grid, bindingSource, (s, e) => callerScrolls++);
+                    lazy.SetExpersions(p => p.Name.Contains(lazy.SeachText), null);
+                    grid.DataSource = bindingSource;
+                    form.Show();
+
+                    // the mouse wheel scrolls the grid down, page after page
+                    var wheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance);
+                    for (var i = 0; i < 300 && bindingSource.Count < 120; i++)
+                        wheel.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+                    Assert.Equal(120, bindingSource.Count);
+                    Assert.True(callerScrolls > 0);
+
+                    lazy.Search("11 2", CancellationToken.None).GetAwaiter().GetResult();
+                    Assert.Equal(new[] { "Item 112" }, bindingSource.Cast<Item>().Select(p => p.Name));
+                }
+            });
+        }
+
+        private class PeopleImport : IExcellMaster
+        {
+            public List<ExcellRecord> Records { get; set; }
+            public List<IExcelProperty> Filds { get; set; } = new List<IExcelProperty>();
+            public Task<PacketParser.BusinessLayer.ReturnedSaveFuncInfo> SaveAsync() => null;
+        }
+
+        [Fact]
+        public void ExcelImportOfAnEmptySheetAfterAFullOneHoldsNoRecords()
+        {
+            var master = new PeopleImport();
+            OnUiThread(() =>
+            {
+                using (var form = new frmAddExcel(master))
+                {
+                    form.Show();
+                    // what the browse button does once a file is picked
+                    var loadSheets = typeof(frmAddExcel).GetMethod("LoadSheets", BindingFlags.NonPublic | BindingFlags.Instance);
+                    void Open(string file)
+                    {
+                        Type(form, "txtPath", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
+                        loadSheets.Invoke(form, null);
+                        ((ComboBox)form.Controls.Find("cmbSheets", true).Single()).SelectedIndex = 0;
+                    }
+                    Open("people.xls");
+                    Assert.Equal(4, master.Records.Count);
+                    Open("empty.xlsx");
+                    Assert.Empty(master.Records);
+                    Assert.Equal(0, ((DataGridView)form.Controls.Find("DGrid", true).Single()).Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
                 }
             });
         }

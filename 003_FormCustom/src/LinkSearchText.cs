@@ -1,7 +1,7 @@
 /*
  * Text clean-up for the list searches of LazySearchContorls and NpExtendedGridView.
  */
-using System.Linq;
+using PacketParser;
 
 namespace FormCustom
 {
@@ -14,7 +14,7 @@ namespace FormCustom
         public static string RemoveCharactersForLinkSearch(this string input, string allowedCharacters)
         {
             if (input == null || allowedCharacters == null) return input;
-            return new string(input.Where(c => allowedCharacters.IndexOf(c) >= 0).ToArray());
+            return input.KeepCharacters(allowedCharacters);
         }
     }
 }

@@ -210,10 +210,10 @@ namespace FormCustom.Excel
                 // copies.
                 _list = dt.AsEnumerable().ToList<object>();
 
+                dal.Records = new List<ExcellRecord>();
                 if (dt?.Rows?.Count > 0)
                 {
                     var col = dt.Columns.Cast<DataColumn>().Select(x => x.ColumnName).ToList();
-                    dal.Records = new List<ExcellRecord>();
                     foreach (var row in dt.Rows.Cast<DataRow>().ToArray())
                     {
                         if (row != null)

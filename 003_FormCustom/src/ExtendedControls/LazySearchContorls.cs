@@ -51,6 +51,8 @@ namespace FormCustom.ExtendedControls
             this.control = control;
             this.scrollEventHandler = scrollEventHandler;
             this.scrollEventHandler += new ScrollEventHandler(ScrollBar_Scroll);
+            // The caller's handler and ScrollBar_Scroll join the control's Scroll, where it has one.
+            control.GetType().GetEvent("Scroll")?.AddEventHandler(control, this.scrollEventHandler);
         }
 
         public virtual void SetExpersions(Func<TItem, bool> firstExpresion, Func<TItem, bool> otherExpresion)
@@ -76,12 +78,12 @@ namespace FormCustom.ExtendedControls
                 addDataTogridSemaphor.Wait();
                 try
                 {
-                    var ItemsCount = Items.Count() / perPage;
+                    var ItemsCount = (Items.Count() + perPage - 1) / perPage;
                     var bindindingCount = bindingSource.Count / perPage;
 
-                    // Compares whole pages. With 120 items and 50 rows loaded, the counts are 2
-                    // against 1, so rows 50 to 99 are appended. Equal counts mean nothing is
-                    // added.
+                    // Compares pages, the items' rounded up. With 120 items and 50 rows loaded, the
+                    // counts are 3 against 1, so rows 50 to 99 are appended, then rows 100 to 119.
+                    // Equal counts mean nothing is added.
                     if (ItemsCount == bindindingCount) return;
                     // Pages come from SearchedItems while a search text is set. The Skip offset is
                     // the number of rows already shown, so paging continues from the end.
@@ -138,10 +140,9 @@ namespace FormCustom.ExtendedControls
             {
                 SearchedItems = Items.ToList();
                 bool isFirstWord = true;
-                // Each word adds one more Where to the chain. The first non-empty word uses
+                // Each word filters the list once more. The first non-empty word uses
                 // FirstExpresion; later words use OtherExpresion, or FirstExpresion again when
-                // OtherExpresion is null. SeachText holds the current word while its filter is
-                // added.
+                // OtherExpresion is null. SeachText holds the current word while its filter runs.
                 foreach (var word in seachText.SplitString(" /\\\r\n\t)(-_=+%$#@*|><,`~'\":.?؟،"))
                 {
                     SeachText = word;
@@ -153,18 +154,18 @@ namespace FormCustom.ExtendedControls
                     {
                         isFirstWord = false;
 
-                        SearchedItems = SearchedItems?.Where(FirstExpresion);
+                        SearchedItems = SearchedItems?.Where(FirstExpresion).ToList();
                     }
                     else
                     {
-                        SearchedItems = SearchedItems?.Where(OtherExpresion);
+                        SearchedItems = SearchedItems?.Where(OtherExpresion).ToList();
                     }
                 }
 
                 if (token.IsCancellationRequested || IsDisposed) return;
 
-                // ToList runs the filter chain here, on the calling thread, before the result is
-                // handed to the UI thread.
+                // The filters ran above, on the calling thread, before the result is handed to the
+                // UI thread.
                 SetControlDataSource(SearchedItems.Take(perPage).ToList());
             }
         }

@@ -54,9 +54,9 @@ namespace FormCustom.ExtendedControls
         private Color StringToHslColor(string str)
         {
             // The same upper-cased text always gives the same colour within a run, since the
-            // colour comes from its hash shifted right by 8 bits.
+            // colour comes from its hash shifted right by 8 bits, made opaque.
             int i= str.ToUpper().GetHashCode() >> 8;
-            return Color.FromArgb(i);
+            return Color.FromArgb(255, Color.FromArgb(i));
         }
 
         protected override void OnPaint(PaintEventArgs e)

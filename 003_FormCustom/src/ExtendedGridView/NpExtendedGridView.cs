@@ -74,9 +74,9 @@ namespace FormCustom.ExtendedGridView
                 addDataTogridSemaphor.Wait();
                 try
                 {
-                    // Both page counts use integer division; with 200 items totalPage is 4, and
-                    // loading stops once 200 rows are in the binding source.
-                    var totalPage = OrginItems.Count() / perPage;
+                    // totalPage rounds up, so a last part page loads too: with 120 items it is 3,
+                    // and 100 loaded rows (currentPage 2) are followed by the last 20.
+                    var totalPage = (OrginItems.Count() + perPage - 1) / perPage;
                     var currentPage = bindingSource.Count / perPage;
                     // Returning inside the try still reaches the finally, so the semaphore is
                     // always released.
@@ -157,13 +157,12 @@ namespace FormCustom.ExtendedGridView
                         if (isFirstWord || OtherExpresion == null)
                         {
                             isFirstWord = false;
-                            // Where is deferred, so the filters run when the first page is taken
-                            // below. They run again whenever SearchedItems is enumerated, for
-                            // example by scroll loads, Count or Sum.
-                            SearchedItems = SearchedItems?.Where(FirstExpresion);
+                            // Each filter runs at once, while SeachText holds its own word; scroll
+                            // loads, Count and Sum then read the resulting list.
+                            SearchedItems = SearchedItems?.Where(FirstExpresion).ToList();
                         }
                         else
-                            SearchedItems = SearchedItems?.Where(OtherExpresion);
+                            SearchedItems = SearchedItems?.Where(OtherExpresion).ToList();
                 }
                 if (token.IsCancellationRequested || IsDisposed) return;
                 SetGridDataSource(SearchedItems.Take(perPage).ToList());
@@ -247,7 +246,7 @@ namespace FormCustom.ExtendedGridView
             seachCancel.Cancel();
             seachCancel = new CancellationTokenSource();
             // The continuation runs whether the search finished, was cancelled or failed. It
-            // counts SearchedItems by enumerating its filters again.
+            // counts SearchedItems.
             Search(gridView.SearchBox.Text, seachCancel.Token).ContinueWith(result =>
             {
                 SetRowCountBoxText(SearchedItems?.Count() ?? 0);
