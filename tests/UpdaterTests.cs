@@ -85,8 +85,31 @@ namespace Tests
             await file.DownloadAsync(1);
 
             Assert.Equal(EnDownloadStatus.failed, file.DownloadSt);
-            Assert.Contains("CRC", file.Message);
+            Assert.Contains("Crc Not match", file.Message);
             Assert.False(File.Exists(file.LocalPath()));
+        }
+
+        // The program itself, started as its user starts it, its settings in the registry of a HOME of its own
+        // (Mono keeps HKEY_CURRENT_USER in ~/.mono/registry): a silent run with "update files" off closes at
+        // once, and what it logged on the way (the stand-in's 404 to its clock check) is in Log beside it.
+        [Fact]
+        public void ASilentRunWithUpdateFilesOffEndsWithExitCode0AndLogsBesideTheUpdater()
+        {
+            var home = Path.Combine(Root, "home-" + Guid.NewGuid().ToString("N"));
+            var key = Directory.CreateDirectory(Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "telvebex")).FullName;
+            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"UpdateApiUrl\" type=\"string\">" + Server.BaseUrl +
+                "</value><value name=\"UpdateFiles\" type=\"string\">False</value></values>");
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Internet_UpdateOrgin.exe");
+            var logFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
+            if (Directory.Exists(logFolder)) Directory.Delete(logFolder, true);
+            var start = new System.Diagnostics.ProcessStartInfo("mono", $"\"{exe}\" Other") { UseShellExecute = false };
+            start.EnvironmentVariables["HOME"] = home;
+            using (var updater = System.Diagnostics.Process.Start(start))
+            {
+                Assert.True(updater.WaitForExit(60000));
+                Assert.Equal(0, updater.ExitCode);
+            }
+            Assert.Contains("404", File.ReadAllText(Path.Combine(logFolder, "WebErrorLog.log")));
         }
 
         [Fact]

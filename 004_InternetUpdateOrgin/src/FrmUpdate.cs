@@ -47,6 +47,7 @@ namespace Internet_UpdateOrgin
             if (Type.GetType("Mono.Runtime") != null) FitLayoutToMono();
             if (fileManagement_Parts.Count == 1)
             {
+                SuspendLayout(); // till shown: Mono loses the anchors of what it lays out at 1x1
                 Size = new System.Drawing.Size(1, 1);
                 Visible = false;
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -59,7 +60,8 @@ namespace Internet_UpdateOrgin
         /// <summary>
         /// Mono stacks a docked Splitter and a grid above the buttons and labels laid over them, and leaves
         /// the fixed columns of a Fill grid out of view: the splitters (footers) are hidden, the grids end
-        /// where the footers begin and those columns keep their width.
+        /// where the footers begin and those columns keep their width. Its larger font pushes the error
+        /// count out of view: it takes the room left of its caption. Run again at the size the window is shown.
         /// </summary>
         private void FitLayoutToMono()
         {
@@ -73,6 +75,7 @@ namespace Internet_UpdateOrgin
             }
             downloadItDataGridViewCheckBoxColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             statusDataGridViewImageColumn1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            LblError.Bounds = new Rectangle(0, LblError.Top, label3.Left, LblError.Height);
         }
 
         #endregion ctor
@@ -107,7 +110,7 @@ namespace Internet_UpdateOrgin
                         }
                         if (!SettingsUtilities.UpdateFiles())
                         {
-                            this.Close();
+                            BeginInvoke(new Action(Close));
                             return;
                         }
                     }
@@ -176,7 +179,7 @@ namespace Internet_UpdateOrgin
                     totlaDelayed++;
                     await Task.Delay(1000);
                 }
-                ResetCloseTimer();
+                Invoke(new Action(ResetCloseTimer));
                 HasUpdate = false;
             }
             catch (Exception ex)
@@ -355,6 +358,9 @@ namespace Internet_UpdateOrgin
                         Visible = true;
                         WindowState = FormWindowState.Normal;
                         FormBorderStyle = FormBorderStyle.Sizable;
+                        ResumeLayout();
+                        if (Type.GetType("Mono.Runtime") != null) FitLayoutToMono();
+                        // last: Mono recreates the handle here and leaves the old windows where they were
                         ShowInTaskbar = true;
                     }
                     catch (Exception ex)

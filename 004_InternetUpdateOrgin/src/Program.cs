@@ -3,6 +3,7 @@ using PacketParser;
 using PacketParser.Entities;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Internet_UpdateOrgin
@@ -22,10 +23,11 @@ namespace Internet_UpdateOrgin
         {
             // WebFileManagement and InternetUpdate copy ApiUrl into static fields on first use.
             HttpHelpers.ApiUrl = SettingsUtilities.ApiUrl;
+            LogCache.Instance.Value.Init(ENSource.Updator, Application.ProductVersion, Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Log")).FullName);
             var userExecute = false;
             foreach (var arg in args)
             {
-                if (arg.Equals("/user", StringComparison.OrdinalIgnoreCase) || arg.Equals("--user", StringComparison.OrdinalIgnoreCase))
+                if (arg.Equals("/user", StringComparison.OrdinalIgnoreCase))
                     userExecute = true;
                 else if (Enum.TryParse(arg, true, out FileManagement_Parts part) && Enum.IsDefined(typeof(FileManagement_Parts), part))
                     parts.Add(part);

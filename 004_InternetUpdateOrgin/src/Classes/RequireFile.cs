@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -26,7 +26,7 @@ namespace Internet_UpdateOrgin.Classes
     /// <summary>
     /// A file the update server lists as required for the parts being updated (InternetUpdate's
     /// GetRequireFiles call). It goes to [updater folder]\[LocalFilePath of its part]\[SubDirectory]\[FileName]
-    /// when the local copy's CRC differs, through TempDownload and a CRC check.
+    /// when the local copy's CRC differs, through the library's DownnLoadFile (a temporary file and a CRC check).
     /// </summary>
     public class RequireFile
     {
@@ -79,34 +79,14 @@ namespace Internet_UpdateOrgin.Classes
                 }
                 await (RequireFileInstance.OnUpdateUi?.Invoke(this, true) ?? Task.CompletedTask);
                 await SetStateAsync(EnDownloadStatus.downloading, "در حال دانلود", Resources.pending);
-                var temp = Path.Combine(DownloadUtilities.TempFolder(), FileInfo.Guid + "_" + FileInfo.FileName);
                 var message = "";
                 for (var i = 0; i < tryCount; i++)
                 {
                     if (i > 0) await Task.Delay(1000);
-                    using (var client = new HttpClient())
+                    var download = await PacketParser.Utilities.DownnLoadFile(new Uri(FileInfo.Url), local, CancellationToken.None, FileInfo.Crc);
+                    if (download.HasError)
                     {
-                        var response = await HttpHelpers.GetStreamAsync(FileInfo.Url, client);
-                        if (response.HasError || response.value == null)
-                        {
-                            message = response.ErrorMessage;
-                            continue;
-                        }
-                        using (response.value)
-                        using (var stream = await response.value.Content.ReadAsStreamAsync())
-                        using (var file = File.Create(temp))
-                            await stream.CopyToAsync(file);
-                    }
-                    if (DownloadUtilities.GetFileCrc(temp) != FileInfo.Crc)
-                    {
-                        File.Delete(temp);
-                        message = "خطا در دانلود فایل.(CRC not matched)";
-                        continue;
-                    }
-                    var replace = await DownloadUtilities.ReplaceFileAsync(temp, local);
-                    if (replace.HasError)
-                    {
-                        message = replace.ErrorMessage;
+                        message = download.ErrorMessage;
                         continue;
                     }
                     await SetStateAsync(EnDownloadStatus.isUpdate, "بروز شد", Resources.ok);

@@ -1,4 +1,5 @@
 using Microsoft.Win32;
+using PacketParser;
 using System;
 
 namespace Internet_UpdateOrgin.Classes
@@ -11,7 +12,7 @@ namespace Internet_UpdateOrgin.Classes
     public static class SettingsUtilities
     {
         public const string KeyName = "HKEY_CURRENT_USER\\Software\\Telvebex";
-        public const string DefaultApiUrl = "http://127.0.0.1:5000/";
+        public static readonly string DefaultApiUrl = HttpHelpers.ApiUrl;
 
         public static string ApiUrl
         {
