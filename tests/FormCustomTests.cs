@@ -38,8 +38,9 @@ namespace Tests
                 catch (Exception ex) { error = ex; }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(60000)) throw new TimeoutException("the window stopped answering");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -72,6 +73,15 @@ namespace Tests
         }
 
         private static void Type(Control form, string name, string text) => form.Controls.Find(name, true).Single().Text = text;
+
+        private static readonly MethodInfo Wheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        // The mouse wheel scrolls the grid down until done() holds.
+        private static void ScrollDown(Control grid, Func<bool> done)
+        {
+            for (var i = 0; i < 300 && !done(); i++)
+                Wheel.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+        }
 
         private static void Click(Control form, string name) => ((Button)form.Controls.Find(name, true).Single()).PerformClick();
 
@@ -147,6 +157,14 @@ namespace Tests
                     var sum = view.PreColumnSumText + 7260.0.ToString("0.00");
                     Assert.True(PumpUntil(() => grid.ColumnSumBox.Text == sum), grid.ColumnSumBox.Text);
                     Assert.Equal(view.PreRowsCountText + "120", grid.RowsCountBox.Text);
+
+                    // a search with a row past the first page selected sums its result
+                    view.SetExpersions(p => p.Name.Contains(view.SeachText), null);
+                    ScrollDown(grid, () => grid.Rows.Count > 50);
+                    grid.CurrentCell = grid.Rows[59].Cells[0];
+                    grid.SearchBox.Text = "11";
+                    var searched = view.PreColumnSumText + 1156.0.ToString("0.00");
+                    Assert.True(PumpUntil(() => grid.ColumnSumBox.Text == searched), grid.ColumnSumBox.Text);
                     view.Dispose();
                 }
             });
@@ -177,6 +195,18 @@ namespace Tests
                     grid.SearchBox.Text = "11 2";
                     Assert.True(PumpUntil(() => grid.RowsCountBox.Text == view.PreRowsCountText + "1"), grid.RowsCountBox.Text);
                     Assert.Equal("Item 112", grid.Rows[0].Cells[0].Value);
+
+                    // a cleared search counts all items again
+                    grid.SearchBox.Text = "";
+                    Assert.True(PumpUntil(() => grid.RowsCountBox.Text == view.PreRowsCountText + "120"), grid.RowsCountBox.Text);
+
+                    // a row past the first page was selected before a search: scrolling its result still pages
+                    ScrollDown(grid, () => grid.Rows.Count > 50);
+                    grid.CurrentCell = grid.Rows[59].Cells[0];
+                    grid.SearchBox.Text = "Item";
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 50 && grid.SearchBox.Text == view.SeachText));
+                    ScrollDown(grid, () => grid.Rows.Count == 120);
+                    Assert.Equal(120, grid.Rows.Count);
                     view.Dispose();
                 }
             });
@@ -189,25 +219,30 @@ namespace Tests
             {
                 using (var form = new Form())
                 {
-                    var grid = new DataGridView { Dock = DockStyle.Fill };
+                    var grid = new NpGridView { Dock = DockStyle.Fill };
                     form.Controls.Add(grid);
                     var items = Items(120);
                     var bindingSource = new BindingSource { DataSource = items.Take(50).ToList() };
                     var callerScrolls = 0;
-                    var lazy = new LazySearchContorls<Item, DataGridView>(items, grid, bindingSource, (s, e) => callerScrolls++);
+                    var lazy = new LazySearchContorls<Item, NpGridView>(items, grid, bindingSource, (s, e) => callerScrolls++);
                     lazy.SetExpersions(p => p.Name.Contains(lazy.SeachText), null);
                     grid.DataSource = bindingSource;
                     form.Show();
 
-                    // the mouse wheel scrolls the grid down, page after page
-                    var wheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance);
-                    for (var i = 0; i < 300 && bindingSource.Count < 120; i++)
-                        wheel.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+                    ScrollDown(grid, () => bindingSource.Count == 120);
                     Assert.Equal(120, bindingSource.Count);
                     Assert.True(callerScrolls > 0);
 
                     lazy.Search("11 2", CancellationToken.None).GetAwaiter().GetResult();
                     Assert.Equal(new[] { "Item 112" }, bindingSource.Cast<Item>().Select(p => p.Name));
+
+                    // a row past the first page was selected before a search: scrolling its result still pages
+                    lazy.Search("", CancellationToken.None).GetAwaiter().GetResult();
+                    ScrollDown(grid, () => bindingSource.Count > 50);
+                    grid.CurrentCell = grid.Rows[59].Cells[0];
+                    lazy.Search("Item", CancellationToken.None).GetAwaiter().GetResult();
+                    ScrollDown(grid, () => bindingSource.Count == 120);
+                    Assert.Equal(120, bindingSource.Count);
                 }
             });
         }
@@ -241,6 +276,31 @@ namespace Tests
                     Open("empty.xlsx");
                     Assert.Empty(master.Records);
                     Assert.Equal(0, ((DataGridView)form.Controls.Find("DGrid", true).Single()).Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
+                }
+            });
+        }
+
+        [Fact]
+        public void ExcelImportScrollsInTheRowsOfALongSheetLikeTheFirstOnes()
+        {
+            var sheet = new System.Data.DataTable("Sheet1");
+            foreach (var column in new[] { "Row", "Name", "City" }) sheet.Columns.Add(column);
+            for (var i = 1; i <= 60; i++) sheet.Rows.Add(i, $"Name {i}", $"City {i}");
+            var master = new PeopleImport();
+            OnUiThread(() =>
+            {
+                using (var form = new frmAddExcel(master))
+                {
+                    form.Show();
+                    // the sheets of an opened file, as LoadSheets leaves them
+                    typeof(frmAddExcel).GetField("_tableCollection", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(form, new System.Data.DataSet { Tables = { sheet } }.Tables);
+                    typeof(frmAddExcel).GetMethod("LoadDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { "Sheet1" });
+                    var grid = (DataGridView)form.Controls.Find("DGrid", true).Single();
+                    Assert.Equal(50, grid.RowCount);
+                    ScrollDown(grid, () => grid.RowCount == 60);
+                    Assert.Equal(60, grid.RowCount);
+                    Assert.Equal(new object[] { "Name 60", "City 60" }, grid.Rows[59].Cells.Cast<DataGridViewCell>().Select(cell => cell.Value));
                 }
             });
         }

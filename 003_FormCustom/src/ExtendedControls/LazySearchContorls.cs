@@ -26,7 +26,7 @@ namespace FormCustom.ExtendedControls
 
         /// <summary>
         /// Allows one holder at a time, so overlapping scroll events cannot append the same page
-        /// twice.
+        /// twice; a scroll that comes while a page is being added is skipped.
         /// </summary>
         SemaphoreSlim addDataTogridSemaphor = new SemaphoreSlim(1, 1);
         
@@ -75,7 +75,7 @@ namespace FormCustom.ExtendedControls
             var per = (((100 * e.NewValue) / bindingSource.Count));
             if (per > 70)
             {
-                addDataTogridSemaphor.Wait();
+                if (!addDataTogridSemaphor.Wait(0)) return;
                 try
                 {
                     var ItemsCount = (Items.Count() + perPage - 1) / perPage;
@@ -180,6 +180,9 @@ namespace FormCustom.ExtendedControls
                 control.Invoke(new MethodInvoker(() => SetControlDataSource(items)));
             else
             {
+                // Mono keeps the old position across the swap, and one past the new page throws
+                // in the control, so the position goes back to the first row.
+                bindingSource.Position = 0;
                 bindingSource.DataSource = items;
             }
         }

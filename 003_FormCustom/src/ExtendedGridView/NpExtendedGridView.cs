@@ -35,7 +35,8 @@ namespace FormCustom.ExtendedGridView
         /// </summary>
         private int perPage = 50;
         /// <summary>
-        /// Single-slot gate so two scroll events cannot append the same page twice.
+        /// Single-slot gate so two scroll events cannot append the same page twice; a scroll that
+        /// comes while a page is being added, such as one the add itself raises, is skipped.
         /// </summary>
         private SemaphoreSlim addDataTogridSemaphor = new SemaphoreSlim(1, 1);
 
@@ -71,7 +72,7 @@ namespace FormCustom.ExtendedGridView
             var percentage = (100 * e.NewValue) / bindingSource.Count;
             if (percentage > 70)
             {
-                addDataTogridSemaphor.Wait();
+                if (!addDataTogridSemaphor.Wait(0)) return;
                 try
                 {
                     // totalPage rounds up, so a last part page loads too: with 120 items it is 3,
@@ -133,9 +134,12 @@ namespace FormCustom.ExtendedGridView
             FirstExpresion = firstExpresion;
             OtherExpresion = otherExpresion;
             // Without a first filter, or with empty text, the grid goes back to the first page of
-            // all items.
+            // all items, and the footer counts and sums all of them.
             if (FirstExpresion == null || string.IsNullOrEmpty(SeachText))
+            {
+                SearchedItems = OrginItems;
                 SetGridDataSource(OrginItems.Take(perPage).ToList());
+            }
             else
             {
                 // Copied to a list so the chain starts from a fixed snapshot of the original
@@ -180,7 +184,9 @@ namespace FormCustom.ExtendedGridView
             else
             {
                 // Replacing DataSource drops the rows added by scrolling, so the grid restarts
-                // from this page.
+                // from this page. Mono keeps the old position across the swap, and one past the
+                // new page throws in the grid, so the position goes back to the first row.
+                bindingSource.Position = 0;
                 bindingSource.DataSource = items;
             }
         }
