@@ -95,21 +95,33 @@ namespace Tests
         [Fact]
         public void ASilentRunWithUpdateFilesOffEndsWithExitCode0AndLogsBesideTheUpdater()
         {
+            Assert.Contains("404", RunUpdater("Other", "<value name=\"UpdateFiles\" type=\"string\">False</value>"));
+        }
+
+        // A user's run with an app offered and no required files closes itself without an error.
+        [Fact]
+        public void AUserRunWithNoRequiredFilesClosesWithoutAnError()
+        {
+            ServerFile(Path.Combine("apps", "Baje", "App" + Guid.NewGuid().ToString("N") + ".exe"), File.ReadAllBytes(typeof(FactAttribute).Assembly.Location));
+            Assert.DoesNotContain("[ERR]", RunUpdater("Baje SharedFiles /user", ""));
+        }
+
+        private static string RunUpdater(string arguments, string values)
+        {
             var home = Path.Combine(Root, "home-" + Guid.NewGuid().ToString("N"));
-            var key = Directory.CreateDirectory(Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "telvebex")).FullName;
-            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"UpdateApiUrl\" type=\"string\">" + Server.BaseUrl +
-                "</value><value name=\"UpdateFiles\" type=\"string\">False</value></values>");
+            var key = Directory.CreateDirectory(Path.Combine(home, ".mono", "registry", "CurrentUser", SettingsUtilities.KeyName.Substring("HKEY_CURRENT_USER\\".Length).ToLowerInvariant().Replace('\\', '/'))).FullName;
+            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"UpdateApiUrl\" type=\"string\">" + Server.BaseUrl + "</value>" + values + "</values>");
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Internet_UpdateOrgin.exe");
             var logFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
             if (Directory.Exists(logFolder)) Directory.Delete(logFolder, true);
-            var start = new System.Diagnostics.ProcessStartInfo("mono", $"\"{exe}\" Other") { UseShellExecute = false };
+            var start = new System.Diagnostics.ProcessStartInfo("mono", $"\"{exe}\" {arguments}") { UseShellExecute = false };
             start.EnvironmentVariables["HOME"] = home;
             using (var updater = System.Diagnostics.Process.Start(start))
             {
                 Assert.True(updater.WaitForExit(60000));
                 Assert.Equal(0, updater.ExitCode);
             }
-            Assert.Contains("404", File.ReadAllText(Path.Combine(logFolder, "WebErrorLog.log")));
+            return File.ReadAllText(Path.Combine(logFolder, "WebErrorLog.log"));
         }
 
         [Fact]

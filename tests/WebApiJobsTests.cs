@@ -69,6 +69,19 @@ namespace Tests
         }
 
         [Fact]
+        public async Task SavedSettingsAreReadBackByName()
+        {
+            var user = "set-" + Guid.NewGuid().ToString("N");
+            var saved = await AppSettingsClient.AppSettings_SaveListAsync(user, "pass", new List<WebApplicationSetting>
+                { new WebApplicationSetting { Name = "MaxDiscount", Val = "15" }, new WebApplicationSetting { Name = "ReceiptFooter", Val = "Thank you" } });
+
+            Assert.False(saved.HasError, saved.ErrorMessage);
+            Assert.Equal("15", (await AppSettingsClient.AppSettings_GetValueAsync(user, "pass", "MaxDiscount")).value.Val);
+            Assert.Equal("Thank you", (await AppSettingsClient.AppSettings_GetValueAsync(user, "pass", "ReceiptFooter")).value.Val);
+            Assert.True((await AppSettingsClient.AppSettings_GetValueAsync(user, "pass", "TaxRate")).HasError);
+        }
+
+        [Fact]
         public async Task ABugReportAndAPageOfFilesAreReadWhole()
         {
             var user = DepUser();
@@ -100,7 +113,7 @@ namespace Tests
             Assert.Equal(2388728m, table.value.Data[1].DailyWage);
         }
 
-        // The statistics go out with the first sample that comes 30 s after the last sending.
+        // The statistics go out with the first sample that comes 30 s after the last sending; the class is the caller's file name.
         [Fact]
         public async Task TelemetryCountsEachCallOfAFunction()
         {
@@ -112,7 +125,7 @@ namespace Tests
                 try
                 {
                     for (var i = 0; i < 4; i++)
-                        using (new JaegerMonitor("SaveInvoice", "Invoices.cs")) { }
+                        using (new JaegerMonitor("SaveInvoice")) { }
                     await Task.Delay(31000);
                     using (new JaegerMonitor("PrintInvoice", "Invoices.cs")) { }
                     string sent = null;
@@ -120,7 +133,7 @@ namespace Tests
                         for (var i = 0; i < 50 && sent == null; i++)
                             try { sent = web.DownloadString(TraceStatistician.MonitorUrl); }
                             catch (System.Net.WebException) { await Task.Delay(100); }
-                    var invoices = JsonConvert.DeserializeObject<PerfMonitorStandard>(sent).Monitors.Single(m => m.FullName == "Invoices.SaveInvoice");
+                    var invoices = JsonConvert.DeserializeObject<PerfMonitorStandard>(sent).Monitors.Single(m => m.FullName == "WebApiJobsTests.SaveInvoice");
                     Assert.Equal(4, invoices.ExcuteCount);
                 }
                 finally

@@ -143,7 +143,7 @@ public static class Text
                 return sourceFilePath;
             }
 
-            var fileName = sourceFilePath.Split('\\').ToList().LastOrDefault();
+            var fileName = sourceFilePath.Split('\\', '/').ToList().LastOrDefault();
             if (!string.IsNullOrEmpty(fileName))
             {
                 return fileName.Split('.').ToList().FirstOrDefault();

@@ -179,7 +179,7 @@ namespace Internet_UpdateOrgin
                     totlaDelayed++;
                     await Task.Delay(1000);
                 }
-                Invoke(new Action(ResetCloseTimer));
+                if (!isDisposed) Invoke(new Action(ResetCloseTimer));
                 HasUpdate = false;
             }
             catch (Exception ex)
@@ -354,6 +354,7 @@ namespace Internet_UpdateOrgin
                 {
                     try
                     {
+                        if (isDisposed) return;
                         Size = new System.Drawing.Size(800, 600);
                         Visible = true;
                         WindowState = FormWindowState.Normal;

@@ -13,6 +13,8 @@
  *   POST login, adminlogin                             {"Result":{"Token":...}}: a new token for the
  *        body's Username, valid for an hour (base64url of "<Username>:<random>", fit for a header)
  *   Lk/..., LK/..., crm/locks/..., LkTaxClient/...    the licence routes: always 403, nothing passes
+ *   AppSettings/AppSettingsGetValue                    the setting named by the KeyName header from those
+ *        that the UserName header's user saved by AppSettings/AppSettingsSaveList; 404 when none
  *   any other route                                    the JSON store: a request with a body keeps it
  *        under the route's key; every request answers <folder>/<route>.json when that file exists,
  *        else what was kept under its key, else 404. The key is the route without its last segment
@@ -149,6 +151,17 @@ namespace ApiServer
                     Send(context, 200, new { Message = "", Result = new { Token = Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + Guid.NewGuid().ToString("N"))).TrimEnd('=').Replace('+', '-').Replace('/', '_'), CreationDate = DateTime.Now, ExpirationDate = DateTime.Now.AddHours(1) } });
                 return;
             }
+            if (route.Equals("AppSettings/AppSettingsGetValue", StringComparison.OrdinalIgnoreCase))
+            {
+                if (store.TryGetValue($"AppSettings/{context.Request.Headers["UserName"]}/{context.Request.Headers["KeyName"]}", out var setting))
+                    SendText(context, 200, setting);
+                else
+                    Send(context, 404, new { Message = "no setting " + context.Request.Headers["KeyName"] });
+                return;
+            }
+            if (route.Equals("AppSettings/AppSettingsSaveList", StringComparison.OrdinalIgnoreCase))
+                foreach (var setting in json?.GetValue("List", StringComparison.OrdinalIgnoreCase) ?? new JArray())
+                    store[$"AppSettings/{json.GetValue("UserName", StringComparison.OrdinalIgnoreCase)}/{setting["Name"]}"] = setting.ToString(Formatting.None);
             var last = route.Substring(route.LastIndexOf('/') + 1);
             var id = (string)json?.GetValue("Guid", StringComparison.OrdinalIgnoreCase)
                 ?? new[] { last, context.Request.Headers["Guid"], context.Request.QueryString["Guid"] }.FirstOrDefault(v => Guid.TryParse(v, out _))
