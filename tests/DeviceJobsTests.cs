@@ -195,19 +195,23 @@ namespace Tests
             var events = new List<string>();
             Func<object, HookOnEventArgument, Task> on = (s, e) => { events.Add($"on {e.DeviceNumber} {e.LineNumber}"); return Task.CompletedTask; };
             Func<object, HookOffEventArgument, Task> off = (s, e) => { events.Add($"off {e.DeviceNumber} {e.LineNumber}"); return Task.CompletedTask; };
+            Func<object, PacketParser.Entities.CRM.OtherEvent.OtherEvent, Task> other = (s, e) => { events.Add($"other {e.DeviceNumber} {e.Action} {e.Msg}"); return Task.CompletedTask; };
             HookOnEventArgument.HookOnEvent += on;
             HookOffEventArgument.HookOffEvent += off;
+            PacketParser.Entities.CRM.OtherEvent.OtherEvent.ConnectEvent += other;
             try
             {
                 new CallerIdEventGenerator().DataReceived("D1:L2:HookOn.", Guid.NewGuid(), true, path: RegexInfo.Path);
                 new CallerIdEventGenerator().DataReceived("D3:L4:HookOff.", Guid.NewGuid(), true, path: RegexInfo.Path);
+                new CallerIdEventGenerator().DataReceived("D4:DeviceConnect,Serial=889911,CountLine=4.", Guid.NewGuid(), true, path: RegexInfo.Path);
             }
             finally
             {
                 HookOnEventArgument.HookOnEvent -= on;
                 HookOffEventArgument.HookOffEvent -= off;
+                PacketParser.Entities.CRM.OtherEvent.OtherEvent.ConnectEvent -= other;
             }
-            Assert.Equal(new[] { "on 1 2", "off 3 4" }, events);
+            Assert.Equal(new[] { "on 1 2", "off 3 4", "other 4 DEVICECONNECT 889911" }, events);
 
             var start = new DateTime(2024, 3, 9, 10, 0, 0);
             Assert.Equal(70, new DialedEventArgumen(Guid.Empty, 1, 2, "02112345678", start, start.AddSeconds(70)).Duration);

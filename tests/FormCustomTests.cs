@@ -83,6 +83,12 @@ namespace Tests
                 Wheel.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
         }
 
+        private static readonly MethodInfo OnScroll = typeof(DataGridView).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        // A click on the horizontal scrollbar's right arrow.
+        private static void ScrollSideways(DataGridView grid) =>
+            OnScroll.Invoke(grid, new object[] { new ScrollEventArgs(ScrollEventType.SmallIncrement, 0, 20, ScrollOrientation.HorizontalScroll) });
+
         private static void Click(Control form, string name) => ((Button)form.Controls.Find(name, true).Single()).PerformClick();
 
         [Fact]
@@ -196,9 +202,13 @@ namespace Tests
                     Assert.True(PumpUntil(() => grid.RowsCountBox.Text == view.PreRowsCountText + "1"), grid.RowsCountBox.Text);
                     Assert.Equal("Item 112", grid.Rows[0].Cells[0].Value);
 
-                    // a cleared search counts all items again
+                    // a search that matches nothing scrolls sideways; a cleared search counts all items again
+                    grid.SearchBox.Text = "zz";
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 0 && grid.RowsCountBox.Text == view.PreRowsCountText + "0"), grid.RowsCountBox.Text);
+                    ScrollSideways(grid);
                     grid.SearchBox.Text = "";
                     Assert.True(PumpUntil(() => grid.RowsCountBox.Text == view.PreRowsCountText + "120"), grid.RowsCountBox.Text);
+                    Assert.Equal(50, grid.Rows.Count);
 
                     // a row past the first page was selected before a search: scrolling its result still pages
                     ScrollDown(grid, () => grid.Rows.Count > 50);
@@ -236,8 +246,13 @@ namespace Tests
                     lazy.Search("11 2", CancellationToken.None).GetAwaiter().GetResult();
                     Assert.Equal(new[] { "Item 112" }, bindingSource.Cast<Item>().Select(p => p.Name));
 
+                    lazy.Search("zz", CancellationToken.None).GetAwaiter().GetResult();
+                    Assert.Empty(bindingSource);
+                    ScrollSideways(grid);
+
                     // a row past the first page was selected before a search: scrolling its result still pages
                     lazy.Search("", CancellationToken.None).GetAwaiter().GetResult();
+                    Assert.Equal(50, bindingSource.Count);
                     ScrollDown(grid, () => bindingSource.Count > 50);
                     grid.CurrentCell = grid.Rows[59].Cells[0];
                     lazy.Search("Item", CancellationToken.None).GetAwaiter().GetResult();

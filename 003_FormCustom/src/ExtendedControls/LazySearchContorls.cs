@@ -70,7 +70,7 @@ namespace FormCustom.ExtendedControls
         /// </summary>
         private void ScrollBar_Scroll(object sender, ScrollEventArgs e)
         {
-            if (Items == null || bindingSource == null || Items.Count() == 0) return;
+            if (Items == null || bindingSource == null || Items.Count() == 0 || bindingSource.Count == 0) return;
 
             var per = (((100 * e.NewValue) / bindingSource.Count));
             if (per > 70)

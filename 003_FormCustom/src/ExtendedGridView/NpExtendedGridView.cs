@@ -66,7 +66,7 @@ namespace FormCustom.ExtendedGridView
 
         private void NpGridView_Scroll(object sender, ScrollEventArgs e)
         {
-            if (OrginItems == null || bindingSource == null || OrginItems.Count() == 0) return;
+            if (OrginItems == null || bindingSource == null || OrginItems.Count() == 0 || bindingSource.Count == 0) return;
             // Position as a percentage of the rows loaded so far, using integer division: scroll
             // value 40 with 50 rows loaded gives 80, so the next page is fetched.
             var percentage = (100 * e.NewValue) / bindingSource.Count;

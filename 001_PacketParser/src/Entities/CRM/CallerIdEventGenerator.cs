@@ -323,7 +323,7 @@ namespace PacketParser.Entities.CRM
 
                         if (deviceConnectLst.Count > 3) info.Action = deviceConnectLst[2];
 
-                        if (deviceConnectLst.Count > 4) info.Msg = deviceConnectLst[3];
+                        if (deviceConnectLst.Count > 3) info.Msg = deviceConnectLst[3];
 
 
                         ret.ConnectData = info.ToString(Formatting.None);
@@ -367,7 +367,7 @@ namespace PacketParser.Entities.CRM
 
                         if (deviceConnectLst.Count > 3) info.Action = deviceConnectLst[2];
 
-                        if (deviceConnectLst.Count > 4) info.Msg = deviceConnectLst[3];
+                        if (deviceConnectLst.Count > 3) info.Msg = deviceConnectLst[3];
 
 
                         ret.ConnectData = info.ToString(Formatting.None);
