@@ -32,7 +32,7 @@ namespace PacketParser.Access
             private set
             {
                 resetCustomers = value;
-                ResetHesabTree = true;
+                if (value) ResetHesabTree = true;
             }
         }
 
