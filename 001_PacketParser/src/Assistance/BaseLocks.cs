@@ -50,6 +50,8 @@ namespace PacketParser.Assistance
 
         protected TimingCache<string, MapperItemContainer<LockItem>> _locks;
 
+        private readonly SemaphoreSlim _createLock = new SemaphoreSlim(1, 1);
+
 
         /// <summary>
         /// 只用於控制lock
@@ -67,10 +69,23 @@ namespace PacketParser.Assistance
                     return ret.Value.Semaphore;
                 }
 
-                ret = new MapperItemContainer<LockItem>();
-                ret.Value = new LockItem();
+                await _createLock.WaitAsync();
+                try
+                {
+                    if (_locks.TryGetValue(guid, out ret) && ret != null)
+                    {
+                        return ret.Value.Semaphore;
+                    }
 
-                await _locks.UpdateTimeAsync(guid, ret, tranName);
+                    ret = new MapperItemContainer<LockItem>();
+                    ret.Value = new LockItem();
+
+                    await _locks.UpdateTimeAsync(guid, ret, tranName);
+                }
+                finally
+                {
+                    _createLock.Release();
+                }
             }
             catch (Exception ex)
             {
@@ -99,12 +114,25 @@ namespace PacketParser.Assistance
                     return ret.Value;
                 }
 
-                ret = new MapperItemContainer<LockItem>();
-                // Caller tokens are used only when the item is first built; a later call for a
-                // cached key gets the existing item, and its tokens are not linked.
-                ret.Value = new LockItem(tokens);
+                await _createLock.WaitAsync();
+                try
+                {
+                    if (_locks.TryGetValue(guid, out ret) && ret != null)
+                    {
+                        return ret.Value;
+                    }
 
-                await _locks.UpdateTimeAsync(guid, ret, tranName);
+                    ret = new MapperItemContainer<LockItem>();
+                    // Caller tokens are used only when the item is first built; a later call for a
+                    // cached key gets the existing item, and its tokens are not linked.
+                    ret.Value = new LockItem(tokens);
+
+                    await _locks.UpdateTimeAsync(guid, ret, tranName);
+                }
+                finally
+                {
+                    _createLock.Release();
+                }
             }
             catch (Exception ex)
             {
