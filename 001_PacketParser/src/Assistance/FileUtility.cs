@@ -121,7 +121,7 @@ namespace PacketParser.Assistance
 
                 if(isConvert)
                 {
-                    File.GetAttributes(fileName);
+                    attributes = File.GetAttributes(fileName);
                     if ((attributes & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
                     {
                         ret.AddInformation("Ha Ha Ha Ha !!!! File Attribute readOnly changed from true to false value!");
