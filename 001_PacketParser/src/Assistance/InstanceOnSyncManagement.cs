@@ -40,12 +40,15 @@ namespace PacketParser.Assistance
             {
                 try
                 {
-                    if (!_packetIds.Contains(packetId))
+                    lock (_packetIds)
                     {
-                        _packetIds.Add(packetId);
-                    }
+                        if (!_packetIds.Contains(packetId))
+                        {
+                            _packetIds.Add(packetId);
+                        }
 
-                    return this.PacketCompelete();
+                        return this.PacketCompelete();
+                    }
                 }
                 catch (Exception e)
                 {
@@ -84,7 +87,7 @@ namespace PacketParser.Assistance
 
                 if (Dic_Packet.ContainsKey(PacketGuid) == false)
                 {
-                    var  A           = new InnerContainer(MaxLength);
+                    var  A           = Dic_Packet.GetOrAdd(PacketGuid, new InnerContainer(MaxLength));
                     bool ReturnValue = A.AddPacketId(PacketId);
 
                     Dic_Packet.TryAdd(PacketGuid, A);
