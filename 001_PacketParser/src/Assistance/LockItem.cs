@@ -36,8 +36,8 @@ namespace PacketParser.Assistance
         public CancellationTokenSource? TokenSource { get; private set; }
         public CancellationToken Token
         {
-            // If the constructor failed and no source exists, an already cancelled token is
-            // returned so waiting callers stop at once.
+            // If the constructor failed or the item was disposed, no source exists and an already
+            // cancelled token is returned so waiting callers stop at once.
             get { return TokenSource?.Token ?? new CancellationToken(true); }
         }
 
@@ -59,8 +59,10 @@ namespace PacketParser.Assistance
                 }
 
                 _isDisposed = true;
-                TokenSource?.Cancel();
-                TokenSource?.Dispose();
+                var source = TokenSource;
+                TokenSource = null;
+                source?.Cancel();
+                source?.Dispose();
             }
             catch (Exception ex)
             {
