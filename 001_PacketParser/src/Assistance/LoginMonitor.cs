@@ -19,6 +19,7 @@ namespace PacketParser.Assistance
         DateTime DateEvent { get; set; }
         public EnLoginResult LoginStatus { get; private set; }
         public static List<LoginMonitor> LstLoginMonitor = new List<LoginMonitor>();
+        private static readonly object _lstLock = new object();
         /// <summary>
         /// Runs synchronously despite its signature; any exception is logged and added to the
         /// returned info instead of being thrown.
@@ -32,7 +33,10 @@ namespace PacketParser.Assistance
                 log.Ip = ip; ;
                 log.DateEvent = DateTime.Now;
                 log.LoginStatus = FailedType;
-                LstLoginMonitor.Add(log);
+                lock (_lstLock)
+                {
+                    LstLoginMonitor.Add(log);
+                }
 
 
             }
@@ -78,9 +82,12 @@ namespace PacketParser.Assistance
 
                 if (LstLoginMonitor != null && LstLoginMonitor.Count > 0)
                 {
-                    CheckLostExpireTime();
-                    // Counts every stored entry for this IP, whatever its LoginStatus.
-                    return LstLoginMonitor.Count(p => p.Ip == ip);
+                    lock (_lstLock)
+                    {
+                        CheckLostExpireTime();
+                        // Counts every stored entry for this IP, whatever its LoginStatus.
+                        return LstLoginMonitor.Count(p => p.Ip == ip);
+                    }
                 }
                 else
                 {
