@@ -228,6 +228,11 @@ namespace PacketParser.Assistance.MultiLingual
                     case EnPartDate.Mounth:
                         if (count < 0)
                             day -= 1;
+                        if (day == 0)
+                        {
+                            day = 12;
+                            month -= 1;
+                        }
                         dayDiff = count * EndDayOfMonthInt((short)day, month);
                         break;
                     case EnPartDate.Year:
@@ -333,7 +338,7 @@ namespace PacketParser.Assistance.MultiLingual
                     gm = gm + 2 - 12 * gy;
                     gy = 4 * leap + dep + gy - 4716;
                 }
-                mDate = Convert.ToDateTime(string.Format("{0}/{1}/{2}", gy, gm, gd));
+                mDate = new DateTime((int)gy, (int)gm, (int)gd);
             }
             catch (Exception ex)
             {
@@ -736,7 +741,9 @@ namespace PacketParser.Assistance.MultiLingual
                 if (!this.CheckDate(Date))
                     return null;
 
-                List<string> tmpDate = Text.SplitString(Date, " /\\" + Environment.NewLine + "\t)(-_=+%$#@*|><,`~'\".?؟،;:"); tmpDate[1] = (Utilities.ParseToInt(tmpDate[1], 0) + Count).ToString();
+                List<string> tmpDate = Text.SplitString(Date, " /\\" + Environment.NewLine + "\t)(-_=+%$#@*|><,`~'\".?؟،;:"); int monthIndex = Utilities.ParseToInt(tmpDate[1], 0) - 1 + Count;
+                tmpDate[0] = (Utilities.ParseToInt(tmpDate[0], 0) + (int)Math.Floor(monthIndex / 12.0)).ToString();
+                tmpDate[1] = (((monthIndex % 12) + 12) % 12 + 1).ToString();
 
                 string result = MiladiToCalendar(CalendarToMiladi(tmpDate[0] + "/" + tmpDate[1] + "/" + tmpDate[2]));
 
