@@ -221,7 +221,7 @@ public abstract class BaseCalendar
         try
             {
             await _fileReadSemaphore.WaitAsync();
-            ret.AddReturnedValue(await LoadFromContent(Content));
+            ret.AddReturnedValue(await LoadFromContent(content));
             }
         catch (Exception exc)
             {
