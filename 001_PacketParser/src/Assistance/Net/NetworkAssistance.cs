@@ -169,7 +169,7 @@ namespace PacketParser.Assistance.Net
                 try
                 {
                     var myRequest = (HttpWebRequest)WebRequest.Create(url);
-                    var response = (HttpWebResponse)myRequest.GetResponse();
+                    using (var response = (HttpWebResponse)myRequest.GetResponse())
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         Stream receiveStream = response.GetResponseStream();
@@ -246,7 +246,7 @@ namespace PacketParser.Assistance.Net
                     }
                 };
 
-                if (string.IsNullOrEmpty(File.ReadAllText(gateWayPath)))
+                if (!File.Exists(gateWayPath) || string.IsNullOrEmpty(File.ReadAllText(gateWayPath)))
                     File.WriteAllText(gateWayPath, lst.ToStringJson(false));
             }
             catch(Exception ex)
