@@ -16,7 +16,7 @@ namespace PacketParser.Assistance
                 data = data.ToUpper();
                 foreach (var r in reg)
                 {
-                    var regex      = new Regex(r.ToUpper());
+                    var regex      = new Regex(r, RegexOptions.IgnoreCase);
                     var matches    = regex.Matches(data);
                     var matchValue = (Match)null;
                     line = 11;
