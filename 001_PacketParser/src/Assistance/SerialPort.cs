@@ -194,7 +194,10 @@ namespace PacketParser.Assistance
 
                 var res = "";
                 if (_port == null || !_port.IsOpen)
+                {
+                    _Busy = false;
                     return;
+                }
                 _Busy = true;
                 var t = _port.ReadExisting();
                 if (!string.IsNullOrEmpty(t?.Trim()))
@@ -207,6 +210,7 @@ namespace PacketParser.Assistance
             }
             catch (Exception ex)
 			{
+				_Busy = false;
 				Log.Error(ex, "");
 			}
 		}
@@ -239,6 +243,7 @@ namespace PacketParser.Assistance
             catch (Exception ex)
 			{
 				Log.Error(ex, "");
+				return Task.FromException(ex);
 			}
 
 			return Task.CompletedTask;
