@@ -26,14 +26,12 @@ namespace PacketParser
         }
         public bool SetValue(T Key, U Value)
         {
-            DateTime DicTime;
-            _dic_Modified.TryRemove(Key, out DicTime); _dic_Modified.TryAdd(Key, DateTime.Now);
+            _dic_Modified[Key] = DateTime.Now;
 
-            U Temp;
-            _dic.TryRemove(Key, out Temp);
+            _dic[Key] = Value;
 
             StartDisposeTimer();
-            return _dic.TryAdd(Key, Value);
+            return true;
         }
 
         private async Task StartDisposeTimer()
