@@ -64,6 +64,7 @@ namespace PacketParser.Caching
             catch (Exception ex)
             {
                 PacketParser.Entities.WebErrorLog.ErrorLogInstance.StartLog(ex, "Line:" + line, ".ctor", "D:\\Projects\\IXRIVAN\\WebService_Team\\WebService\\SharedPacketParser\\Caching\\TimingCache.cs", 55);
+                throw;
             }
         }
         public int Count()
@@ -205,7 +206,20 @@ namespace PacketParser.Caching
             }
             finally
             {
-                isRunning = false;
+                await sem.WaitAsync();
+                try
+                {
+                    isRunning = false;
+                    if (entities?.Count > 0)
+                    {
+                        isRunning = true;
+                        _CollectEntity = Task.Run(CollectEntity);
+                    }
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
         }
 
