@@ -114,8 +114,9 @@ namespace PacketParser
                 if (_list == null || _list.Count <= 0)
                     return;
                 
-                var _tmp = _list.ToList();
-                _list = new ConcurrentBag<T>();               
+                var _tmp = new List<T>();
+                while (_list.TryTake(out var _item))
+                    _tmp.Add(_item);
                 await DataReady(this, _tmp);
             }
             catch (Exception ex)
