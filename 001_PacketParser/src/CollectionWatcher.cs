@@ -121,9 +121,15 @@ namespace PacketParser
                     return;
                 }
 
-                var lst = _dic.ToList().Select(x => x.Value).ToList();
-                _dic.Clear();
-                Task.Run(() => DataReady(this, lst));
+                var lst = new List<T>();
+                foreach (var key in _dic.Keys.ToList())
+                {
+                    if (_dic.TryRemove(key, out var value))
+                    {
+                        lst.Add(value);
+                    }
+                }
+                await DataReady(this, lst);
             }
             catch (Exception ex)
             {
