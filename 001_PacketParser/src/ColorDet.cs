@@ -16,7 +16,7 @@ namespace PacketParser
         #region ForeColors
         public string AdamGharardadColor { get; set; } = "#A52A2A";
         public string AdamShiftColor { get; set; } = "#00008B";
-        public string DefaultColor { get; set; } = "#000000	";
+        public string DefaultColor { get; set; } = "#000000";
         public string GheybatColor { get; set; } = "#FF0000";
         public string GheybatOnHolidayColor { get; set; } = "#db7093";
         public string VacationColor { get; set; } = "#6a0dad";
