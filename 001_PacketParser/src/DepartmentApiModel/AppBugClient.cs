@@ -37,6 +37,7 @@ namespace PacketParser.DepartmentApiModel
             catch (Exception e)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(e);
+                ret.AddReturnedValue(e);
             }
             return ret;
         }
@@ -93,6 +94,7 @@ namespace PacketParser.DepartmentApiModel
             catch (Exception e)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(e);
+                ret.AddReturnedValue(e);
             }
             return ret;
         }
@@ -166,7 +168,7 @@ namespace PacketParser.DepartmentApiModel
                 }
 
             }
-            catch (Exception e) { WebErrorLog.ErrorLogInstance.StartLog(e); }
+            catch (Exception e) { WebErrorLog.ErrorLogInstance.StartLog(e); Ret.AddReturnedValue(e); }
 
             return Ret;
         }
