@@ -43,10 +43,10 @@ namespace PacketParser.DepartmentApiModel
                     ret.AddError(EnSystem.Department, response.StatusCode.ToString());
                 }
             }
-            catch (TaskCanceledException) { }
-            catch (OperationCanceledException) { }
+            catch (TaskCanceledException e) { ret.AddError(EnSystem.Department, e.Message); }
+            catch (OperationCanceledException e) { ret.AddError(EnSystem.Department, e.Message); }
             catch (Exception e)
-            { WebErrorLog.ErrorLogInstance.StartLog(e); }
+            { WebErrorLog.ErrorLogInstance.StartLog(e); ret.AddError(EnSystem.Department, e.Message); }
 
             return ret;
         }
@@ -72,8 +72,8 @@ namespace PacketParser.DepartmentApiModel
                     ret.AddError(EnSystem.Department, response.StatusCode.ToString(), "");
                 }
             }
-            catch (TaskCanceledException) { }
-            catch (OperationCanceledException) { }
+            catch (TaskCanceledException e) { ret.AddReturnedValue(e); }
+            catch (OperationCanceledException e) { ret.AddReturnedValue(e); }
             catch (Exception e) { WebErrorLog.ErrorLogInstance.StartLog(e); ret.AddReturnedValue(e); }
             return ret;
         }
