@@ -100,7 +100,9 @@ namespace PacketParser.DepartmentApiModel
             var ret =
                 await HttpHelpers.PostToApi<ReturnedSaveFuncInfo, DepObjectsDisposeModel>(
                     Model, HttpHelpers.ApiUrl + "Department/DepObjectsDispose");
-            return ret.value?.Data ?? new ReturnedSaveFuncInfo();
+            var result = ret.value?.Data ?? new ReturnedSaveFuncInfo();
+            result.AddReturnedValue(ret);
+            return result;
         }
 
         public static async Task<ReturnedSaveFuncInfo> SaveAsync(WebDepartment Dep)
