@@ -150,10 +150,11 @@ namespace PacketParser.DepartmentApiModel
             using JaegerMonitor jaeger = new JaegerMonitor();
             try
             {
-                var Client = new HttpClient() { BaseAddress = new Uri(HttpHelpers.ApiUrl) };
+                using var Client = new HttpClient() { BaseAddress = new Uri(HttpHelpers.ApiUrl) };
                 var stringContent = new StringContent(Json.ToStringJson(model), System.Text.Encoding.UTF8, "application/json");
 
                 res = await Client.PostAsync("Department/DepUser/Save", stringContent);
+                using var response = res;
                 var messeg = await res.Content.ReadAsStringAsync();
                 if (res.StatusCode == HttpStatusCode.OK)
                 {
