@@ -114,7 +114,7 @@ namespace PacketParser.DepartmentApiModel
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Method = "HEAD";
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 if (response.ContentType.ToLower() == "image/jpeg")
                     return true;
                 if (response.ContentType.ToLower() == "image/png")
@@ -125,7 +125,7 @@ namespace PacketParser.DepartmentApiModel
                     return true;
                 return false;
             }
-            catch (TimeoutException)
+            catch (WebException wex) when (wex.Status == WebExceptionStatus.Timeout)
             {
                 if (tryCount > 0)
                     return await CheckExistUrLAsync(url, --tryCount);
