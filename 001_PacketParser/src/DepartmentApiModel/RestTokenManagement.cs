@@ -16,6 +16,20 @@ namespace PacketParser.DepartmentApiModel
         
         private ENSource Source { get; set; }
         private static Dictionary<string , RestTokenMini>ListActiveUser = new();
+        private static readonly object ListLock = new();
+
+        private string CacheKey(bool isAdmin)
+        {
+            return isAdmin ? "admin:" + DepUserName : DepUserName;
+        }
+
+        private bool TryGetCached(bool isAdmin, out RestTokenMini restToken)
+        {
+            lock (ListLock)
+            {
+                return ListActiveUser.TryGetValue(CacheKey(isAdmin), out restToken);
+            }
+        }
 
         private string DepUserName { get; set; } = "";
         private string DepPassword { get; set; } = "";
@@ -39,7 +53,7 @@ namespace PacketParser.DepartmentApiModel
                     return ret.AddErrorTokenIsCancelled();
                 }
                 
-                if (!ListActiveUser.TryGetValue(DepUserName, out restToken))
+                if (!TryGetCached(false, out restToken))
                 {
                     ret.AddReturnedValue(await GetNewToken(token));
                     
@@ -74,7 +88,7 @@ namespace PacketParser.DepartmentApiModel
                 }
                 
                 
-                if (!ListActiveUser.TryGetValue(DepUserName, out restToken))
+                if (!TryGetCached(true, out restToken))
                 {
                     ret.AddReturnedValue(await GetNewAdminToken(token));
                     
@@ -128,8 +142,12 @@ namespace PacketParser.DepartmentApiModel
                 var Response = await HttpHelpers.PostToApi<GenericApiResponse<RestTokenMini>, AdminLoginModel>(Loginmodel, $"{HttpHelpers.ApiUrl}adminlogin");
                 if (!Response.HasError)
                 {
-                    ret.value = Response.value.Data.Result?.Token;
-                    ListActiveUser.Add(DepUserName, Response.value.Data.Result);
+                    ret.value = Response.value?.Data?.Result?.Token;
+                    if (Response.value?.Data?.Result?.Token == null)
+                    {
+                        return ret.AddError($"مجوز دسترسی به این قسمت از سمت سرور تایید نشد");
+                    }
+                    lock (ListLock) { ListActiveUser[CacheKey(true)] = Response.value.Data.Result; }
 
                     ret.value = Response?.value?.Data?.Result?.Token ?? "";
                 }
@@ -174,7 +192,7 @@ namespace PacketParser.DepartmentApiModel
                     {
                         return ret.AddError($"مجوز دسترسی به این قسمت از سمت سرور تایید نشد");
                     }  
-                    ListActiveUser.Add(DepUserName, Response.value.Data.Result);
+                    lock (ListLock) { ListActiveUser[CacheKey(false)] = Response.value.Data.Result; }
 
                     ret.value = Response?.value?.Data.Result?.Token ?? "";
                 }
@@ -209,7 +227,7 @@ namespace PacketParser.DepartmentApiModel
                 }
                 else
                 {
-                    if (ListActiveUser.Remove(DepUserName)) 
+                    lock (ListLock) { ListActiveUser.Remove(CacheKey(isAdmin)); }
                     {
                         if (isAdmin )
                         {
