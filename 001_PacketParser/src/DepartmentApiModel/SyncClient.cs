@@ -97,7 +97,7 @@ namespace PacketParser.DepartmentApiModel
                     }
                 }
                 catch (ThreadAbortException) { throw; }
-                catch (OperationCanceledException) { }
+                catch (OperationCanceledException ex) { ret.AddReturnedValue(ex); }
                 catch (Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex, $"The Error Line Is :{line}");
@@ -135,7 +135,7 @@ namespace PacketParser.DepartmentApiModel
                         }
                     }
                 }
-                catch (OperationCanceledException) { }
+                catch (OperationCanceledException ex) { ret.AddReturnedValue(ex); }
                 catch (ThreadAbortException) { throw; }
                 catch (Exception ex)
                 {
@@ -173,11 +173,12 @@ namespace PacketParser.DepartmentApiModel
                         }
                     }
                 }
-                catch (OperationCanceledException) { }
+                catch (OperationCanceledException ex) { ret.AddReturnedValue(ex); }
                 catch (ThreadAbortException) { throw; }
                 catch (Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    ret.AddReturnedValue(ex);
                 }
 
                 return ret;
@@ -205,7 +206,7 @@ namespace PacketParser.DepartmentApiModel
                         }
                     }
                 }
-                catch (OperationCanceledException) { }
+                catch (OperationCanceledException ex) { ret.AddReturnedValue(ex); }
                 catch (ThreadAbortException) { throw; }
                 catch (Exception ex)
                 {
@@ -277,7 +278,7 @@ namespace PacketParser.DepartmentApiModel
                         }
                     }
                 }
-                catch (OperationCanceledException) { }
+                catch (OperationCanceledException ex) { ret.AddReturnedValue(ex); }
                 catch (ThreadAbortException) { throw; }
                 catch (Exception ex)
                 {
