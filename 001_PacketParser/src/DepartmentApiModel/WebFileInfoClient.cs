@@ -53,6 +53,11 @@ namespace PacketParser.DepartmentApiModel
             try
             {
                 ReturnedSaveFuncInfoWithValue<List<WebFileInfo>> response = await DepClient.GetDepFiles(depid,part,hostAddress,userName, password, token);
+                if (response?.HasError == true)
+                {
+                    response.value = new List<WebFileInfo>();
+                    return response;
+                }
                 if(response?.value?.Any()==true)
                 {
               
