@@ -14,14 +14,14 @@ public static class Encryption
         {
             byte[] resultArray;
             var utf8EncodeType = new UTF8Encoding();
-            var hashProvider = new MD5CryptoServiceProvider();
+            using var hashProvider = new MD5CryptoServiceProvider();
             var tdesKey = hashProvider.ComputeHash(utf8EncodeType.GetBytes(pass));
-            var tdesAlgo = new TripleDESCryptoServiceProvider()
+            using var tdesAlgo = new TripleDESCryptoServiceProvider()
                 { Key = tdesKey, Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 };
             var dataToEncrypt = utf8EncodeType.GetBytes(message);
             try
             {
-                var encryptor = tdesAlgo.CreateEncryptor();
+                using var encryptor = tdesAlgo.CreateEncryptor();
                 resultArray = encryptor.TransformFinalBlock(dataToEncrypt, 0, dataToEncrypt.Length);
             }
             finally
@@ -52,11 +52,11 @@ public static class Encryption
             line = 2;
             var utf8EncodeType = new UTF8Encoding();
             line = 3;
-            var hashProvider = new MD5CryptoServiceProvider();
+            using var hashProvider = new MD5CryptoServiceProvider();
             line = 4;
             var tdesKey = hashProvider.ComputeHash(utf8EncodeType.GetBytes(pass));
             line = 5;
-            var tdesAlgo = new TripleDESCryptoServiceProvider()
+            using var tdesAlgo = new TripleDESCryptoServiceProvider()
                 { Key = tdesKey, Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 };
             line = 6;
             var dataToDecrypt = Convert.FromBase64String(message);
@@ -66,7 +66,7 @@ public static class Encryption
             try
             {
                 line = 9;
-                var decryptor = tdesAlgo.CreateDecryptor();
+                using var decryptor = tdesAlgo.CreateDecryptor();
                 line = 10;
                 results = decryptor.TransformFinalBlock(dataToDecrypt, 0, dataToDecrypt.Length);
                 line = 11;
