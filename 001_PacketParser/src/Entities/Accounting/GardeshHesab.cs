@@ -81,10 +81,10 @@ namespace PacketParser.Entities.Accounting
             get
             {
                 if (SanadNO == 0 && (AsType != Document.PishFactor
-                || AsType != Document.AmaniKhoroj
-                || AsType != Document.AmaniVorod
-                || AsType != Document.Note
-                || AsType != Document.OrderPreBuy
+                && AsType != Document.AmaniKhoroj
+                && AsType != Document.AmaniVorod
+                && AsType != Document.Note
+                && AsType != Document.OrderPreBuy
                     ))
                     return "";
                 return Calendar.MiladiToCalture(Date);
@@ -525,7 +525,7 @@ namespace PacketParser.Entities.Accounting
                     decimal rem = 0;
                     var result = new List<GardeshHesab>();
                     int rowIndex = 0;
-                    var gardesh = new GardeshHesab(iDalTurnover, ++rowIndex);
+                    var gardesh = new GardeshHesab(iDalTurnover, rowIndex);
                     foreach (var det in detList)
                     {
 
@@ -546,7 +546,7 @@ namespace PacketParser.Entities.Accounting
                             gardesh.AddItem(det);
                         }
                     }
-                    if (gardesh.AsGuid != Guid.Empty)
+                    if (gardesh.AsGuid != Guid.Empty && gardesh.LstTafsiliItems.Count() > 0)
                         result.Add(gardesh);
                     return result;
                 }
