@@ -34,7 +34,7 @@ namespace PacketParser.Entities.Accounting
         {
             get
             {
-                _prdVahed ??= DalTurnover.GetPrdVahed(DepId, PrdInfo?.GuidVahed ?? Guid.Empty);
+                _prdVahed ??= DalTurnover?.GetPrdVahed(DepId, PrdInfo?.GuidVahed ?? Guid.Empty);
                 return _prdVahed;
             }
             set => _prdVahed = value;
@@ -163,7 +163,7 @@ namespace PacketParser.Entities.Accounting
                     return decimal.Zero;
                 }
 
-                return Math.Round(((new decimal(100) * tmpRowSum) - Discount) / tmpRowSum, 0);
+                return Math.Round((new decimal(100) * Discount) / tmpRowSum, 0);
             }
             set { }
         }
@@ -377,6 +377,11 @@ GardeshTafsil source, GardeshTafsil destination = null, string tranName = ""
                 destination.MoeinGuid = source.MoeinGuid;
                 destination.KolGuid = source.KolGuid;
                 destination.UGuid = source.UGuid;
+                destination.DecimalPrice = source.DecimalPrice;
+                destination.DecimalQt = source.DecimalQt;
+                destination.DetailGuid = source.DetailGuid;
+                destination.PrdInfo = source.PrdInfo;
+                destination.DalTurnover = source.DalTurnover;
 
 
                 destination.Tashkhis = source.Tashkhis;
