@@ -280,7 +280,7 @@ namespace PacketParser.Entities.Attendance
                 string Url = WebAttendanceDeviceInfo.Url + "/LastPing/" + item.ToString();
                 var res = await HttpHelpers.PostToApi<WebResponse<ReturnedSaveFuncInfo>, long>(item, Url);
                 ret.AddReturnedValue(res);
-                res.value = res.value;
+                ret.value = res.value?.Data;
             }
             catch (Exception ex)
             {
