@@ -121,7 +121,7 @@ namespace PacketParser.Entities.Attendance
                     case "Overtime Off":
                         return 769;
                     case "Overtime On":
-                        return 0;
+                        return 513;
                     case "In":
                         return 1025;
                     case "Out":
@@ -197,7 +197,7 @@ namespace PacketParser.Entities.Attendance
             {
                 if (pack.PacketActions == (int)AttendanceLogOnPersonActions.ReadResponse)
                 {
-                    if (OnReadResponse == null)
+                    if ((pack.IsSynced == true ? OnSync : OnReadResponse) == null)
                         return;
                     var res = new PacketParser.EventArgs.ConnectionEventArgs<WebAttendanceLogOnPerson>(pack, ConnectionUniqueId, Connection);
 
