@@ -319,7 +319,7 @@ namespace PacketParser.Entities.CRM
                 {
                     if (_initializer == null)
                     {
-                        _initializer = ReadLineNo("Initializer", Path ?? "");
+                        _initializer = ReadLineNo(Convert.ToString(6), Path ?? "");
                     }
                 }
                 catch (Exception ex)
@@ -641,7 +641,7 @@ namespace PacketParser.Entities.CRM
                 {
                     if (item.ToUpper().StartsWith(sample))
                     {
-                        var x = item.ToUpper().Replace(sample, "");
+                        var x = item.ToUpper().Substring(sample.Length);
                         res.Add(x.Trim());
                     }
                 }
