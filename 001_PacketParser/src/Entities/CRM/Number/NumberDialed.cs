@@ -27,8 +27,8 @@ namespace PacketParser.Entities.CRM.Number
 
         public ConcurrentDictionary<string, NumberDialedDet> LstDial = new ConcurrentDictionary<string, NumberDialedDet>();
         /// <summary>
-        /// Makes the lookup-then-add-or-append sequence in Dialed atomic per instance. Pop and the
-        /// timer path do not take this lock and rely on the dictionary's own atomic removal.
+        /// Makes the lookup-then-add-or-append sequence in Dialed atomic per instance. Pop takes it
+        /// for its removal, so a timer pop cannot remove an entry that Dialed is appending to.
         /// </summary>
         object _lock = new object();
 
@@ -179,7 +179,7 @@ namespace PacketParser.Entities.CRM.Number
                 NumberDialedDet NumberDialed;
                 // TryRemove hands the entry to at most one caller, so a valid-number pop and a
                 // timer pop racing on the same key cannot both report.
-                LstDial.TryRemove(key.toString(), out NumberDialed);
+                lock (_lock) LstDial.TryRemove(key.toString(), out NumberDialed);
 
                 if (NumberDialed != null)
                 {
