@@ -307,7 +307,7 @@ namespace PacketParser.Entities.CRM
                 {
                     if (_initializer == null)
                     {
-                        _initializer = ReadLineNo("Initializer", Path ?? "");
+                        _initializer = ReadLineNo(Convert.ToString((int)CrmCommand.ReportProgressState.Initializer), Path ?? "");
                     }
                 }
                 catch (Exception ex)
@@ -702,7 +702,7 @@ namespace PacketParser.Entities.CRM
                 {
                     if (iLine.ToUpper().StartsWith(sample))
                     {
-                        data = iLine.ToUpper().Replace(sample, "");
+                        data = iLine.ToUpper().Substring(sample.Length);
                         returnValue.Add(data.Trim());
                     }
                 }
@@ -725,7 +725,7 @@ namespace PacketParser.Entities.CRM
                 short iIndex = 0;
                 for (iIndex = 0; iIndex <= lineList.Count - 1;)
                 {
-                    if (lineList[iIndex].StartsWith(regText))
+                    if (lineList[iIndex].StartsWith(regText, StringComparison.OrdinalIgnoreCase))
                         lineList.RemoveAt(iIndex);
                     else
                         iIndex += 1;
