@@ -13,6 +13,7 @@ namespace PacketParser.Entities.CRM
     public class WebModem : INpDisposable, IReceiver
     {
         private static List<Guid> _refrences = new List<Guid>();
+        [ThreadStatic]
         private static List<Packet> retVal;
         public event Func<object, EventArgs.ConnectionEventArgs<AnswerEventArgument>, Task> AnswerEvent;
         public event Func<object, EventArgs.ConnectionEventArgs<DialedEventArgumen>, Task> DialedEvent;
@@ -47,14 +48,14 @@ namespace PacketParser.Entities.CRM
                 GenerateDialedEvent(date, data, connection, connectionUniqueId, isTcpEvent, content);
                 GenerateDialedFromServerEvent(data, connection, connectionUniqueId, isTcpEvent, content);
                 GenerateRingEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateNumberEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateHookOnEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateHookOffEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateDeviceConnectEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateDeviceDisConnectEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateMissedCallEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateAnswerEvent(data, connection, connectionUniqueId, isTcpEvent, content);
-                GenerateLineDisconnectEvent(data, connection, connectionUniqueId, isTcpEvent, content);
+                GenerateNumberEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
+                GenerateHookOnEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
+                GenerateHookOffEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
+                GenerateDeviceConnectEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
+                GenerateDeviceDisConnectEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
+                GenerateMissedCallEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
+                GenerateAnswerEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
+                GenerateLineDisconnectEvent(data, connection, connectionUniqueId, isTcpEvent, content: content);
             }
             catch (Exception ex)
             {
@@ -708,11 +709,18 @@ namespace PacketParser.Entities.CRM
             using var performanceMeasuringTool = new JaegerMonitor();
             try
             {
-                if (pack == null || _refrences.Contains(pack.PacketReferenceId))
+                if (pack == null)
                 {
                     return;
                 }
-                _refrences.Add(pack.PacketReferenceId);
+                lock (_refrences)
+                {
+                    if (_refrences.Contains(pack.PacketReferenceId))
+                    {
+                        return;
+                    }
+                    _refrences.Add(pack.PacketReferenceId);
+                }
                 switch ((ModemActions)pack.PacketActions)
                 {
                     case ModemActions.HookOff:
@@ -860,17 +868,17 @@ namespace PacketParser.Entities.CRM
                 }
                 IsDisposed = true;
                 if (AnswerEvent != null) { AnswerEvent = null; }
-                if (AnswerEvent != null) { AnswerEvent = null; }
+                if (DialedEvent != null) { DialedEvent = null; }
                 if (HookOffEvent != null) { HookOffEvent = null; }
                 if (MissEvent != null) { MissEvent = null; }
                 if (NumberEvent != null) { NumberEvent = null; }
                 if (DeviceConnecEvent != null) { DeviceConnecEvent = null; }
-                if (AnswerEvent != null) { AnswerEvent = null; }
+                if (HookOnEvent != null) { HookOnEvent = null; }
                 if (RingEvent != null) { RingEvent = null; }
                 if (LineDisEvent != null) { LineDisEvent = null; }
-                if (NumberEvent != null) { NumberEvent = null; }
-                DeviceNumberToserial = null;
-                _refrences = null;
+                if (DeviceDisconnectEvent != null) { DeviceDisconnectEvent = null; }
+                if (IncomingCallEvent != null) { IncomingCallEvent = null; }
+                if (OutgoingCallEvent != null) { OutgoingCallEvent = null; }
             }
             catch (Exception ex)
             {
