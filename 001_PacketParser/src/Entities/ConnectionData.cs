@@ -56,6 +56,8 @@ namespace PacketParser.Entities
                     Ip = "";
                     AndroidIme = 0;
                     Version = "";
+                    _connectionToken?.Dispose();
+                    _syncToken?.Dispose();
                     base.Dispose(disposing);
                     return;
                 }
