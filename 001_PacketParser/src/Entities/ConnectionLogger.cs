@@ -37,7 +37,7 @@ namespace PacketParser.Entities
                     if (val == null)
                     {
                         val = new ConnectionLogger() { HashId = hashId };
-                        _dic.TryAdd(hashId, val);
+                        val = _dic.GetOrAdd(hashId, val);
                     }
                     val.SaveLogReceived(packet, connectionUniqueId , elapsedMiliseconds);
                     return;
@@ -60,7 +60,7 @@ namespace PacketParser.Entities
                     if (revnt == null)
                     {
                         revnt = new ConnectionLoggerDets();
-                        _LogReceived.TryAdd(packet.PacketType, revnt);
+                        revnt = _LogReceived.GetOrAdd(packet.PacketType, revnt);
                     }
                     revnt.ProgressPacket(packet, connectionUniqueId, elapsedMiliseconds);
                     return;
@@ -83,7 +83,7 @@ namespace PacketParser.Entities
                     if (revnt == null)
                     {
                         revnt = new ConnectionLoggerDets();
-                        _LogSend.TryAdd(packet.PacketType, revnt);
+                        revnt = _LogSend.GetOrAdd(packet.PacketType, revnt);
                     }
                     revnt.ProgressPacket(packet, connectionUniqueId, elapsedMiliseconds);
                     return;
@@ -108,7 +108,7 @@ namespace PacketParser.Entities
                     if (val == null)
                     {
                         val = new ConnectionLogger() { HashId = hashId };
-                        _dic.TryAdd(hashId, val);
+                        val = _dic.GetOrAdd(hashId, val);
                     }
                     val.SaveLogSend(packet, connectionUniqueId, elapsedMiliseconds);
                     return;
