@@ -25,7 +25,7 @@ namespace PacketParser.Entities
                     line = 2;
                     this.packType = pack.PacketType;
                     line = 3;
-                    this.count = checked((short)(this.count + 1));
+                    this.count = this.count < short.MaxValue ? (short)(this.count + 1) : short.MaxValue;
                     line = 4;
                     this.TotalElapsedMiliseconds = checked(this.TotalElapsedMiliseconds + elapsedTime);
                     line = 5;
