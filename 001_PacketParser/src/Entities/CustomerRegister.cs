@@ -35,6 +35,7 @@ namespace PacketParser.Entities
                 destination.Mobile = source.Mobile;
                 destination.SentVerificationCode = source.SentVerificationCode;
                 destination.ReciveVerificationCode = source.ReciveVerificationCode;
+                destination.Ip = source.Ip;
                 destination.ConnectionGuid = source.ConnectionGuid;
                 destination.DepId = source.DepId;
                 destination.Source = source.Source;
