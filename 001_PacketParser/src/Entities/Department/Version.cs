@@ -16,7 +16,7 @@ namespace PacketParser.Entities.Department
 
 		public string PublishDateSH
         {
-            get { return _PublishDateSH; }
+            get { return Calendar.MiladiToShamsi(PublishDateM); }
 			set
             {
 				_PublishDateSH = Calendar.MiladiToShamsi(PublishDateM);
