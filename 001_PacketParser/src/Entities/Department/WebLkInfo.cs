@@ -266,7 +266,7 @@ namespace PacketParser.Entities.Department
 				catch (Exception ex)
 				{
 					WebErrorLog.ErrorLogInstance.StartLog(ex);
-					return null;
+					throw;
 				}
 			}
 		}
