@@ -37,7 +37,7 @@ namespace PacketParser.Entities
         [PersianName("Sell")]
         Sell = 10,
 
-        [PersianName("Sell")]
+        [PersianName("Customer")]
         Customer = 11,
 
         [PersianName("scaleTcp")]
