@@ -13,6 +13,7 @@ namespace PacketParser.Entities
         #region Properties
 
         private bool _isDisposed;
+        private readonly object _disposeLock = new object();
         private readonly string _memberName;
         private readonly string _sourceFilePath;
         private readonly Stopwatch _elapssedTimer;
@@ -110,10 +111,13 @@ namespace PacketParser.Entities
         {
             try
             {
-                if (_isDisposed)
-                    return;
+                lock (_disposeLock)
+                {
+                    if (_isDisposed)
+                        return;
 
-                _isDisposed = true;
+                    _isDisposed = true;
+                }
                 if (timer != null)
                     timer.Elapsed -= Timer_Elapsed;
                 timer?.Stop();
