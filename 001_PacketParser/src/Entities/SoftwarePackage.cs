@@ -94,7 +94,7 @@ namespace PacketParser.Entities
                 }
                 if (r.value.Data == null)
                 {
-                    return null;
+                    return result;
                 }
                 result.value = r.value.Data;
             }
@@ -168,6 +168,7 @@ namespace PacketParser.Entities
             catch (Exception e)
             {
                 Log.Error(e, "");
+                throw;
             }
         }
         public static async Task SaveAsync(SoftwarePackage item)
