@@ -79,7 +79,7 @@ namespace PacketParser.Entities
                 {
                     var args = new List<string>
                 {
-                    ((short)SyncActions.StateChange).ToString(),
+                    ((short)SyncActions.ResetDone).ToString(),
                     new SyncResetDoneEventArgs(){SyncPart = syncPart}.ToString()
                 };
                     return new Packet(PacketType.Sync, (short)SyncActions.ResetDone, null, args.ToArray(), 0, 1, Guid.NewGuid(), false, 0);
@@ -310,6 +310,14 @@ namespace PacketParser.Entities
                         res.TotalParts = pack.TotalParts;
                         res.PacketReferenceId = pack.PacketReferenceId;
                         await Utilities.RaiseEvent(OnSyncDoneResponse, this, res, Connection.cancellationToken);
+                        break;
+                    case SyncActions.DeleteResponse:
+                        line = 500;
+                        if (OnDeleteResponse == null) return;
+                        var deleteResponse = Json.FromJson<DeleteResponseEventArgs>(pack.Args[1]);
+                        deleteResponse.ConnectionUniqueId = ConnectionUniqueId;
+                        deleteResponse.Connection = Connection;
+                        await Utilities.RaiseEvent(OnDeleteResponse, this, deleteResponse, Connection.cancellationToken);
                         break;
                     case SyncActions.StateChange:
                         break;
