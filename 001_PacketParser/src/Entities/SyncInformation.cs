@@ -560,6 +560,136 @@ namespace PacketParser.Entities
                     return Task.FromResult(destination);
                 }
 
+                if (destination == null)
+                    destination = new SyncInformation();
+
+                destination.LastPriceSynced = source.LastPriceSynced;
+                destination.LastLogonPersonSynced = source.LastLogonPersonSynced;
+                destination.LastProductGroupSynced = source.LastProductGroupSynced;
+                destination.LastProductVahedSynced = source.LastProductVahedSynced;
+                destination.LastDepotSynced = source.LastDepotSynced;
+                destination.LastCustomerGroupSynced = source.LastCustomerGroupSynced;
+                destination.LastCustomerTitleSynced = source.LastCustomerTitleSynced;
+                destination.LastSettingSynced = source.LastSettingSynced;
+                destination.LastUserSynced = source.LastUserSynced;
+                destination.LastFileInfoSynced = source.LastFileInfoSynced;
+                destination.LastDeliverySynced = source.LastDeliverySynced;
+                destination.LastNewsSynced = source.LastNewsSynced;
+                destination.LastHyperLinkSynced = source.LastHyperLinkSynced;
+                destination.LastContactUsSynced = source.LastContactUsSynced;
+                destination.LastOrderSynced = source.LastOrderSynced;
+                destination.LastReceptionSynced = source.LastReceptionSynced;
+                destination.LastPardakhtSynced = source.LastPardakhtSynced;
+                destination.LastAghsatShakhsiSynced = source.LastAghsatShakhsiSynced;
+                destination.LastCallingLogSynced = source.LastCallingLogSynced;
+                destination.LastAghsatAshkhasSynced = source.LastAghsatAshkhasSynced;
+                destination.LastViewCheckMSynced = source.LastViewCheckMSynced;
+                destination.LastViewCheckShSynced = source.LastViewCheckShSynced;
+                destination.LastTafsilLevelSynced = source.LastTafsilLevelSynced;
+                destination.LastVisitSynced = source.LastVisitSynced;
+                destination.LastKolSynced = source.LastKolSynced;
+                destination.LastMoeinSynced = source.LastMoeinSynced;
+                destination.LastTafsilSynced = source.LastTafsilSynced;
+                destination.LastProductAttributeSynced = source.LastProductAttributeSynced;
+                destination.LastUserLogSynced = source.LastUserLogSynced;
+                destination.LastProductSynced = source.LastProductSynced;
+                destination.LastCustomerSynced = source.LastCustomerSynced;
+                destination.LastHesabTreeSynced = source.LastHesabTreeSynced;
+                destination.LastTicketSynced = source.LastTicketSynced;
+                destination.LastTicketDetSynced = source.LastTicketDetSynced;
+                destination.LastTicketPartSynced = source.LastTicketPartSynced;
+                destination.LastDescSynced = source.LastDescSynced;
+
+                destination.LastPriceUpdate = source.LastPriceUpdate;
+                destination.LastLogonPersonUpdate = source.LastLogonPersonUpdate;
+                destination.LastProductGroupUpdate = source.LastProductGroupUpdate;
+                destination.LastProductVahedUpdate = source.LastProductVahedUpdate;
+                destination.LastDepotUpdate = source.LastDepotUpdate;
+                destination.LastCustomerGroupUpdate = source.LastCustomerGroupUpdate;
+                destination.LastCustomerTitleUpdate = source.LastCustomerTitleUpdate;
+                destination.LastSettingUpdate = source.LastSettingUpdate;
+                destination.LastUserUpdate = source.LastUserUpdate;
+                destination.LastFileInfoUpdate = source.LastFileInfoUpdate;
+                destination.LastDeliveryUpdate = source.LastDeliveryUpdate;
+                destination.LastNewsUpdate = source.LastNewsUpdate;
+                destination.LastHyperLinkUpdate = source.LastHyperLinkUpdate;
+                destination.LastContactUsUpdate = source.LastContactUsUpdate;
+                destination.LastOrderUpdate = source.LastOrderUpdate;
+                destination.LastReceptionUpdate = source.LastReceptionUpdate;
+                destination.LastPardakhtUpdate = source.LastPardakhtUpdate;
+                destination.LastAghsatShakhsiUpdate = source.LastAghsatShakhsiUpdate;
+                destination.LastCallingLogUpdate = source.LastCallingLogUpdate;
+                destination.LastAghsatAshkhasUpdate = source.LastAghsatAshkhasUpdate;
+                destination.LastViewCheckMUpdate = source.LastViewCheckMUpdate;
+                destination.LastViewCheckShUpdate = source.LastViewCheckShUpdate;
+                destination.LastTafsilLevelUpdate = source.LastTafsilLevelUpdate;
+                destination.LastVisitUpdate = source.LastVisitUpdate;
+                destination.LastKolUpdate = source.LastKolUpdate;
+                destination.LastMoeinUpdate = source.LastMoeinUpdate;
+                destination.LastTafsilUpdate = source.LastTafsilUpdate;
+                destination.LastProductAttributeUpdate = source.LastProductAttributeUpdate;
+                destination.LastUserLogUpdate = source.LastUserLogUpdate;
+                destination.LastProductUpdate = source.LastProductUpdate;
+                destination.LastCustomerUpdate = source.LastCustomerUpdate;
+                destination.LastHesabTreeUpdate = source.LastHesabTreeUpdate;
+                destination.LastTicketUpdate = source.LastTicketUpdate;
+                destination.LastTicketDetUpdate = source.LastTicketDetUpdate;
+                destination.LastTicketPartUpdate = source.LastTicketPartUpdate;
+                destination.LastDescUpdate = source.LastDescUpdate;
+
+                destination.ClsPrdAnbarGardani = source.ClsPrdAnbarGardani;
+
+                destination.ProductTotalPartitions = source.ProductTotalPartitions;
+                destination.ProductSyncedPartitions = source.ProductSyncedPartitions;
+                destination.ProductGroupTotalPartitions = source.ProductGroupTotalPartitions;
+                destination.ProductGroupSyncedPartitions = source.ProductGroupSyncedPartitions;
+                destination.ProductVahedTotalPartitions = source.ProductVahedTotalPartitions;
+                destination.ProductVahedSyncedPartitions = source.ProductVahedSyncedPartitions;
+                destination.CustomerTotalPartitions = source.CustomerTotalPartitions;
+                destination.CustomerSyncedPartitions = source.CustomerSyncedPartitions;
+                destination.HesabTreeTotalPartitions = source.HesabTreeTotalPartitions;
+                destination.HesabTreeSyncedPartitions = source.HesabTreeSyncedPartitions;
+                destination.TafsilTotalPartitions = source.TafsilTotalPartitions;
+                destination.TafsilSyncedPartitions = source.TafsilSyncedPartitions;
+                destination.KolTotalPartitions = source.KolTotalPartitions;
+                destination.KolSyncedPartitions = source.KolSyncedPartitions;
+                destination.MoeinTotalPartitions = source.MoeinTotalPartitions;
+                destination.MoeinSyncedPartitions = source.MoeinSyncedPartitions;
+                destination.CustomerTitleTotalPartitions = source.CustomerTitleTotalPartitions;
+                destination.CustomerTitleSyncedPartitions = source.CustomerTitleSyncedPartitions;
+                destination.CustomerGroupTotalPartitions = source.CustomerGroupTotalPartitions;
+                destination.CustomerGroupSyncedPartitions = source.CustomerGroupSyncedPartitions;
+                destination.CallingLogTotalPartitions = source.CallingLogTotalPartitions;
+                destination.CallingLogSyncedPartitions = source.CallingLogSyncedPartitions;
+                destination.AghsatAshkhasTotalPartitions = source.AghsatAshkhasTotalPartitions;
+                destination.AghsatAshkhasSyncedPartitions = source.AghsatAshkhasSyncedPartitions;
+                destination.AghsatShakhsiTotalPartitions = source.AghsatShakhsiTotalPartitions;
+                destination.AghsatShakhsiSyncedPartitions = source.AghsatShakhsiSyncedPartitions;
+                destination.DepotTotalPartitions = source.DepotTotalPartitions;
+                destination.DepotSyncedPartitions = source.DepotSyncedPartitions;
+                destination.ContactUsTotalPartitions = source.ContactUsTotalPartitions;
+                destination.ContactUsSyncedPartitions = source.ContactUsSyncedPartitions;
+                destination.NewsTotalPartitions = source.NewsTotalPartitions;
+                destination.NewsSyncedPartitions = source.NewsSyncedPartitions;
+                destination.HyperLinkTotalPartitions = source.HyperLinkTotalPartitions;
+                destination.HyperLinkSyncedPartitions = source.HyperLinkSyncedPartitions;
+                destination.ViewCheckShTotalPartitions = source.ViewCheckShTotalPartitions;
+                destination.ViewCheckShSyncedPartitions = source.ViewCheckShSyncedPartitions;
+                destination.ViewCheckMTotalPartitions = source.ViewCheckMTotalPartitions;
+                destination.ViewCheckMSyncedPartitions = source.ViewCheckMSyncedPartitions;
+                destination.FileInfoTotalPartitions = source.FileInfoTotalPartitions;
+                destination.FileInfoSyncedPartitions = source.FileInfoSyncedPartitions;
+                destination.DeliveryTotalPartitions = source.DeliveryTotalPartitions;
+                destination.DeliverySyncedPartitions = source.DeliverySyncedPartitions;
+                destination.TafsilLevelTotalPartitions = source.TafsilLevelTotalPartitions;
+                destination.TafsilLevelSyncedPartitions = source.TafsilLevelSyncedPartitions;
+                destination.UserTotalPartitions = source.UserTotalPartitions;
+                destination.UserSyncedPartitions = source.UserSyncedPartitions;
+                destination.ProductAttributeTotalPartitions = source.ProductAttributeTotalPartitions;
+                destination.ProductAttributeSyncedPartitions = source.ProductAttributeSyncedPartitions;
+                destination.LastPriceTotalPartitions = source.LastPriceTotalPartitions;
+                destination.LastPriceSyncedPartitions = source.LastPriceSyncedPartitions;
+
                 destination.LastPrice = source.LastPrice;
                 destination.LogonPerson = source.LogonPerson;
                 destination.ProductGroup = source.ProductGroup;
@@ -667,11 +797,13 @@ namespace PacketParser.Entities
                 destination.Tafsil_Syncing = source.Tafsil_Syncing;
                 destination.ProductAttribute_Syncing = source.ProductAttribute_Syncing;
                 destination.PrdAnbarGardani_Syncing = source.PrdAnbarGardani_Syncing;
-                destination.Sanad = source.Sanad_Syncing;
+                destination.Sanad = source.Sanad;
+                destination.Sanad_Syncing = source.Sanad_Syncing;
             }
             catch (Exception ex)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
+                throw;
             }
             return Task.FromResult(destination);
         }
@@ -681,6 +813,13 @@ namespace PacketParser.Entities
             return MapperUtilities.MapListAsync<SyncInformation, SyncInformation>(source, contextGuid, this, destination, tranName);
         }
         #region equatable
+        private static bool SameState(DateTime synced1, DateTime update1, DateTime synced2, DateTime update2)
+        {
+            bool current1 = synced1 >= update1;
+            bool current2 = synced2 >= update2;
+            return current1 == current2 && (current1 || synced1 == synced2);
+        }
+
         public bool Equals(SyncInformation other)
         {
             if (other == null)
@@ -688,157 +827,157 @@ namespace PacketParser.Entities
                 return false;
             }
 
-            if (this.LastPrice != other.LastPrice)
+            if (!SameState(this.LastPriceSynced, this.LastPriceUpdate, other.LastPriceSynced, other.LastPriceUpdate))
             {
                 return false;
             }
 
-            if (this.ProductGroup != other.ProductGroup)
+            if (!SameState(this.LastProductGroupSynced, this.LastProductGroupUpdate, other.LastProductGroupSynced, other.LastProductGroupUpdate))
             {
                 return false;
             }
 
-            if (this.ProductVahed != other.ProductVahed)
+            if (!SameState(this.LastProductVahedSynced, this.LastProductVahedUpdate, other.LastProductVahedSynced, other.LastProductVahedUpdate))
             {
                 return false;
             }
 
-            if (this.Depot != other.Depot)
+            if (!SameState(this.LastDepotSynced, this.LastDepotUpdate, other.LastDepotSynced, other.LastDepotUpdate))
             {
                 return false;
             }
 
-            if (this.CustomerGroup != other.CustomerGroup)
+            if (!SameState(this.LastCustomerGroupSynced, this.LastCustomerGroupUpdate, other.LastCustomerGroupSynced, other.LastCustomerGroupUpdate))
             {
                 return false;
             }
 
-            if (this.CustomerTitle != other.CustomerTitle)
+            if (!SameState(this.LastCustomerTitleSynced, this.LastCustomerTitleUpdate, other.LastCustomerTitleSynced, other.LastCustomerTitleUpdate))
             {
                 return false;
             }
 
-            if (this.Setting != other.Setting)
+            if (!SameState(this.LastSettingSynced, this.LastSettingUpdate, other.LastSettingSynced, other.LastSettingUpdate))
             {
                 return false;
             }
 
-            if (this.User != other.User)
+            if (!SameState(this.LastUserSynced, this.LastUserUpdate, other.LastUserSynced, other.LastUserUpdate))
             {
                 return false;
             }
 
-            if (this.FileInfo != other.FileInfo)
+            if (!SameState(this.LastFileInfoSynced, this.LastFileInfoUpdate, other.LastFileInfoSynced, other.LastFileInfoUpdate))
             {
                 return false;
             }
 
-            if (this.Delivery != other.Delivery)
+            if (!SameState(this.LastDeliverySynced, this.LastDeliveryUpdate, other.LastDeliverySynced, other.LastDeliveryUpdate))
             {
                 return false;
             }
 
-            if (this.News != other.News)
+            if (!SameState(this.LastNewsSynced, this.LastNewsUpdate, other.LastNewsSynced, other.LastNewsUpdate))
             {
                 return false;
             }
 
-            if (this.HyperLink != other.HyperLink)
+            if (!SameState(this.LastHyperLinkSynced, this.LastHyperLinkUpdate, other.LastHyperLinkSynced, other.LastHyperLinkUpdate))
             {
                 return false;
             }
 
-            if (this.ContactUs != other.ContactUs)
+            if (!SameState(this.LastContactUsSynced, this.LastContactUsUpdate, other.LastContactUsSynced, other.LastContactUsUpdate))
             {
                 return false;
             }
 
-            if (this.Order != other.Order)
+            if (!SameState(this.LastOrderSynced, this.LastOrderUpdate, other.LastOrderSynced, other.LastOrderUpdate))
             {
                 return false;
             }
 
-            if (this.Reception != other.Reception)
+            if (!SameState(this.LastReceptionSynced, this.LastReceptionUpdate, other.LastReceptionSynced, other.LastReceptionUpdate))
             {
                 return false;
             }
 
-            if (this.Pardakht != other.Pardakht)
+            if (!SameState(this.LastPardakhtSynced, this.LastPardakhtUpdate, other.LastPardakhtSynced, other.LastPardakhtUpdate))
             {
                 return false;
             }
 
-            if (this.AghsatShakhsi != other.AghsatShakhsi)
+            if (!SameState(this.LastAghsatShakhsiSynced, this.LastAghsatShakhsiUpdate, other.LastAghsatShakhsiSynced, other.LastAghsatShakhsiUpdate))
             {
                 return false;
             }
 
-            if (this.CallingLog != other.CallingLog)
+            if (!SameState(this.LastCallingLogSynced, this.LastCallingLogUpdate, other.LastCallingLogSynced, other.LastCallingLogUpdate))
             {
                 return false;
             }
 
-            if (this.AghsatAshkhas != other.AghsatAshkhas)
+            if (!SameState(this.LastAghsatAshkhasSynced, this.LastAghsatAshkhasUpdate, other.LastAghsatAshkhasSynced, other.LastAghsatAshkhasUpdate))
             {
                 return false;
             }
 
-            if (this.ViewCheckM != other.ViewCheckM)
+            if (!SameState(this.LastViewCheckMSynced, this.LastViewCheckMUpdate, other.LastViewCheckMSynced, other.LastViewCheckMUpdate))
             {
                 return false;
             }
 
-            if (this.ViewCheckSh != other.ViewCheckSh)
+            if (!SameState(this.LastViewCheckShSynced, this.LastViewCheckShUpdate, other.LastViewCheckShSynced, other.LastViewCheckShUpdate))
             {
                 return false;
             }
 
-            if (this.TafsilLevel != other.TafsilLevel)
+            if (!SameState(this.LastTafsilLevelSynced, this.LastTafsilLevelUpdate, other.LastTafsilLevelSynced, other.LastTafsilLevelUpdate))
             {
                 return false;
             }
 
-            if (this.Visit != other.Visit)
+            if (!SameState(this.LastVisitSynced, this.LastVisitUpdate, other.LastVisitSynced, other.LastVisitUpdate))
             {
                 return false;
             }
 
-            if (this.Kol != other.Kol)
+            if (!SameState(this.LastKolSynced, this.LastKolUpdate, other.LastKolSynced, other.LastKolUpdate))
             {
                 return false;
             }
 
-            if (this.Moein != other.Moein)
+            if (!SameState(this.LastMoeinSynced, this.LastMoeinUpdate, other.LastMoeinSynced, other.LastMoeinUpdate))
             {
                 return false;
             }
 
-            if (this.Tafsil != other.Tafsil)
+            if (!SameState(this.LastTafsilSynced, this.LastTafsilUpdate, other.LastTafsilSynced, other.LastTafsilUpdate))
             {
                 return false;
             }
 
-            if (this.ProductAttribute != other.ProductAttribute)
+            if (!SameState(this.LastProductAttributeSynced, this.LastProductAttributeUpdate, other.LastProductAttributeSynced, other.LastProductAttributeUpdate))
             {
                 return false;
             }
 
-            if (this.Product != other.Product)
+            if (!SameState(this.LastProductSynced, this.LastProductUpdate, other.LastProductSynced, other.LastProductUpdate))
             {
                 return false;
             }
 
-            if (this.Customer != other.Customer)
+            if (!SameState(this.LastCustomerSynced, this.LastCustomerUpdate, other.LastCustomerSynced, other.LastCustomerUpdate))
             {
                 return false;
             }
 
-            if (this.HesabTree != other.HesabTree)
+            if (!SameState(this.LastHesabTreeSynced, this.LastHesabTreeUpdate, other.LastHesabTreeSynced, other.LastHesabTreeUpdate))
             {
                 return false;
             }
 
-            if (this.UserLog != other.UserLog)
+            if (!SameState(this.LastUserLogSynced, this.LastUserLogUpdate, other.LastUserLogSynced, other.LastUserLogUpdate))
             {
                 return false;
             }
