@@ -14,7 +14,7 @@ namespace PacketParser.Entities
         private string _exceptionMessage = "";
         public string ExceptionMessage
         {
-            get { return _exceptionMessage?.Replace("\r\n", "\n").Replace("\r", "\r\n").Replace("\n", "\r\n"); }
+            get { return _exceptionMessage?.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "\r\n"); }
             set => _exceptionMessage = value;
         }
 
