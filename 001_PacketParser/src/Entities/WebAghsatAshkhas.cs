@@ -262,6 +262,7 @@ namespace PacketParser.Entities
                             else
                                 await Utilities.RaiseEvent(OnReadResponse, this, readResponseArgs, connection.cancellationToken);
                         }
+                        catch (OperationCanceledException) { throw; }
                         catch (Exception ex)
                         {
                             WebErrorLog.ErrorLogInstance.StartLog(ex);
@@ -276,6 +277,7 @@ namespace PacketParser.Entities
                         {
                             await Utilities.RaiseEvent(OnDeletedRequest, this, deleteRequestArgs, connection.cancellationToken);
                         }
+                        catch (OperationCanceledException) { throw; }
                         catch (Exception ex)
                         {
                             WebErrorLog.ErrorLogInstance.StartLog(ex);
