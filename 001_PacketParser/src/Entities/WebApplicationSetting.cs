@@ -64,7 +64,7 @@ namespace PacketParser.Entities
 	        using (new JaegerMonitor())
 	        {
 		        try { return items?.GeneratePackets(PacketType.ApplicationSetting, (short)AppSettingsActions.ReadResponse, null, isSync, null, 0, true); }
-		        catch (Exception ep) { WebErrorLog.ErrorLogInstance.StartLog(ep); return null; }
+		        catch (Exception ep) { WebErrorLog.ErrorLogInstance.StartLog(ep); throw; }
 	        }
         }
 
