@@ -282,7 +282,7 @@ namespace PacketParser.Entities
 
                 retVal = new WebContextHolder(guid);
 
-                _contexts.TryAdd(guid, retVal);
+                retVal = _contexts.GetOrAdd(guid, retVal);
             }
             catch (Exception ex)
             {
@@ -306,6 +306,11 @@ namespace PacketParser.Entities
                     return;
                 }
                 IsDisposed = true;
+                if (Guid != null)
+                {
+                    WebContextHolder removed;
+                    _contexts.TryRemove(Guid, out removed);
+                }
                 WebCus?.Dispose();
                 WebCusTitle?.Dispose();
                 LoginExtention?.Dispose();
