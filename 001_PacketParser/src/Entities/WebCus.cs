@@ -93,11 +93,20 @@ namespace PacketParser.Entities
             }
             set
             {
+                var titles = new[] { "تلفن1", "تلفن2", "همراه1", "همراه2", "فکس", "تلفن3", "تلفن4", "تلفن5", "تلفن6", "تلفن7", "تلفن8", "تلفن9", "تلفن10", "تلفن11", "تلفن12" };
+                var byTitle = value?.Any(p => p != null && titles.Contains(p.Title)) == true;
                 string GetNumber(short index)
                 {
                     try
                     {
-                        if (value == null || index >= value.Count)
+                        if (value == null)
+                            return "";
+                        if (byTitle)
+                        {
+                            var item = value.FirstOrDefault(p => p != null && p.Title == titles[index]);
+                            return item == null ? "" : item.OriginalNumber.ToString();
+                        }
+                        if (index >= value.Count)
                             return "";
                         
                         return value[index].OriginalNumber.ToString();
@@ -883,6 +892,12 @@ namespace PacketParser.Entities
                     OnPasswordRecoveryResponse = null;
                 if (OnTempSaveResponse != null)
                     OnTempSaveResponse = null;
+                if (OnTempCommitResponse != null)
+                    OnTempCommitResponse = null;
+                if (OnTempCommitRequest != null)
+                    OnTempCommitRequest = null;
+                if (OnTempSaveRequest != null)
+                    OnTempSaveRequest = null;
             }
             catch (Exception ex)
             {
