@@ -86,7 +86,7 @@ namespace PacketParser.Entities
                 catch (Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex, functionName: "GenerateDeleteRequest");
-                    return null;
+                    throw;
                 }
             }
         }
@@ -209,14 +209,13 @@ namespace PacketParser.Entities
                                     return;
 
                                 var packet = new ConnectionEventArgs<WebCusGroup>(pack, ConnectionUniqueId, connection);
-                                if (pack.IsSynced)
+                                if (pack.IsSynced && OnSync != null)
                                 {
-                                    if (OnSync != null)
-                                        await Utilities.RaiseEvent(
-                                            OnSync, this, packet, connection.cancellationToken);
-                                    else if (OnReadResponse != null)
-                                        await Utilities.RaiseEvent(OnReadResponse, this, packet, connection.cancellationToken);
+                                    await Utilities.RaiseEvent(
+                                        OnSync, this, packet, connection.cancellationToken);
                                 }
+                                else if (OnReadResponse != null)
+                                    await Utilities.RaiseEvent(OnReadResponse, this, packet, connection.cancellationToken);
                                 break;
                             }
                         case CusGroupActions.DeleteRequest:
