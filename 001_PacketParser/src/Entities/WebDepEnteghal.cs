@@ -189,7 +189,7 @@ namespace PacketParser.Entities
             catch (Exception ex)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
-                return null;
+                throw;
             }
         }
 
