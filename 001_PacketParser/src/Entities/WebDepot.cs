@@ -208,6 +208,10 @@ namespace PacketParser.Entities
                             else
                                 await Utilities.RaiseEvent(OnReadResponse, this, evtReadResponseArgs, connection.cancellationToken);
                         }
+                        catch (OperationCanceledException)
+                        {
+                            throw;
+                        }
                         catch (Exception ex)
                         {
                             WebErrorLog.ErrorLogInstance.StartLog(ex);
