@@ -105,15 +105,15 @@ namespace PacketParser.Entities
 
         private bool CheckValidation()
         {
-            if (FileName.Length > ChunckSizeKB) throw new ValidationException(nameof(FileName));
-            if (SubDirectory.Length > 50) throw new ValidationException(nameof(SubDirectory));
-            if (FileVersion.Length > 50) throw new ValidationException(nameof(FileVersion));
-            if (LocalFullPath.Length > 300) throw new ValidationException(nameof(LocalFullPath));
-            if (FullPath.Length > 300) throw new ValidationException(nameof(FullPath));
-            if (Url.Length > 300) throw new ValidationException(nameof(Url));
-            if (HostRefrenced.Length > 50) throw new ValidationException(nameof(HostRefrenced));
-            if (DeliveryMessage.Length > 500) throw new ValidationException(nameof(DeliveryMessage));
-            if (DeliveryShortMessage.Length > ChunckSizeKB) throw new ValidationException(nameof(DeliveryShortMessage));
+            if (FileName?.Length > ChunckSizeKB) throw new ValidationException(nameof(FileName));
+            if (SubDirectory?.Length > 50) throw new ValidationException(nameof(SubDirectory));
+            if (FileVersion?.Length > 50) throw new ValidationException(nameof(FileVersion));
+            if (LocalFullPath?.Length > 300) throw new ValidationException(nameof(LocalFullPath));
+            if (FullPath?.Length > 300) throw new ValidationException(nameof(FullPath));
+            if (Url?.Length > 300) throw new ValidationException(nameof(Url));
+            if (HostRefrenced?.Length > 50) throw new ValidationException(nameof(HostRefrenced));
+            if (DeliveryMessage?.Length > 500) throw new ValidationException(nameof(DeliveryMessage));
+            if (DeliveryShortMessage?.Length > ChunckSizeKB) throw new ValidationException(nameof(DeliveryShortMessage));
             return true;
         }
 
@@ -320,7 +320,7 @@ namespace PacketParser.Entities
                 var size = items?.Sum(p => p?.FileContent?.Length) ?? 0;
                 if (size > 1024 * 1024 * 10)
                     throw new ArgumentException($"sending {items?.Count() ?? -1} files with len: {size} bytes");
-                items?.Select(p => p.CheckValidation());
+                items?.Select(p => p?.CheckValidation()).ToList();
 
 
                 try
@@ -452,6 +452,10 @@ namespace PacketParser.Entities
 
                 if (OnSync != null)
                     OnSync = null;
+
+                OnWriteResponse = null;
+                OnSaveRequest = null;
+                OnSaveResponse = null;
             }
             catch (Exception ex)
             {
