@@ -146,6 +146,7 @@ namespace PacketParser.Entities
             catch (Exception ex9)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(ex9);
+                throw;
             }
 
             return destination;
