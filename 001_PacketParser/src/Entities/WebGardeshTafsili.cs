@@ -339,6 +339,8 @@ namespace PacketParser.Entities
                                 else if (OnReadResponse != null)
                                     await Utilities.RaiseEvent(OnReadResponse, this, readResp, connection.cancellationToken);
                             }
+                            else if (OnReadResponse != null)
+                                await Utilities.RaiseEvent(OnReadResponse, this, readResp, connection.cancellationToken);
                             break;
                         default:
                             break;
