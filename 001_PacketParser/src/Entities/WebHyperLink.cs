@@ -91,7 +91,7 @@ namespace PacketParser.Entities
                 catch (Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex);
-                    return null;
+                    throw;
                 }
             }
         }
@@ -157,7 +157,7 @@ namespace PacketParser.Entities
                 catch (Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex);
-                    return null;
+                    throw;
                 }
             }
         }
