@@ -39,6 +39,7 @@ namespace PacketParser.Entities
                 var http = urlSplit[0];
                 var domain = urlSplit[2];
                 OrginalUrl = http + "//" + domain;
+                Path = null;
                 for (int i = 3; i < urlSplit.Length; i++)
                 {
                     Path += "/" + urlSplit[i];
