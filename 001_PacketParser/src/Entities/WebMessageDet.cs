@@ -21,7 +21,6 @@ namespace PacketParser.Entities
                                   (FileLocalPathes?.Where(p => p.ToLower().EndsWith(".jpg") ||
                                                                p.ToLower().EndsWith(".jpeg") ||
                                                                p.ToLower().EndsWith(".gif") ||
-                                                               p.ToLower().EndsWith(".mp4") ||
                                                                p.ToLower().EndsWith(".png")).Count() ?? 0);
     }
 }
