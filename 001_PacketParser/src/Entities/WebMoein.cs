@@ -228,10 +228,7 @@ namespace PacketParser.Entities
                             if (OnReadResponse == null && OnSync == null)
                                 return;
                             var client = new ConnectionEventArgs<WebMoein>(pack, ConnectionUniqueId, connection);
-                            if (!pack.IsSynced)
-                                break;
-
-                            if (OnSync != null)
+                            if (pack.IsSynced && OnSync != null)
                             {
                                 await OnSync.RaiseEvent(this, client, connection.cancellationToken);
                                 break;
