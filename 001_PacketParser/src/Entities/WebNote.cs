@@ -330,7 +330,7 @@ namespace PacketParser.Entities
 
                     return items == null ? null : Utilities.GeneratePackets(items
                         , PacketType.Note, (short)NoteActions.ReadResponse,
-                        isSync: isSync, isNotLast: true);
+                        isSync: isSync, isNotLast: true, partitionId: partitionId);
                 }
                 catch (Exception ex)
                 {
@@ -447,7 +447,7 @@ namespace PacketParser.Entities
                     // The same null-only rule applies to the text, so an empty string is accepted.
                     if (Text == null)
                     {
-                        info.AddReturnedValue(ReturnedState.Warning, "عدم امکان یادداشت بدون متن - وب سرویس ثبت یادداشت", Text);
+                        info.AddReturnedValue(ReturnedState.Warning, "عدم امکان یادداشت بدون متن - وب سرویس ثبت یادداشت", "Text");
                     }
 
                 }
