@@ -72,7 +72,7 @@ namespace PacketParser.Entities
                 catch (Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex, "");
-                    return null;
+                    throw;
                 }
             }
         }
