@@ -1001,6 +1001,12 @@ namespace PacketParser.Entities
                 if (OnSaveTempResponse != null)
                     OnSaveTempResponse = null;
 
+                OnSaveTempRequest = null;
+                OnSendToTaxServiceRequest = null;
+                OnSendToTaxServiceResponse = null;
+                OnTaxServiceTrackRequest = null;
+                OnTaxServiceTrackResponse = null;
+
                 ListKala = null;
 
                 ListSanad = null;
