@@ -211,7 +211,7 @@ namespace PacketParser.Entities
         public DateTime Modified { get; set; }
 
         [DefaultValue(true)]
-        public bool Status { get; set; }//5 F:Closed->حالت مخفی شدن که در حال حاظر ندیده گرفته می شود . 
+        public bool Status { get; set; } = true;//5 F:Closed->حالت مخفی شدن که در حال حاظر ندیده گرفته می شود . 
         public EntityChangeSt OrderDetState { get; set; }
         public OrderDetailSerializedData SerialzedData { get; set; }
     }
