@@ -538,7 +538,7 @@ namespace PacketParser.Entities
                 catch (Exception ex)
                 {
                     var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
-                    return null;
+                    throw;
                 }
             }
         }
@@ -560,7 +560,7 @@ namespace PacketParser.Entities
                 catch (Exception ex)
                 {
                     var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
-                    return null;
+                    throw;
                 }
             }
         }
