@@ -66,13 +66,13 @@ namespace PacketParser.Entities
             {
                 var response = await HttpHelpers.GetFromApi<BusinessLayer.ReturnedSaveFuncInfo>(url, token, 
                     headers: param, timeOutMilliSeconds: timeOutMilliSeconds);
-                if (response.value.HttpClietnStatusCode == HttpStatusCode.BadRequest)
+                if (response.HasError || (int)response.value.HttpClietnStatusCode >= 400)
                     res.AddError("عملیات حذف با موفقیت انجام نشد");
             }
             catch (Exception e)
             {
                 Serilog.Log.Error(e, "");
-                res.AddReturnedValue(res, ReturnedState.Corrupted);
+                res.AddReturnedValue(e);
             }
             return res;
         }
@@ -84,7 +84,7 @@ namespace PacketParser.Entities
             {
                 var response = await HttpHelpers.PostToApi(this, url, timeOutMilliSeconds: timeOutMilliSeconds);
                 if (response.HasError)
-                    res.AddError("عملیات ذخیره سازی با موفقیت انجام نشد");
+                    response.AddError("عملیات ذخیره سازی با موفقیت انجام نشد");
                 return response;
             }
             catch(Exception e)
