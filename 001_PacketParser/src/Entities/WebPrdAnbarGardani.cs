@@ -112,7 +112,7 @@ namespace PacketParser.Entities
 
         public string GetPacketActionEnumName(short action)
         {
-            return Utilities.GetDisplay((PrdAnbarGardaniActions)action);
+            return ((PrdAnbarGardaniActions)action).ToString();
         }
 
         public string GetPacketActionName(short action)
