@@ -271,6 +271,10 @@ namespace PacketParser.Entities
                 {
                     OnSync = null;
                 }
+                if (OnDeleteRequest != null)
+                {
+                    OnDeleteRequest = null;
+                }
                 base.Dispose();
             }
             catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
