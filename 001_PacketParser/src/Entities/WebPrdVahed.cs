@@ -296,7 +296,7 @@ namespace PacketParser.Entities
                                     }
                                     await Utilities.RaiseEvent(OnReadResponse, this, args, connection.cancellationToken);
                                 }
-                                catch (Exception exc)
+                                catch (Exception exc) when (!(exc is OperationCanceledException))
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(exc);
                                     break;
