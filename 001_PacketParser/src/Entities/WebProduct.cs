@@ -75,7 +75,7 @@ namespace PacketParser.Entities
         {
             get
             {
-                if (types != null && types.Any() && types.Count(c=>c!= Guid)==0)
+                if (types != null && types.Any() && types.Count(c=>c== Guid)==0)
                 {
                     types.Add(Guid);
                 }
@@ -104,7 +104,7 @@ namespace PacketParser.Entities
 
         public bool IsSimple()
         {
-            return V2Guid == Guid.Empty && V3Guid == Guid.Empty && V4Guid == Guid.Empty;
+            return (V2Guid ?? Guid.Empty) == Guid.Empty && (V3Guid ?? Guid.Empty) == Guid.Empty && (V4Guid ?? Guid.Empty) == Guid.Empty;
         }
         decimal _Discount_Percent = 0;
         public decimal DiscountPercent { get => (_Discount_Percent < 0 || _Discount_Percent > decimal.Parse("100")) ? 0 : _Discount_Percent; set => _Discount_Percent = value; }
@@ -514,6 +514,8 @@ namespace PacketParser.Entities
                     OnSaveResponse = null;
                 if (OnSync != null)
                     OnSync = null;
+                if (OnDeletedRequest != null)
+                    OnDeletedRequest = null;
                 if (PrdAnbarRelation != null)
                     PrdAnbarRelation = null;
                 if (barcodes != null)
