@@ -170,6 +170,8 @@ namespace PacketParser.Entities
                                 else if (OnReadResponse != null)
                                     await Utilities.RaiseEvent(OnReadResponse, this, eReadResponse, connection.cancellationToken);
                             }
+                            else if (OnReadResponse != null)
+                                await Utilities.RaiseEvent(OnReadResponse, this, eReadResponse, connection.cancellationToken);
                             break;
 
                         case WebProductAttributeActions.DeleteRequest:
