@@ -65,8 +65,8 @@ namespace PacketParser.Entities
 
         private SanadSt _sanadType;
         /// <summary>
-        /// Access through IRasGiri reads and writes _sanadType, which is separate from the public
-        /// SanadType. A value set one way is therefore not seen the other way.
+        /// Access through IRasGiri reads and writes _sanadType, which also backs the public
+        /// SanadType. A value set one way is therefore seen the other way.
         /// </summary>
         SanadSt IRasGiri.SanadType {
             get
@@ -79,7 +79,7 @@ namespace PacketParser.Entities
             }
         }
 
-        public SanadSt SanadType { get; set; }
+        public SanadSt SanadType { get => _sanadType; set => _sanadType = value; }
 
         /// <summary>
         /// Has no initializer, so Items is null until it is assigned.
