@@ -284,7 +284,7 @@ namespace PacketParser.Entities
             catch (Exception ex)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
-                return null;
+                throw;
             }
         }
         /// <summary>
