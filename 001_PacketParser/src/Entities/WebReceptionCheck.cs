@@ -40,7 +40,7 @@ namespace PacketParser.Entities
         public DateTime Modified { get; set; }
         [JsonIgnore]
         [XmlIgnore]
-        bool IHasStatus.Status { get { return Status == ENUMCheck.BatelShode; } }
+        bool IHasStatus.Status { get { return Status != ENUMCheck.BatelShode; } }
         [JsonIgnore]
         public string ShortDescription
         {
