@@ -208,7 +208,7 @@ namespace PacketParser.Entities
                 {
                     WebErrorLog.ErrorLogInstance
                     .StartLog(ex);
-                    return null;
+                    throw;
                 }
             }
         }
