@@ -195,6 +195,10 @@ namespace PacketParser.Entities
                                     else
                                         await Utilities.RaiseEvent(OnReadResponse, this, x, connection.cancellationToken);
                                 }
+                                catch (OperationCanceledException)
+                                {
+                                    throw;
+                                }
                                 catch (Exception e)
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(e, "", "DataReceived");
