@@ -23,7 +23,7 @@ namespace PacketParser.Entities
                 {
                     return _list;
                 }
-                _list = result.value?.Data;
+                _list = result.value?.Data ?? new List<WebTaxUnit>();
             }
             catch (Exception e)
             {
