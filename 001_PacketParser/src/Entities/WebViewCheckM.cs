@@ -142,7 +142,7 @@ namespace PacketParser.Entities
                 catch (System.Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex);
-                    return null;
+                    throw;
                 }
             }
         }
@@ -340,6 +340,8 @@ namespace PacketParser.Entities
                     OnSaveResponse = null;
                 if (OnSync != null)
                     OnSync = null;
+                if (OnDeletedRequest != null)
+                    OnDeletedRequest = null;
             }
             catch (Exception ex)
             {
