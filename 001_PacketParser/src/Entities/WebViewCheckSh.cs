@@ -366,6 +366,10 @@ namespace PacketParser.Entities
                                         .RaiseEvent(OnReadResponse, this, m2, connection.cancellationToken);
                                 }
                             }
+                            catch (OperationCanceledException)
+                            {
+                                throw;
+                            }
                             catch (Exception ex)
                             {
                                 WebErrorLog.ErrorLogInstance.StartLog(ex);
