@@ -9,9 +9,9 @@ namespace PacketParser.EventArgs
 
         public string Message { get; set; }
 		
-		public static CustomerPasswordRecoveryRequestEventArgs FromString(Packet pack, string data)
+		public static CustomerPasswordRecoveryResponseEventArgs FromString(Packet pack, string data)
         {
-            CustomerPasswordRecoveryRequestEventArgs Result = Json.FromJson<CustomerPasswordRecoveryRequestEventArgs>(data);
+            CustomerPasswordRecoveryResponseEventArgs Result = Json.FromJson<CustomerPasswordRecoveryResponseEventArgs>(data);
             Result.Part = pack.Part;
             Result.TotalParts = pack.TotalParts;
             Result.PacketReferenceId = pack.PacketReferenceId;
