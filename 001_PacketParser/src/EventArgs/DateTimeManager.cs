@@ -46,8 +46,8 @@ namespace PacketParser.EventArgs
                 _curDateTime = arg2.UserInfo.CurrentServerTime;
                 CheckDateTime();
                 var autoEvent = new AutoResetEvent(false);
-                // The first tick comes after one second, then every 60000 ms; DateChange ignores
-                // the state object.
+                // The first tick comes after one second, then every 60000 ms; DateChange signals
+                // the state object so this handler can return.
                 _timerDialed = new Timer(DateChange, autoEvent, 1000, 60000);
                 autoEvent.WaitOne();
             }
@@ -63,7 +63,7 @@ namespace PacketParser.EventArgs
             // client 12:00 give 10 minutes, which is above 5, so OnMismatch fires; a 5-minute gap
             // does not.
             TimeSpan span = _serverDateTime.ToUniversalTime() - DateTime.Now.ToUniversalTime();
-            if (Math.Abs(span.Minutes) > 5)
+            if (Math.Abs(span.TotalMinutes) > 5)
             {
                 OnMismatch?.Invoke(this, _curDateTime);
             }
@@ -71,6 +71,7 @@ namespace PacketParser.EventArgs
 
         private void DateChange(Object stateInfo)
         {
+            (stateInfo as AutoResetEvent)?.Set();
             // Example: 25 hours after login the span is about minus one day, Days is -1, its
             // absolute value 1 is above 0, and OnDateChange fires; under 24 hours Days is 0 and
             // nothing happens.
@@ -89,6 +90,7 @@ namespace PacketParser.EventArgs
                 // once.
                 if (IsDisposed) return;
                 IsDisposed = true;
+                _timerDialed?.Dispose();
                 _timerDialed = null;
                 if (OnDateChange != null)
                 {
