@@ -48,6 +48,7 @@ namespace PacketParser.EventArgs.WebApi
                 result.ENSource = item.ENSource;
                 result.AndroidIme = item.AndroidIme;
                 result.CountInPage = item.CountInPage;
+                result.Pages = item.Pages;
             }
             catch (Exception ex)
             {
@@ -66,6 +67,7 @@ namespace PacketParser.EventArgs.WebApi
                 result.ENSource = item.ENSource;
                 result.AndroidIme = item.AndroidIme;
                 result.CountInPage = item.CountInPage;
+                result.Pages = item.Pages;
             }
             catch (Exception ex)
             {
