@@ -24,14 +24,16 @@ namespace PacketParser.Files
                 // the result.
                 if (File.Exists(file_name))
                 {
-                    StreamReader sr = new StreamReader(file_name);
-                    string line;
-                    while ((line = sr.ReadLine()) != null)
+                    using (StreamReader sr = new StreamReader(file_name))
                     {
-                        lst.Add(line);
+                        string line;
+                        while ((line = sr.ReadLine()) != null)
+                        {
+                            lst.Add(line);
+                        }
+                        ret.value = lst;
+                        sr.Close();
                     }
-                    ret.value = lst;
-                    sr.Close();
                 }
             }
             catch (Exception exp)
@@ -50,13 +52,15 @@ namespace PacketParser.Files
             {
                 // FileMode.Create truncates an existing file, so the file ends up holding exactly
                 // the given lines; an empty list leaves an empty file.
-                StreamWriter w = new StreamWriter(new FileStream(file_name, FileMode.Create));
-                foreach (var item in lst)
+                using (StreamWriter w = new StreamWriter(new FileStream(file_name, FileMode.Create)))
                 {
-                    w.WriteLine(item);
+                    foreach (var item in lst)
+                    {
+                        w.WriteLine(item);
+                    }
+                    w.Flush();
+                    w.Close();
                 }
-                w.Flush();
-                w.Close();
             }
             catch (Exception exp)
             {
