@@ -103,10 +103,12 @@ namespace PacketParser.Files
                 if (String.IsNullOrEmpty(webFile.Url))
                 {
                     ret.AddWarning(" Url Address Is Empty");
+                    return ret;
                 }
                 if (String.IsNullOrEmpty(webFile.FileName))
                 {
                     ret.AddWarning("File Name Is Empty");
+                    return ret;
                 }
                 if (webFile.Crc <= 0)
                 {
@@ -128,7 +130,7 @@ namespace PacketParser.Files
                 {
                     if (tryCount > 0 && token.IsCancellationRequested == false)
                     {
-                        await Task.Delay(60 * 1000);
+                        await Task.Delay(60 * 1000, token).ContinueWith(_ => { });
                         if (token.IsCancellationRequested == false)
                             return await DownloadFileAsync(depId, webFile, token, (short)(tryCount - 1));
                     }
@@ -145,7 +147,7 @@ namespace PacketParser.Files
             {
                 if (tryCount > 0 && token.IsCancellationRequested == false)
                 {
-                    await Task.Delay(60 * 1000);
+                    await Task.Delay(60 * 1000, token).ContinueWith(_ => { });
                     if (token.IsCancellationRequested == false)
                         return await DownloadFileAsync(depId, webFile, token, (short)(tryCount - 1));
                 }
