@@ -38,11 +38,12 @@ namespace PacketParser.Global.PushNotification
                     }
                 }
             }
-            catch (OperationCanceledException) { }//این خطا در هنگام تایم اوت رخ می دهد
+            catch (OperationCanceledException ex) { ret.AddReturnedValue(ex); }//این خطا در هنگام تایم اوت رخ می دهد
             catch (System.Threading.ThreadAbortException) { throw; }
             catch (Exception ex)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
+                ret.AddReturnedValue(ex);
             }
 
             return ret;
@@ -76,11 +77,12 @@ namespace PacketParser.Global.PushNotification
                     }
                 }
             }
-            catch (OperationCanceledException) { }//این خطا در هنگام تایم اوت رخ می دهد
+            catch (OperationCanceledException ex) { ret.AddReturnedValue(ex); }//این خطا در هنگام تایم اوت رخ می دهد
             catch (System.Threading.ThreadAbortException) { throw; }
             catch (Exception ex)
             {
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
+                ret.AddReturnedValue(ex);
             }
 
             return ret;
