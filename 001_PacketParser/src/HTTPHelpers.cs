@@ -85,7 +85,7 @@ namespace PacketParser
                         using (var httpContent = CreateHttpContent(content))
                         {
                             request.Content = httpContent;
-                            response = await client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+                            response = await client.SendAsync(request, HttpCompletionOption.ResponseContentRead, cancellationToken);
                         }
                 }
 
@@ -141,7 +141,7 @@ namespace PacketParser
                     {
                         client.DefaultRequestHeaders.Add(item.Key, item.Value);
                     }
-                var response = await client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+                var response = await client.SendAsync(request, HttpCompletionOption.ResponseContentRead, cancellationToken);
                 response.EnsureSuccessStatusCode();
                 return response;
             }
@@ -258,6 +258,7 @@ namespace PacketParser
                     customHeaders.Add("Password", AdminPass);
 
                 line = 1;
+                var request = new HttpRequestMessage(HttpMethod.Get, url);
 
                 
                 if (customHeaders != null) {
@@ -265,13 +266,13 @@ namespace PacketParser
                     foreach (var item in customHeaders)
                     {
                         line = 3;
-                        client.DefaultRequestHeaders.Add(item.Key, item.Value);
+                        request.Headers.Add(item.Key, item.Value);
                     }
                     line = 4;
                 }
 
                 line = 5;
-                var res = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+                var res = await client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
                 line = 6;
                 response.value = response.value ?? new HttpResponseMessage();
                 line = 7;
@@ -366,6 +367,7 @@ namespace PacketParser
                             if (tryCount > 0)
                             {
                                 await Task.Delay(2000);
+                                return await HttpHelpers.PostToApi<T, U>(item, url, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                             }
                         }
 
@@ -432,7 +434,7 @@ namespace PacketParser
                         headers = new Dictionary<string, string>() { { "Authorization", token.value ?? @"" } };
                     }
                     else
-                        headers.Add("Authorization", token.value ?? @"");
+                        headers["Authorization"] = token.value ?? @"";
 
                     var ret = await PostStreamAsyncByHandleError(item, url, ClientHttp, headers);
                     if (!ret.HasError)
@@ -454,6 +456,7 @@ namespace PacketParser
                             if (tryCount > 0)
                             {
                                 await Task.Delay(2000);
+                                return await HttpHelpers.PostToApiByAdminToken<T, U>(item, url, depUser, depPass, source, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                             }
                         }
 
@@ -474,7 +477,7 @@ namespace PacketParser
                 if (tryCount > 0)
                 {
                     await Task.Delay(2000);
-                    return await HttpHelpers.PostToApi<T, U>(item, url, null, false, 15000, --tryCount);
+                    return await HttpHelpers.PostToApiByAdminToken<T, U>(item, url, depUser, depPass, source, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                 }
 
             }
@@ -520,7 +523,7 @@ namespace PacketParser
                         headers = new Dictionary<string, string>() { { "Authorization", token.value ?? @"" } };
                     }
                     else
-                        headers.Add("Authorization", token.value ?? @"");
+                        headers["Authorization"] = token.value ?? @"";
 
 
                     var ret = await PostStreamAsyncByHandleError(item, url, ClientHttp, headers);
@@ -542,6 +545,7 @@ namespace PacketParser
                             if (tryCount > 0)
                             {
                                 await Task.Delay(2000);
+                                return await HttpHelpers.PostToApi<T, U>(item, url, depUser, depPass, source, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                             }
                         }
 
@@ -562,7 +566,7 @@ namespace PacketParser
                 if (tryCount > 0)
                 {
                     await Task.Delay(2000);
-                    return await HttpHelpers.PostToApi<T, U>(item, url, null, false, 15000, --tryCount);
+                    return await HttpHelpers.PostToApi<T, U>(item, url, depUser, depPass, source, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                 }
 
             }
@@ -605,7 +609,7 @@ namespace PacketParser
                         headers = new Dictionary<string, string>() { { "Authorization", token.value ?? @"" } };
                     }
                     else
-                        headers.Add("Authorization", token.value ?? @"");
+                        headers["Authorization"] = token.value ?? @"";
 
                     ClientHttp.Timeout = TimeSpan.FromMilliseconds(timeOutMilliSeconds);
                     var response = await PostStreamAsyncByHandleError(item, url, ClientHttp, headers);
@@ -622,7 +626,7 @@ namespace PacketParser
                 if (tryCount > 0)
                 {
                     await Task.Delay(2000);
-                    return await HttpHelpers.PostToApi<U>(item, url, null, false, 15000, --tryCount);
+                    return await HttpHelpers.PostToApi<U>(item, url, depUser, depPass, source, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                 }
 
             }
@@ -781,9 +785,12 @@ namespace PacketParser
             };
             try
             {
-                using (HttpClient clientHttp = CacheableHttpClient.Default == null ? new HttpClient() : CacheableHttpClient.Default)
+                var sharedClient = CacheableHttpClient.Default;
+                using (HttpClient ownedClient = sharedClient == null ? new HttpClient() : null)
                 {
-                    clientHttp.Timeout = TimeSpan.FromMilliseconds(timeOutMilliSeconds);
+                    var clientHttp = ownedClient ?? sharedClient;
+                    if (ownedClient != null)
+                        clientHttp.Timeout = TimeSpan.FromMilliseconds(timeOutMilliSeconds);
                     if (headers == null)
                         headers = new System.Collections.Generic.Dictionary<string, string>();
 
@@ -807,11 +814,18 @@ namespace PacketParser
                     }
                     else
                     {
-                        var data = Json.FromJson<T>(await ret.value.Content.ReadAsStringAsync());
-                        if (data is WebResponse<T> webrespData)
-                            result.value = webrespData;
+                        var retStr = await ret.value.Content.ReadAsStringAsync();
+                        var isWebResponse = true;
+                        try
+                        {
+                            if (JObject.Parse(retStr)["data"] == null) isWebResponse = false;
+                        }
+                        catch { isWebResponse = false; }
+                        var envelope = isWebResponse ? Json.FromJson<WebResponse<T>>(retStr, false) : null;
+                        if (envelope != null)
+                            result.value = envelope;
                         else
-                            result.value.Data = data;
+                            result.value.Data = Json.FromJson<T>(retStr);
                         result.value.HttpClietnStatusCode = ret.value.StatusCode;
                     }
                 }
@@ -1012,6 +1026,7 @@ namespace PacketParser
                             if (tryCount > 0)
                             {
                                 await Task.Delay(2000);
+                                return await HttpHelpers.PostToApiAsync<T, U>(item, url, loginInfo, headers, timeOutMilliSeconds, --tryCount, token);
                             }
                         }
 
