@@ -61,13 +61,15 @@ namespace PacketParser.IO
                 {
                     return ret;
                 }
-                System.IO.StreamWriter writer = new System.IO.StreamWriter(new System.IO.FileStream(fileName, System.IO.FileMode.Append), Encoding.UTF8);
-                foreach (string item in lst)
+                using (System.IO.StreamWriter writer = new System.IO.StreamWriter(new System.IO.FileStream(fileName, System.IO.FileMode.Append), Encoding.UTF8))
                 {
-                    writer.WriteLine(item);
+                    foreach (string item in lst)
+                    {
+                        writer.WriteLine(item);
+                    }
+                    writer.Flush();
+                    writer.Close();
                 }
-                writer.Flush();
-                writer.Close();
             }
             catch (Exception ex)
             {
