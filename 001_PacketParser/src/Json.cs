@@ -2,6 +2,8 @@ using Newtonsoft.Json;
 using PacketParser.Entities;
 using PacketParser.Performance.Monitor;
 using System;
+using System.Globalization;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
 
@@ -32,10 +34,17 @@ namespace PacketParser
 
                 var options = indented ? indentedOptions : DefaultOptions;
 
-                options.MaxDepth = 10;
-                options.ReferenceLoopHandling = ReferenceLoopHandling.Ignore;
+                var serializer = JsonSerializer.CreateDefault(options);
+                serializer.MaxDepth = 10;
+                serializer.ReferenceLoopHandling = ReferenceLoopHandling.Ignore;
 
-                return JsonConvert.SerializeObject(item, options);
+                var sw = new StringWriter(new StringBuilder(256), CultureInfo.InvariantCulture);
+                using (var writer = new JsonTextWriter(sw))
+                {
+                    writer.Formatting = serializer.Formatting;
+                    serializer.Serialize(writer, item);
+                }
+                return sw.ToString();
             }
             catch (System.Threading.ThreadAbortException) { throw; }
             catch (OperationCanceledException) { throw; }
