@@ -54,7 +54,7 @@ namespace PacketParser.LogPacket
         public DateTime EndDate { get; set; }
         public string EndDateString
         {
-            get { return Calendar.MiladiToCalture(EndDate) + "  " + EndDate.Second +":" +  EndDate.Minute + ":" + EndDate.Hour; }
+            get { return Calendar.MiladiToCalture(EndDate) + "  " + EndDate.Hour +":" +  EndDate.Minute + ":" + EndDate.Second; }
         }
 
         public long SumSentClientPacketLengh { get; set; }
