@@ -23,6 +23,7 @@ namespace PacketParser.Mapping
                 try
                 {
                     var taskList = new List<Task<TDestination>>();
+                    var orderedTasks = new List<Task<TDestination>>();
                     if (source == null)
                     {
                         return destination;
@@ -42,21 +43,22 @@ namespace PacketParser.Mapping
                     {
                         if (item == null)
                         {
-                            destination.Add(default(TDestination));
+                            orderedTasks.Add(Task.FromResult(default(TDestination)));
                             continue;
                         }
 
-                        taskList.Add(mapper.MapAsync(contextGuid, item, default(TDestination), tranName));
+                        var task = mapper.MapAsync(contextGuid, item, default(TDestination), tranName);
+                        taskList.Add(task);
+                        orderedTasks.Add(task);
                         // limit the number of threads
                         if (taskList.Count >= maxParalelAsyncTasks)
                         {
                             var firstTask = await Task.WhenAny(taskList);
-                            destination.Add(await firstTask);
                             taskList.Remove(firstTask);
                         }
                     }
 
-                    destination.AddRange(await Task.WhenAll(taskList));
+                    destination.AddRange(await Task.WhenAll(orderedTasks));
                 }
                 catch (Exception e)
                 {
