@@ -57,12 +57,12 @@ namespace PacketParser
 
                     DirectoryInfo dirINF = new DirectoryInfo(path);
 
-                    if (Directory.Exists(await GetUrlAsync(dirINF.FullName)))
+                    if (Directory.Exists(dirINF.FullName))
                         return;
 
-                    await CreateDirectoryAsync(await GetUrlAsync(dirINF.Parent.FullName));
+                    await CreateDirectoryAsync(dirINF.Parent.FullName);
 
-                    Directory.CreateDirectory(await GetUrlAsync(dirINF.FullName));
+                    Directory.CreateDirectory(dirINF.FullName);
                 }
                 catch (OperationCanceledException)
                 {
@@ -231,7 +231,7 @@ namespace PacketParser
             try
             {
                 if (string.IsNullOrEmpty(url))
-                    return null;
+                    return Task.FromResult<string>(null);
 
                 // _UrlGaltemex ends with a slash, so the remainder has no leading separator and is
                 // appended straight after _LocalPathGaltemex, which ends with a backslash.
@@ -259,7 +259,7 @@ namespace PacketParser
             try
             {
                 if (string.IsNullOrEmpty(url))
-                    return null;
+                    return Task.FromResult<string>(null);
 
                 // Example: the web base followed by /Files/12/Slider/a.jpg gives
                 // \files\12\slider\a.jpg, appended to the local root, so the path comes back
