@@ -63,9 +63,9 @@ namespace PacketParser
 
                 while (retryCount < RetryCount)
                 {
-                    // TryAdd keeps an existing source, so all retries for a key wait on the same
-                    // completion.
-                    pManager.dicPacketsUniqueKey.TryAdd(packet.UniqueKey()  , new TaskCompletionSource<bool>());
+                    // A pending source is kept, so all retries for a key wait on the same
+                    // completion; a completed one is replaced with a fresh source.
+                    pManager.dicPacketsUniqueKey.AddOrUpdate(packet.UniqueKey(), k => new TaskCompletionSource<bool>(), (k, old) => old.Task.IsCompleted ? new TaskCompletionSource<bool>() : old);
 
                     // The send runs on the thread pool unawaited, so a failing send only shows up
                     // as a timeout.
