@@ -83,7 +83,6 @@ namespace PacketParser.Print
                     {
                         return "";
                     }
-                    string originalPValue = parameterValue;
                     data = data.ToUpper();
                     if (string.IsNullOrEmpty(parameterValue))
                     {
@@ -133,7 +132,7 @@ namespace PacketParser.Print
                         else
                         {
                             int rsLen = ReplacementString.Length;
-                            if (parameterName == "PRDName" && originalPValue.Contains("لا"))
+                            if (parameterName == "PRDName" && parameterValue.Contains("لا"))
                             {
                                 rsLen = rsLen - 1;
                             }
