@@ -32,6 +32,7 @@ namespace PacketParser.Scale.Entities
             catch (Exception ex)
             {
                 Log.Error(ex, "");
+                throw;
             }
         }
     }
