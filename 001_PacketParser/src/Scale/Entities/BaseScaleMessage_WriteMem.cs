@@ -33,6 +33,7 @@ namespace PacketParser.Scale.Entities
                 catch (Exception ex)
                 {
                     Log.Error(ex, "");
+                    barcode = "0000000000000";
                 }
             }
         }
