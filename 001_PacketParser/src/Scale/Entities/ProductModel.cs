@@ -50,7 +50,7 @@ namespace PacketParser.Scale.Entities
                 data = data.Substring(data.IndexOf('D') + 1, data.Length - data.IndexOf('D') - 2);
             string[] products = data.Split(',');
 
-            for (int cntr = 0; cntr < products.Count();)
+            for (int cntr = 0; cntr + 4 < products.Count();)
             {
                 var _product = new ProductModel
                 {
@@ -87,19 +87,18 @@ namespace PacketParser.Scale.Entities
         {
             try
             {
-                var tmp = "";
-                tmp = PName;
+                var pos = 0;
                 while (true)
                 {
                     Regex reg = new Regex(@"([0-9]{1,}[.*/\\]*[0-9]{1,})");
-                    var mts = reg.Match(tmp);
+                    var mts = reg.Match(PName, pos);
                     if (!mts.Success)
                         break;
                     var tmp_num = Reverse(mts.Value.ToString());
                     tmp_num = tmp_num.Replace(".", "/").Replace("*", "/").Replace("\\", "/");
                     var ttt = mts.Value.ToString();
-                    PName = PName.Replace(ttt, tmp_num);
-                    tmp = tmp.Replace(mts.Value.ToString(), "");
+                    PName = PName.Remove(mts.Index, ttt.Length).Insert(mts.Index, tmp_num);
+                    pos = mts.Index + ttt.Length;
                 }
                 return PName;
             }
