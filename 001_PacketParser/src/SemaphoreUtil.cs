@@ -14,6 +14,8 @@ public class SemaphoreUtil : IDisposable
     public CancellationToken Token => source!.Token;
     private System.Timers.Timer? timer;
     private short _disposingCount;
+    private CancellationTokenSource? _mainSource;
+    private readonly object _takenLock = new object();
     public bool IsDisposed => _isDisposed;
     public SemaphoreUtil(SemaphoreSlim sem, bool awaitOnSemaphore, int timeout, string callerName, params CancellationToken[] tokens)
     {
@@ -26,7 +28,8 @@ public class SemaphoreUtil : IDisposable
         {
             _awaitOnSemaphore = awaitOnSemaphore;
             _sem              = sem ?? throw new ArgumentNullException(nameof(sem));
-            var mainToken = new CancellationTokenSource();
+            _mainSource = new CancellationTokenSource();
+            var mainToken = _mainSource;
             var myTokens = new List<CancellationToken>
             {
                  mainToken.Token
@@ -79,9 +82,8 @@ public class SemaphoreUtil : IDisposable
                 return;
             }
 
-            if (SemaphoreHasBeenTaken)
+            if (TryClearTaken())
             {
-                SemaphoreHasBeenTaken = false;
                 _sem?.Release();
                 source?.Cancel();
                 timer?.Stop();
@@ -110,6 +112,19 @@ public class SemaphoreUtil : IDisposable
         }
     }
 
+    private bool TryClearTaken()
+    {
+        lock (_takenLock)
+        {
+            if (!SemaphoreHasBeenTaken)
+            {
+                return false;
+            }
+            SemaphoreHasBeenTaken = false;
+            return true;
+        }
+    }
+
     public void Dispose()
     {
         Dispose(true);
@@ -133,10 +148,16 @@ public class SemaphoreUtil : IDisposable
                 timer?.Dispose();
                 timer = null;
 
-                if (SemaphoreHasBeenTaken)
+                if (TryClearTaken())
                 {
                     _sem?.Release();
                     _sem = null;
+                }
+
+                if (disposing)
+                {
+                    source?.Dispose();
+                    _mainSource?.Dispose();
                 }
             }
         }
