@@ -12,7 +12,7 @@ namespace PacketParser.Settings.Accounting
                 _sellDescription = value;
             }
         }
-        private string _sellDetailProductDescription = "فروش شماره : ([شماره]) ([نام کالا] - [کد کالا]) [شرح فاکتور] [شرح سطر";
+        private string _sellDetailProductDescription = "فروش شماره : ([شماره]) ([نام کالا] - [کد کالا]) [شرح فاکتور] [شرح سطر]";
         public string SellDetailProductDescription
         {
             get { return _sellDetailProductDescription; }
