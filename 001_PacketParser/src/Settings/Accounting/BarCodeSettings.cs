@@ -38,7 +38,7 @@ namespace PacketParser.Settings.Accounting
 
         public bool BarcodeAlarmIfNotDefined { get; set; }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool BarcodeAlarmIfWithOutPrice { get; set; } = true;
     }
 }
