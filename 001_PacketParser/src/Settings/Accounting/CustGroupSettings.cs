@@ -293,6 +293,7 @@ namespace PacketParser.Settings.Accounting
 
 
         [DefaultValue(true)]
+        [JsonProperty]
         private bool IsFirstTimeToSet {
             get;
             set;
