@@ -179,10 +179,10 @@ namespace PacketParser.Settings.Accounting
         [DefaultValue(ReturnedState.None)]
         public ReturnedState Customer_WithoutNationalCode { get; set; }
 
-        [DefaultValue("عنوان فیلد 8")]
+        [DefaultValue("کدپستی")]
         public string Customer8 { get; set; } = "کدپستی";
 
-        [DefaultValue("عنوان فیلد 9")]
+        [DefaultValue("توضیحات")]
         public string Customer9 { get; set; } = "توضیحات";
     }
 }
