@@ -12,7 +12,7 @@ namespace PacketParser.Settings.Accounting
             {
                 if (_minDate == null)
                 {
-                    _minDate = DateTime.Parse("2011/03/21");
+                    _minDate = new DateTime(2011, 3, 21);
                 }
                 return new DateTime(_minDate.Value.Year, _minDate.Value.Month, _minDate.Value.Day, 0, 0, 0);
             }
@@ -29,7 +29,7 @@ namespace PacketParser.Settings.Accounting
             {
                 if (_maxDate == null)
                 {
-                    _maxDate = DateTime.Parse("2022/03/20");
+                    _maxDate = new DateTime(2022, 3, 20);
                 }
                 return new DateTime(_maxDate.Value.Year, _maxDate.Value.Month, _maxDate.Value.Day, 23, 59, 59);
             }
