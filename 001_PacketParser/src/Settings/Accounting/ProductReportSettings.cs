@@ -9,28 +9,28 @@ namespace PacketParser.Settings.Accounting
         public bool DisplayProduct { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayProductGroup { get; set; }
+        public bool DisplayProductGroup { get; set; } = true;
 
         [DefaultValue(true)]
         public bool DisplayHesab { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayPrice { get; set; }
+        public bool DisplayPrice { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayUser { get; set; }
+        public bool DisplayUser { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayDepot { get; set; }
+        public bool DisplayDepot { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplaySerial { get; set; }
+        public bool DisplaySerial { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayDescription { get; set; }
+        public bool DisplayDescription { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayNumber { get; set; }
+        public bool DisplayNumber { get; set; } = true;
 
         [DefaultValue(true)]
         public bool DisplayDate { get; set; } = true;
