@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace PacketParser.Settings.Host
 {
@@ -42,9 +43,9 @@ namespace PacketParser.Settings.Host
                     Catched = new List<WebSiteInformation>();
                     return Catched;
                 }
-                var Data = File.ReadAllText(Path).ToLower()
-                    .Replace("https://webservice.oldhost.example/hub", "http://newhost.example:8040/hubCore")
-                    .Replace("https://webservice.oldhost.example/hub", "https://newhost.example/hubCore");
+                var Data = Regex.Replace(Regex.Replace(File.ReadAllText(Path),
+                    Regex.Escape("https://webservice.oldhost.example/hub"), "http://newhost.example:8040/hubCore", RegexOptions.IgnoreCase),
+                    Regex.Escape("https://webservice.oldhost.example/hub"), "https://newhost.example/hubCore", RegexOptions.IgnoreCase);
                 if (string.IsNullOrEmpty(Data))
                 {
                     Catched = new List<WebSiteInformation>();
@@ -61,7 +62,7 @@ namespace PacketParser.Settings.Host
                     {
                         if (item is not null)
                         {
-                            item.Url = item.Url.ToLower().Replace("webservice.oldhost.example", "newhost.example");
+                            item.Url = item.Url?.ToLower().Replace("webservice.oldhost.example", "newhost.example");
                         }
                     }
                 }
