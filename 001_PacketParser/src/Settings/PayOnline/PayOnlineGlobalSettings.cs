@@ -50,10 +50,10 @@ namespace PacketParser.Settings.PayOnline
             {
                 try
                 {
-                    return MellatPayOnline?.GuidBank != Guid.Empty
-                        || MelliPayOnline?.GuidBank != Guid.Empty
-                        || ZarinpalPayOnline?.GuidBank != Guid.Empty
-                        || SamanKishPayOnline?.GuidBank != Guid.Empty;
+                    return (MellatPayOnline?.GuidBank ?? Guid.Empty) != Guid.Empty
+                        || (MelliPayOnline?.GuidBank ?? Guid.Empty) != Guid.Empty
+                        || (ZarinpalPayOnline?.GuidBank ?? Guid.Empty) != Guid.Empty
+                        || (SamanKishPayOnline?.GuidBank ?? Guid.Empty) != Guid.Empty;
                 }
                 catch (Exception ex)
                 {
