@@ -24,7 +24,7 @@ namespace PacketParser.TransferLayer
 
         public CallingLogWaiter(int timeOut, CancellationToken token)
         {
-            TimeOut = timeOut * 60;
+            TimeOut = timeOut * 60 * 1000;
             this.token = token;
         }
 
@@ -65,6 +65,7 @@ namespace PacketParser.TransferLayer
 
 
                 _guid = guid;
+                TaskCompletion = new TaskCompletionSource<bool>();
                 context.WebCallingLog.OnSaveResponse -= CallingLogInstance_OnSaveResponse;
                 context.WebCallingLog.OnSaveResponse += CallingLogInstance_OnSaveResponse;
                 if (token.IsCancellationRequested)
@@ -72,7 +73,6 @@ namespace PacketParser.TransferLayer
                     return ret.AddErrorTokenIsCancelled();
                 }
 
-                TaskCompletion = new TaskCompletionSource<bool>();
                 if (token.IsCancellationRequested)
                 {
                     return ret.AddErrorTokenIsCancelled();
@@ -101,6 +101,11 @@ namespace PacketParser.TransferLayer
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
                 ret.AddReturnedValue(ex);
             }
+            finally
+            {
+                if (context?.WebCallingLog != null)
+                    context.WebCallingLog.OnSaveResponse -= CallingLogInstance_OnSaveResponse;
+            }
 
 
 
@@ -112,6 +117,7 @@ namespace PacketParser.TransferLayer
             try
             {
                 _guids = guids;
+                context.WebCallingLog.OnSaveResponse -= WebCallingLogInstance_OnSaveResponse1;
                 context.WebCallingLog.OnSaveResponse += WebCallingLogInstance_OnSaveResponse1;
                 TaskCompletionlst = new TaskCompletionSource<IEnumerable<Guid>>();
                 var result = await Task.WhenAny(TaskCompletionlst.Task, Task.Delay(TimeOut));
