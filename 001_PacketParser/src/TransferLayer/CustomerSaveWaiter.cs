@@ -38,8 +38,8 @@ namespace PacketParser.TransferLayer
                 _cus = context.WebCus;
                 _token = Token;
 
-                dic_Tasks.TryAdd(_cus.Guid, _cusSaveSource);
-                _timeOut = checked(timeout * 1000);
+                dic_Tasks[_cus.Guid] = _cusSaveSource;
+                _timeOut = timeout;
 
                 context.WebCus.OnSaveResponse += WebCus_OnSaveResponse; ;
             }
@@ -145,6 +145,8 @@ namespace PacketParser.TransferLayer
                 if (_cus != null)
                 {
                     _cus.OnSaveResponse -= WebCus_OnSaveResponse;
+                    ((ICollection<KeyValuePair<Guid, TaskCompletionSource<SaveResponse>>>)dic_Tasks)
+                        .Remove(new KeyValuePair<Guid, TaskCompletionSource<SaveResponse>>(_cus.Guid, _cusSaveSource));
                 }
                 base.Dispose(disposing);
             }
