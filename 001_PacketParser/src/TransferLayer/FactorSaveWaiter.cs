@@ -14,7 +14,7 @@ namespace PacketParser.TransferLayer
         public FactorSaveWaiter(WebOrder order, CancellationToken Token = new CancellationToken(), int timeout = 30)
         {
             _order = order;
-            dic_Tasks.TryAdd(order.Guid, _factorSaveSource);
+            dic_Tasks[order.Guid] = _factorSaveSource;
             _token = Token;
             _timeOut = timeout * 1000;
         }
@@ -45,6 +45,10 @@ namespace PacketParser.TransferLayer
             catch (OperationCanceledException ex)
             {
                 return new SaveResponse { SaveResultStatus = false };
+            }
+            finally
+            {
+                ((ICollection<KeyValuePair<Guid, TaskCompletionSource<SaveResponse>>>)dic_Tasks).Remove(new KeyValuePair<Guid, TaskCompletionSource<SaveResponse>>(_order.Guid, _factorSaveSource));
             }
         }
 
