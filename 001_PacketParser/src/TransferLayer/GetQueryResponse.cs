@@ -12,11 +12,13 @@ namespace PacketParser.TransferLayer
         public TaskCompletionSource<ExecuteQueryResponseEventArgs> taskCompletionSource = new TaskCompletionSource<ExecuteQueryResponseEventArgs>();
         private long _hashId { get; set; }
         private Guid _refId { get; set; }
+        private WebContextHolder _context;
 
         public GetQueryResponse(WebContextHolder context, long hashId, Guid refId)
         {
             _hashId = hashId;
             _refId = refId;
+            _context = context;
             context.WebExecuteQuery.OnExecuteQueryResponse -= QueryInstance_OnExecuteQueryResponse;
             context.WebExecuteQuery.OnExecuteQueryResponse += QueryInstance_OnExecuteQueryResponse;
 
@@ -28,7 +30,7 @@ namespace PacketParser.TransferLayer
 
             try
             {
-                if (await Task.WhenAny(taskCompletionSource.Task, Task.Delay(timeout, Token)) == taskCompletionSource.Task)
+                if (await Task.WhenAny(taskCompletionSource.Task, Task.Delay(TimeSpan.FromSeconds(timeout), Token)) == taskCompletionSource.Task)
                     return await taskCompletionSource.Task;
 
                 return null;
@@ -45,6 +47,10 @@ namespace PacketParser.TransferLayer
             {
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
                 return null;
+            }
+            finally
+            {
+                _context.WebExecuteQuery.OnExecuteQueryResponse -= QueryInstance_OnExecuteQueryResponse;
             }
         }
 
