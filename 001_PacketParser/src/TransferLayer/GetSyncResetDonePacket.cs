@@ -47,6 +47,10 @@ namespace PacketParser.TransferLayer
                 WebErrorLog.ErrorLogInstance.StartLog(ex);
                 return false;
             }
+            finally
+            {
+                Sync.SyncInstance.OnSyncResetDone -= SyncInstance_OnSyncResetDone;
+            }
         }
 
         private async Task SyncInstance_OnSyncResetDone(object? sender, SyncResetDoneEventArgs e)
