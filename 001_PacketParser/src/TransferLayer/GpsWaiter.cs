@@ -84,11 +84,12 @@ namespace PacketParser.TransferLayer
         {
             try
             {
+                _context = context;
                 _guids = guids;
                 context.WebGPS.OnSaveResponse -= GpsInstance_OnSaveListResponse;
                 context.WebGPS.OnSaveResponse += GpsInstance_OnSaveListResponse;
                 TaskCompletionlst = new TaskCompletionSource<List<Guid>>();
-                var result = await Task.WhenAny(TaskCompletionlst.Task, Task.Delay(TimeOut));
+                var result = await Task.WhenAny(TaskCompletionlst.Task, Task.Delay(TimeOut, token));
 
                 if (result == TaskCompletionlst.Task)
                 {
@@ -144,8 +145,8 @@ namespace PacketParser.TransferLayer
                     return;
                 }
 
-                var gg = e.SaveResponses[0].Guid.ToString();
-                var d = _guids.FirstOrDefault(w => w == e.SaveResponses[0].Guid);
+                var gg = e.SaveResponses.FirstOrDefault()?.Guid.ToString();
+                var d = _guids.FirstOrDefault(w => w == e.SaveResponses.FirstOrDefault()?.Guid);
 
                 var lst = e.SaveResponses.Where(w => w.SaveResultStatus && _guids.Any(a => a == w.Guid)).Select(s => s.Guid).ToList();
                 TaskCompletionlst.TrySetResult(lst);
@@ -170,6 +171,7 @@ namespace PacketParser.TransferLayer
             try
             {
                 _context.WebGPS.OnSaveResponse -= GpsInstance_OnSaveResponse;
+                _context.WebGPS.OnSaveResponse -= GpsInstance_OnSaveListResponse;
                 _context = null;
             }
             catch (Exception ex)
