@@ -31,7 +31,7 @@ namespace PacketParser.TransferLayer
                     context.LoginExtention.OnLoginResponse += Instance_OnLoginResponse;
                     TaskCompletion = new TaskCompletionSource<LoginResponseEventArgs>();
 
-                    var result = await Task.WhenAny(TaskCompletion.Task, Task.Delay(TimeOut));
+                    var result = await Task.WhenAny(TaskCompletion.Task, Task.Delay(TimeOut, Token));
                     context.LoginExtention.OnLoginResponse -= Instance_OnLoginResponse;
                     if (result == TaskCompletion.Task)
                     {
