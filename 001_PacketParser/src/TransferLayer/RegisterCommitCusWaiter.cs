@@ -48,6 +48,11 @@ namespace PacketParser.TransferLayer
                     var response = await _cusTmpCmtRsp.Task;
                     ret.AddReturnedValue(response, 0, nameof(SendTempCommitRequst));
                 }
+                else
+                {
+                    _token.ThrowIfCancellationRequested();
+                    throw new TimeoutException();
+                }
 
             }
             catch (System.TimeoutException e)
