@@ -26,7 +26,7 @@ namespace PacketParser.TransferLayer.Waiters.Accounting.Hesab
         {
             try
             {
-                if (e.SaveResponses.SingleOrDefault().Guid == EntityGuid)
+                if (e.SaveResponses.Any(x => x.Guid == EntityGuid))
                 {
                     Waiter.TrySetResult(e.SaveResponses.SingleOrDefault(x => x.Guid == EntityGuid));
                 }
