@@ -59,6 +59,7 @@ namespace PacketParser.TransferLayer.Waiters.Accounting.Hesab
             catch (Exception ex)
             {
                 WebErrorLog.Instance.StartLog(ex);
+                Waiter.TrySetException(ex);
             }
             return Task.CompletedTask;
         }
