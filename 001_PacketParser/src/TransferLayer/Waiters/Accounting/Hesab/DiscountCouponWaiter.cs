@@ -30,8 +30,8 @@ namespace PacketParser.TransferLayer.Waiters.Accounting.Hesab
         {
             try
             {
-                if (e.SaveResponses.SingleOrDefault().Guid == EntityGuid)
-                    Waiter.TrySetResult(e.SaveResponses.SingleOrDefault(x => x.Guid == EntityGuid));
+                if (e.SaveResponses.Any(x => x.Guid == EntityGuid))
+                    Waiter.TrySetResult(e.SaveResponses.First(x => x.Guid == EntityGuid));
 
             }
             catch (Exception ex)
