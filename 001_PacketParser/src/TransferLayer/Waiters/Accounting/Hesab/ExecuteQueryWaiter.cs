@@ -56,7 +56,7 @@ namespace PacketParser.TransferLayer.Waiters.Accounting.Hesab
         {
             try
             {
-                Task delayTask = Task.Delay(_timeOutMiliSeconds);
+                Task delayTask = Task.Delay(_timeOutMiliSeconds, _token);
                 if (await Task.WhenAny(delayTask, _waiter.Task) == delayTask)
                 {
                     return new ExecuteQueryResponseEventArgs()
