@@ -43,10 +43,9 @@ namespace PacketParser.TransferLayer.Waiters.Accounting.Hesab
         {
             try
             {
-                var finalResponse = e.SaveResponses.SingleOrDefault();
-                if (finalResponse.Guid == EntityGuid)
+                if (e.SaveResponses.Any(x => x.Guid == EntityGuid))
                 {
-                    Waiter.TrySetResult(e.SaveResponses.SingleOrDefault(x => x.Guid == EntityGuid));
+                    Waiter.TrySetResult(e.SaveResponses.First(x => x.Guid == EntityGuid));
                 }
             }
             catch (Exception ex)
