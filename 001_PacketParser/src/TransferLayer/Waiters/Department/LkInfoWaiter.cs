@@ -25,6 +25,7 @@ namespace PacketParser.TransferLayer.Waiters.Department
                 Context = context;
                 context.WebLkInfo.OnSaveResponse += Instance_OnSaveResponse;
                 Token = CancellationTokenSource.CreateLinkedTokenSource(token, new CancellationTokenSource(timeOutMiliSeconds).Token);
+                Token.Token.Register(() => Waiter.TrySetResult(null));
             }
             catch (Exception ex)
             {
