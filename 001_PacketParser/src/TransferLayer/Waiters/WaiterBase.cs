@@ -143,7 +143,7 @@ namespace PacketParser.TransferLayer.Waiters
 
                 var completedTask = await Task.WhenAny(delayTask, waitTask);
 
-                if (completedTask == waitTask)
+                if (completedTask == waitTask && waitTask.Status == TaskStatus.RanToCompletion)
                 {
                     ret.value = await waitTask;
                     return ret;
