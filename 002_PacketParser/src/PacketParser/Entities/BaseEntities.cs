@@ -104,7 +104,7 @@ namespace PacketParser.Entities
                 // Line endings are normalized on read while the stored value stays untouched, so
                 // "x\ny\r\nz" comes back as "x\r\ny\r\nz". Null stays null because ?. skips the
                 // whole chain.
-                return _exceptionMessage?.Replace("\r\n", "\n").Replace("\r", "\r\n").Replace("\n", "\r\n");
+                return _exceptionMessage?.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "\r\n");
             }
             set
             {
