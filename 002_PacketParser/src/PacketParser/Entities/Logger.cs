@@ -139,7 +139,9 @@ namespace PacketParser.Entities
                     streamWriter.Close();
                 }
                 // An error status here raises WebException, which leads to a retry.
-                var httpResponse = (HttpWebResponse)request.GetResponse();
+                using (var httpResponse = (HttpWebResponse)request.GetResponse())
+                {
+                }
             }
             catch (TimeoutException)
             {
@@ -392,6 +394,8 @@ namespace PacketParser.Entities
                 var key = this.ClassName + this.FuncName;
 
                 PerfMonitor per;
+                lock (buffer)
+                {
                 // Keeps the lowest minimums and highest maximums and adds up usage and time. For
                 // example, runs of 120 ms and 80 ms leave Duration 200 and ExcuteCount 2.
                 if (buffer.TryGetValue(key, out per))
@@ -430,6 +434,7 @@ namespace PacketParser.Entities
                     per.FuncName = this.FuncName;
                     per.UserDescription = UserDescription;
                     buffer.TryAdd(key, per);
+                }
                 }
 
                 Dispose(true);
