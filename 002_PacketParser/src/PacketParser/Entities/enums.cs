@@ -194,7 +194,7 @@ namespace PacketParser.Entities
         DirectDelivery = 5,
         [PersianName("متصل به فاکتور")]
         LinkToOrder = 6,
-        [PersianName("متصل به فاکتور")]
+        [PersianName("بررسی شده")]
         Seen = 7
     }
     /// <summary>
