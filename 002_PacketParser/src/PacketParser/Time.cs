@@ -61,10 +61,10 @@ namespace PacketParser
                                 DateTime dt1 = Convert.ToDateTime( d1 );
                                 TimeSpan ts = Convert.ToDateTime( d2 ) - dt1;
 
-                                // Minutes is the minutes component of the span, not its total. So
-                                // "10:00" to "11:30" yields 30, and a reversed pair yields a
+                                // TotalMinutes is the whole span in minutes, truncated. So
+                                // "10:00" to "11:30" yields 90, and a reversed pair yields a
                                 // negative value.
-                                return ts.Minutes;
+                                return (int) ts.TotalMinutes;
                         }
                         catch ( Exception e )
                         {
