@@ -1,6 +1,6 @@
 /*
  * Extends DataGridView with a header panel holding a search label and text box. It also adds a
- * footer panel with a row-count label on the right and a column-sum label on the left, both docked
+ * footer panel with a row-count label on the right and a column-sum label on the left, both placed
  * inside the grid. The column headers are padded down by the header panel's height so their text
  * sits below it. Resize, row, data source and scroll bar changes update widths, narrowing both
  * panels by the scroll bar's width while the rows overflow. All changes except resize are
@@ -83,10 +83,11 @@ namespace FormCustom.ExtendedGridView
             SearchBox.Controls.Add(searchIcon);
             HeaderPanel.Controls.Add(seachText);
             HeaderPanel.Controls.Add(SearchBox);
-            FooterPanel.Dock = DockStyle.Bottom;
+            FooterPanel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             FooterPanel.BorderStyle = BorderStyle.FixedSingle;
             FooterPanel.BackColor = Color.White;
             FooterPanel.Height = RowsCountBox.Height;
+            FooterPanel.Top = this.ClientSize.Height - FooterPanel.Height;
             ColumnSumBox.Dock = DockStyle.Left;
             ColumnSumBox.AutoSize = true;
             RowsCountBox.Dock = DockStyle.Right;
@@ -97,8 +98,9 @@ namespace FormCustom.ExtendedGridView
             FooterPanel.Controls.Add(ColumnSumBox);
             HeaderPanel.BorderStyle = BorderStyle;
             HeaderPanel.Visible = ShowSearchBox;
-            HeaderPanel.Dock = DockStyle.Top;
+            HeaderPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             HeaderPanel.Height = SearchBox.Height;
+            VerticalScrollBar.Padding = new Padding(0, HeaderPanel.Height, 0, 0);
             this.Controls.Add(HeaderPanel);
             this.Controls.Add(FooterPanel);
             // Header cells are bottom-aligned and padded at the top by the header panel's height,
@@ -133,12 +135,13 @@ namespace FormCustom.ExtendedGridView
             if (SearchBoxInheritFont) SearchBox.Font = this.Font;
             if (RowsCountBoxInheritFont) RowsCountBox.Font = this.Font;
             if (ColumnSumBoxInheritFont) ColumnSumBox.Font = this.Font;
-            // Only the search label is re-measured here; the box then takes the full grid width
-            // minus the label.
+            // The search label is re-measured and the header takes the box's height; the box then
+            // takes the header width minus the label.
             if (ShowSearchBox)
             {
                 seachText.Width = TextRenderer.MeasureText(seachText.Text, this.Font).Width;
-                SearchBox.Width = this.Width - seachText.Width;
+                HeaderPanel.Height = SearchBox.Height;
+                SearchBox.Width = HeaderPanel.Width - seachText.Width;
             }
         }
 
@@ -164,9 +167,9 @@ namespace FormCustom.ExtendedGridView
                 HeaderPanel.Width = FooterPanel.Width = this.Width - VerticalScrollBar.Width;
                 SearchBox.Width = HeaderPanel.Width - seachText.Width;
             }
-            else if (SearchBox.Width == HeaderPanel.Width - seachText.Width)
+            else if (VerticalScrollBar.Maximum <= 1 && SearchBox.Width == HeaderPanel.Width - seachText.Width)
             {
-                // Reached when the first branch does not apply and the search box still fills the
+                // Reached when the rows do not overflow and the search box still fills the
                 // header beside its label; both panels then return to the full grid width.
                 HeaderPanel.Width = FooterPanel.Width = this.Width;
                 SearchBox.Width = HeaderPanel.Width - seachText.Width;
