@@ -226,9 +226,11 @@ namespace FormCustom
 			foreach (System.Windows.Forms.Control c in pobj)
 			{
 				// Every control, labels included, gets a change handler. Check boxes use
-				// CheckedChanged because ticking one does not change its Text.
+				// CheckedChanged because ticking one does not change its Text. Radio buttons do too.
 				if (c is CheckBox cb)
 					cb.CheckedChanged += new EventHandler(c_ControlChanged);
+				else if (c is RadioButton rb)
+					rb.CheckedChanged += new EventHandler(c_ControlChanged);
 				else
 					c.TextChanged += new EventHandler(c_ControlChanged);
 
