@@ -101,7 +101,7 @@ public class frmManagementPass : Form
     {
         try
         {
-            if (e.KeyCode == Keys.Cancel)
+            if (e.KeyCode == Keys.Escape)
                 Cancel_Button.PerformClick();
         }
         catch (Exception ex)
