@@ -34,6 +34,7 @@ namespace Internet_UpdateOrgin
         private bool appUpdateingRun;
         private SemaphoreSlim _loadSemaphore = new SemaphoreSlim(1, 1);
         private bool uiUpdated = false;
+        private bool replaceAppFailed = false;
 
         #endregion
 
@@ -84,6 +85,7 @@ namespace Internet_UpdateOrgin
         {
             if (!uiUpdated)
             {
+                uiUpdated = true;
                 UpdateFormSize();
             }
         }
@@ -238,7 +240,7 @@ namespace Internet_UpdateOrgin
 
         private void Client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (e.Error != null)
+            if (e.Error != null && !appUpdateingRun)
             {
                 DownloadFiles();
             }
@@ -463,9 +465,17 @@ namespace Internet_UpdateOrgin
                 UpdateFormSize();
             }
             catch (SoapException)
-            { }
+            {
+                SetSpinnerAppsVisible(false);
+                appUpdateingRun = false;
+                SetDeActiveUpdates();
+            }
             catch (WebException)
-            { }
+            {
+                SetSpinnerAppsVisible(false);
+                appUpdateingRun = false;
+                SetDeActiveUpdates();
+            }
             catch (Exception ex)
             {
                 ex.ToPerfCatch();
@@ -864,6 +874,10 @@ namespace Internet_UpdateOrgin
                         UpdateDgApps(index, "دانلود کامل شد", Resources.ok);
                         line = 18;
                         await ReplaceApp(index, item);
+                        if (replaceAppFailed)
+                        {
+                            continue;
+                        }
                         line = 19;
                         UpdateDgApps(index, "برنامه بروز شد", Resources.ok);
                         line = 20;
@@ -923,6 +937,7 @@ namespace Internet_UpdateOrgin
             using var monitor = new PerfMonitor();
             try
             {
+                replaceAppFailed = false;
                 line = 1;
                 var lockers = LockUtilities.FindLockers(Path.Combine(Application.StartupPath, item.FileData.FileName));
                 line = 2;
@@ -943,12 +958,15 @@ namespace Internet_UpdateOrgin
                 if (result.HasError)
                 {
                     line = 9;
+                    replaceAppFailed = true;
+                    UpdateDgApps(index, "خطا در بازنویسی فایل " + result.ErrorMessage, Resources.error);
                     MessageBox.Show("خطا در بازنویسی فایل\r\n" + result.ErrorMessage, "خطا دسترسی به فایل", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 line = 10;
             }
             catch (Exception ex)
             {
+                replaceAppFailed = true;
                 UpdateDgApps(index, "خطا در جایگزین کردن فایل.Error:" + ex.Message, Resources.error);
                 ex.ToPerfCatch($"Line:{line}");
             }
