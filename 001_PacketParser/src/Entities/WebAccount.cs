@@ -270,6 +270,10 @@ namespace PacketParser.Entities
                                         }
                                     }
                                 }
+                                else if (OnReadResponse != null)
+                                {
+                                    await Utilities.RaiseEvent(OnReadResponse, this, args, connection.cancellationToken);
+                                }
                             }
                             break;
                         #endregion
