@@ -196,6 +196,8 @@ namespace PacketParser.Entities
                                     if (OnReadResponse != null)
                                         await Utilities.RaiseEvent(OnReadResponse, this, connectionArgs, connection.cancellationToken);
                                 }
+                                else if (OnReadResponse != null)
+                                    await Utilities.RaiseEvent(OnReadResponse, this, connectionArgs, connection.cancellationToken);
                             }
                             break;
                     }
