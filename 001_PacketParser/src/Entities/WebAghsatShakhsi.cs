@@ -130,6 +130,7 @@ namespace PacketParser.Entities
 
 
                             }
+                            catch (OperationCanceledException) { throw; }
                             catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
 
                             break;
@@ -144,6 +145,7 @@ namespace PacketParser.Entities
                             {
                                 await Utilities.RaiseEvent(OnDeletedRequest, this, args, connection.cancellationToken);
                             }
+                            catch (OperationCanceledException) { throw; }
                             catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
 
                             break;
