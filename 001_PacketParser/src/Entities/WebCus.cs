@@ -789,6 +789,7 @@ namespace PacketParser.Entities
                                     await Utilities.RaiseEvent(OnSync, this, arg, connection.cancellationToken);
                                 else await Utilities.RaiseEvent(OnReadResponse, this, arg, connection.cancellationToken);
                             }
+                            catch (OperationCanceledException) { throw; }
                             catch (Exception ex)
                             {
                                 WebErrorLog.ErrorLogInstance.StartLog(ex);
@@ -802,6 +803,7 @@ namespace PacketParser.Entities
                                 {
                                     await Utilities.RaiseEvent(OnDeleteRequest, this, new ConnectionEventArgs<Guid>(pack, connectionUniqueId, connection), connection.cancellationToken);
                                 }
+                                catch (OperationCanceledException) { throw; }
                                 catch (Exception ex)
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(ex);
