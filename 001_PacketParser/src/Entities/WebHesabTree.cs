@@ -334,6 +334,7 @@ namespace PacketParser.Entities
                                 else
                                     await Utilities.RaiseEvent(this.OnReadResponse, this, arg, connection.cancellationToken);
                             }
+                            catch (OperationCanceledException) { throw; }
                             catch (System.Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
                             break;
                         case HesabActions.RefreshRequest:
