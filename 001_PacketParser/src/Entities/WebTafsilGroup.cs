@@ -231,6 +231,7 @@ namespace PacketParser.Entities {
                                 
                                 else await OnReadResponse.RaiseEvent(this, eventArgs, connection.cancellationToken);
                             }
+                            catch (OperationCanceledException) { throw; }
                             catch(Exception e)
                             {
                                  WebErrorLog.ErrorLogInstance.StartLog(e);
