@@ -158,6 +158,7 @@ namespace PacketParser.Entities
                                 await Utilities.RaiseEvent(OnReadResponse, this, ArgsRead,
                                     Connection.cancellationToken);
                         }
+                        catch (OperationCanceledException) { throw; }
                         catch (Exception exception)
                         {
                             WebErrorLog.ErrorLogInstance.StartLog(exception);
