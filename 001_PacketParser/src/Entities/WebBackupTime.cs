@@ -9,7 +9,7 @@ namespace PacketParser.Entities
         public Guid Guid { get; set; }
         public DateTime Modified { get; set; }
         [DefaultValue(true)]
-        public bool Status { get; set; }
+        public bool Status { get; set; } = true;
         public Guid ParentId { get; set; }
         public DayOfWeek DayOfWeek { get; set; }
         public DateTime DateTime { get; set; }
