@@ -11,7 +11,7 @@ namespace PacketParser.Entities
         public Guid Guid { get; set; }
         public DateTime Modified { get; set; }
         [DefaultValue(true)]
-        public bool Status { get; set; }
+        public bool Status { get; set; } = true;
         public string Title { get; set; }
         public string ConnectionString { get; set; }
         public int Houre { get; set; }
