@@ -26,11 +26,8 @@ namespace PacketParser.Entities
         public Guid Guid { get; set; }
         public DateTime Modified { get; set; }
 
-        /// <summary>
-        /// The attribute does not set the value, so a new instance still starts with Status false.
-        /// </summary>
         [DefaultValue(true)]
-        public bool Status { get; set; }
+        public bool Status { get; set; } = true;
         public string Description { get; set; }
     }
 }
