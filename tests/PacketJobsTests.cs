@@ -41,6 +41,14 @@ namespace Tests
                 await b.ReceiveAsync(packet.ToBytes());
             Assert.Equal(products.Select(p => p.Name), names);
             Assert.Equal(new[] { false, true }, complete);
+
+            var groups = new List<string>();
+            b.Context.WebCusGroup.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(g => g.Name)); return Task.CompletedTask; };
+            b.Context.WebMoein.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(m => m.Name)); return Task.CompletedTask; };
+            foreach (var packet in WebCusGroup.GenerateReadResponse(new[] { new WebCusGroup { Guid = Guid.NewGuid(), Name = "g1" } })
+                .Concat(WebMoein.GenerateReadResponse(new[] { new WebMoein { Guid = Guid.NewGuid(), Name = "m1" } }, false, 0)))
+                await b.ReceiveAsync(packet.ToBytes());
+            Assert.Equal(new[] { "g1", "m1" }, groups);
         }
 
         [Fact]
