@@ -8,7 +8,7 @@ namespace PacketParser.Settings.Accounting
         public bool DisplayDate { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayDescription { get; set; }
+        public bool DisplayDescription { get; set; } = true;
 
         [DefaultValue(true)]
         public bool CMSDate { get; set; } = true;
@@ -23,42 +23,42 @@ namespace PacketParser.Settings.Accounting
         public bool CMSServerStatus { get; set; } = false;
 
         [DefaultValue(true)]
-        public bool DisplayHesab { get; set; }
+        public bool DisplayHesab { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayNumber { get; set; }
+        public bool DisplayNumber { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayPrice { get; set; }
+        public bool DisplayPrice { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool DisplayUser { get; set; }
+        public bool DisplayUser { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool VisitorID { get; set; }
+        public bool VisitorID { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool VisitorPrice { get; set; }
+        public bool VisitorPrice { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool Maliat { get; set; }
+        public bool Maliat { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool Discount { get; set; }
+        public bool Discount { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool Fair { get; set; }
+        public bool Fair { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool SelectedHesab { get; set; }
+        public bool SelectedHesab { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool Masir { get; set; }
+        public bool Masir { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool CustGroup { get; set; }
+        public bool CustGroup { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool Source { get; set; }
+        public bool Source { get; set; } = true;
     }
 }
