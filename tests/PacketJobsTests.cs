@@ -97,6 +97,8 @@ namespace Tests
             var packet = WebProduct.GenerateSaveRequest(Products(1), 0).Single();
             Assert.True(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 3, 0, Side.ConnectionId));
             Assert.Equal(2, sender.Sent);
+            b.AnswerDelivery = false;
+            Assert.False(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 1, 0, Side.ConnectionId));
         }
 
         [Fact]
