@@ -151,6 +151,7 @@ namespace Tests
             Assert.Equal(new short[] { 1, 2 }, plu.Select(p => p.MemoryNumber));
             Assert.Equal(ProductModel.ProductType.Number, plu[1].Type);
             Assert.Equal("6260000000024", plu[1].BarCode);
+            Assert.Equal("Tea 52 521", ProductModel.Parse("@D30000,Tea 25 125,0,103,6260000000031,$", 1).Single().Name);
             connection.Dispose();
         }
 
