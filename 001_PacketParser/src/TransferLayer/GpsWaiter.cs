@@ -33,7 +33,7 @@ namespace PacketParser.TransferLayer
 
         public GpsWaiter(int timeOut, CancellationToken token)
         {
-            TimeOut = timeOut * 60;
+            TimeOut = timeOut * 60 * 1000;
             this.token = token;
         }
 
@@ -45,6 +45,7 @@ namespace PacketParser.TransferLayer
             {
                 _context = context;
                 _guid = guid;
+                TaskCompletion = new TaskCompletionSource<bool>();
                 context.WebGPS.OnSaveResponse -= GpsInstance_OnSaveResponse;
                 context.WebGPS.OnSaveResponse += GpsInstance_OnSaveResponse;
 
@@ -54,7 +55,6 @@ namespace PacketParser.TransferLayer
                     return ret.AddErrorTokenIsCancelled();
                 }
 
-                TaskCompletion = new TaskCompletionSource<bool>();
                 var result = await Task.WhenAny(TaskCompletion.Task, Task.Delay(TimeOut, token));
                 if (token.IsCancellationRequested)
                 {
