@@ -117,10 +117,11 @@ namespace PacketParser.TransferLayer
             try
             {
                 _guids = guids;
+                _instance ??= context.WebCallingLog;
                 context.WebCallingLog.OnSaveResponse -= WebCallingLogInstance_OnSaveResponse1;
                 context.WebCallingLog.OnSaveResponse += WebCallingLogInstance_OnSaveResponse1;
                 TaskCompletionlst = new TaskCompletionSource<IEnumerable<Guid>>();
-                var result = await Task.WhenAny(TaskCompletionlst.Task, Task.Delay(TimeOut));
+                var result = await Task.WhenAny(TaskCompletionlst.Task, Task.Delay(TimeOut, token));
                 if (result == TaskCompletionlst.Task)
                 {
                     return await TaskCompletionlst.Task;
