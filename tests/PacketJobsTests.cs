@@ -86,6 +86,14 @@ namespace Tests
             var ret = await waiter.WaitForSaveResponse("test");
             Assert.Equal(guid, ret.value.Guid);
             Assert.True(ret.value.SaveResultStatus);
+
+            var other = Guid.NewGuid();
+            var second = new DiscountCouponWaiter(a.Context, other, CancellationToken.None, 5000);
+            foreach (var packet in WebDiscountCoupon.GenerateSaveResponse(new[] { new SaveResponse(0, guid, DateTime.Now, true, "saved"), new SaveResponse(0, other, DateTime.Now, true, "saved") }))
+                await a.ReceiveAsync(packet.ToBytes());
+            ret = await second.WaitForSaveResponse("test");
+            Assert.Equal(other, ret.value.Guid);
+            Assert.True(ret.value.SaveResultStatus);
         }
 
         [Fact]
