@@ -149,6 +149,12 @@ namespace Tests
             var ret = await new ProductWaiter(a.Context, Guid.NewGuid(), CancellationToken.None, 300).WaitForSaveResponse("test");
             Assert.True(ret.HasError);
             Assert.False(ret.value.SaveResultStatus);
+
+            var waiter = new DiscountCouponWaiter(a.Context, Guid.NewGuid(), CancellationToken.None, 300);
+            await Task.Delay(100);
+            ret = await waiter.WaitForSaveResponse("test");
+            Assert.True(ret.HasError);
+            Assert.False(ret.value.SaveResultStatus);
         }
     }
 }
