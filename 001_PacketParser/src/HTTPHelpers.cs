@@ -388,7 +388,7 @@ namespace PacketParser
                 if (tryCount > 0)
                 {
                     await Task.Delay(2000);
-                    return await HttpHelpers.PostToApi<T,U>(item, url,  null, false, 15000, --tryCount);
+                    return await HttpHelpers.PostToApi<T,U>(item, url, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                 }
 
             }
@@ -676,7 +676,7 @@ namespace PacketParser
                 if (tryCount > 0)
                 {
                     await Task.Delay(2000);
-                    return await HttpHelpers.PostToApi<U>(item, url, null, false, 15000, --tryCount);
+                    return await HttpHelpers.PostToApi<U>(item, url, headers, strongDeserialize, timeOutMilliSeconds, --tryCount);
                 }
 
             }
@@ -906,7 +906,7 @@ namespace PacketParser
                     {
                         client.DefaultRequestHeaders.Add(item.Key, item.Value);
                     }
-                var response = await client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+                var response = await client.SendAsync(request, HttpCompletionOption.ResponseContentRead, cancellationToken);
                 response.EnsureSuccessStatusCode();
                 return response;
             }
