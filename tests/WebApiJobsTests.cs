@@ -111,6 +111,12 @@ namespace Tests
             Assert.False(table.HasError, table.ErrorMessage);
             Assert.Equal(new short[] { 1402, 1403 }, table.value.Data.Select(d => d.Sal));
             Assert.Equal(2388728m, table.value.Data[1].DailyWage);
+
+            // a reply wrapped as {"data": [...]}
+            Data("LaborLawNew/GetTaxTableNew", new { data = new[] { new WebTaxTable { Year = 1403, ToPrice = 120000000m }, new WebTaxTable { Year = 1403, FromPrice = 120000000m, TaxPercentage = 10m } } });
+            var brackets = await WebTaxTable.GetFromApi(default);
+            Assert.False(brackets.HasError, brackets.ErrorMessage);
+            Assert.Equal(new[] { 0m, 10m }, brackets.value.Data.Select(b => b.TaxPercentage));
         }
 
         // The statistics go out with the first sample that comes 30 s after the last sending; the class is the caller's file name.
