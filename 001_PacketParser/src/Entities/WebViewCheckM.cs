@@ -22,7 +22,7 @@ namespace PacketParser.Entities
 
         [Newtonsoft.Json.JsonIgnore]
         [System.Xml.Serialization.XmlIgnore]
-        bool IHasStatus.Status { get => Status == ENUMCheck.BatelShode; }
+        bool IHasStatus.Status { get => Status != ENUMCheck.BatelShode; }
 
         public string BankName { get; set; }
         public decimal Price { get; set; }
@@ -264,6 +264,10 @@ namespace PacketParser.Entities
                                     await Utilities.RaiseEvent(OnSync, this, args, connection.cancellationToken);
                                 else
                                     await Utilities.RaiseEvent(OnReadResponse, this, args, connection.cancellationToken);
+                            }
+                            catch (OperationCanceledException)
+                            {
+                                throw;
                             }
                             catch (Exception e)
                             {
