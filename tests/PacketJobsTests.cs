@@ -45,10 +45,12 @@ namespace Tests
             var groups = new List<string>();
             b.Context.WebCusGroup.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(g => g.Name)); return Task.CompletedTask; };
             b.Context.WebMoein.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(m => m.Name)); return Task.CompletedTask; };
+            b.Context.WebProductAttribute.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(a => a.Value)); return Task.CompletedTask; };
             foreach (var packet in WebCusGroup.GenerateReadResponse(new[] { new WebCusGroup { Guid = Guid.NewGuid(), Name = "g1" } })
-                .Concat(WebMoein.GenerateReadResponse(new[] { new WebMoein { Guid = Guid.NewGuid(), Name = "m1" } }, false, 0)))
+                .Concat(WebMoein.GenerateReadResponse(new[] { new WebMoein { Guid = Guid.NewGuid(), Name = "m1" } }, false, 0))
+                .Concat(WebProductAttribute.GenerateReadResponse(new[] { new WebProductAttribute { Guid = Guid.NewGuid(), Name = "Colour", Value = "Red" } }, false, 0)))
                 await b.ReceiveAsync(packet.ToBytes());
-            Assert.Equal(new[] { "g1", "m1" }, groups);
+            Assert.Equal(new[] { "g1", "m1", "Red" }, groups);
         }
 
         [Fact]
