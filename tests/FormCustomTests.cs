@@ -334,6 +334,15 @@ namespace Tests
                     box.Text = "changed";
                     Assert.Equal("FrmBase*", form.Text);
                 }
+                // picking a radio button is a change too
+                using (var form = new FrmBase())
+                {
+                    var option = new RadioButton();
+                    form.Controls.Add(option);
+                    form.Show();
+                    option.Checked = true;
+                    Assert.Equal("FrmBase*", form.Text);
+                }
             });
         }
     }
