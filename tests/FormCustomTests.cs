@@ -163,10 +163,14 @@ namespace Tests
                     var sum = view.PreColumnSumText + 7260.0.ToString("0.00");
                     Assert.True(PumpUntil(() => grid.ColumnSumBox.Text == sum), grid.ColumnSumBox.Text);
                     Assert.Equal(view.PreRowsCountText + "120", grid.RowsCountBox.Text);
+                    // the rows overflow: header and footer leave the scroll bar free, also as more rows come in
+                    Func<bool> coversScrollBar = () => grid.HeaderPanel.Width == grid.Width || grid.FooterPanel.Width == grid.Width;
+                    Assert.False(PumpUntil(coversScrollBar, 500));
 
                     // a search with a row past the first page selected sums its result
                     view.SetExpersions(p => p.Name.Contains(view.SeachText), null);
                     ScrollDown(grid, () => grid.Rows.Count > 50);
+                    Assert.False(PumpUntil(coversScrollBar, 500));
                     grid.CurrentCell = grid.Rows[59].Cells[0];
                     grid.SearchBox.Text = "11";
                     var searched = view.PreColumnSumText + 1156.0.ToString("0.00");
