@@ -667,7 +667,7 @@ namespace PacketParser.Entities.CRM
                 short i = 0;
                 while (i < temp.Count)
                 {
-                    if (temp[i].StartsWith(regText))
+                    if (temp[i].StartsWith(regText, StringComparison.OrdinalIgnoreCase))
                     {
                         temp.RemoveAt(i);
                     }
