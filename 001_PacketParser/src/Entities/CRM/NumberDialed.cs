@@ -30,43 +30,43 @@ namespace PacketParser.Entities.CRM
         {
             try
             {
-
-
-
-                var key = new ModemDeviceKey(deviceNumber, lineNumber, serialNumber);
-                NumberDialedDet obj;
-                LstDial.TryGetValue(key.toString(), out obj);
-                if (obj == null)
+                lock (_lock)
                 {
-                    obj = new NumberDialedDet()
+                    var key = new ModemDeviceKey(deviceNumber, lineNumber, serialNumber);
+                    NumberDialedDet obj;
+                    LstDial.TryGetValue(key.toString(), out obj);
+                    if (obj == null)
                     {
-                        DeviceNumber = deviceNumber,
-                        LineNumber = lineNumber,
-                        DialedNumber = new List<Tuple<short, DateTime>> { new Tuple<short, DateTime>(dialedNumber, date) },
-                        DateM = DateTime.Now,
-                        swIsActive = true,
-                        serialNumber = serialNumber,
-                        isTcp = isTcp,
-                        connection = connection,
-                        ConnectionUniqueId = connectionUniqueId,
-                        Guid = eventGuid
-                    };
-                    obj.OnNumber -= BufferedNumberDialed_OnNumber;
-                    obj.OnNumber += BufferedNumberDialed_OnNumber;
-                    LstDial.TryAdd(key.toString(), obj);
-                    obj.ResetToken();
-                }
-                else
-                {
-                    obj.DialedNumber.Add(new Tuple<short, DateTime>(dialedNumber, date));
-                    obj.DateM = DateTime.Now;
-                    obj.ResetToken();
-                }
+                        obj = new NumberDialedDet()
+                        {
+                            DeviceNumber = deviceNumber,
+                            LineNumber = lineNumber,
+                            DialedNumber = new List<Tuple<short, DateTime>> { new Tuple<short, DateTime>(dialedNumber, date) },
+                            DateM = DateTime.Now,
+                            swIsActive = true,
+                            serialNumber = serialNumber,
+                            isTcp = isTcp,
+                            connection = connection,
+                            ConnectionUniqueId = connectionUniqueId,
+                            Guid = eventGuid
+                        };
+                        obj.OnNumber -= BufferedNumberDialed_OnNumber;
+                        obj.OnNumber += BufferedNumberDialed_OnNumber;
+                        LstDial.TryAdd(key.toString(), obj);
+                        obj.ResetToken();
+                    }
+                    else
+                    {
+                        obj.DialedNumber.Add(new Tuple<short, DateTime>(dialedNumber, date));
+                        obj.DateM = DateTime.Now;
+                        obj.ResetToken();
+                    }
 
-                var number = new WebTafsilNumbers(obj.FullDialedNumber);
-                if (number.IsValid)
-                { return Pop(this, obj.DeviceNumber, obj.LineNumber, obj.serialNumber, eventGuid); }
+                    var number = new WebTafsilNumbers(obj.FullDialedNumber);
+                    if (number.IsValid)
+                    { return Pop(this, obj.DeviceNumber, obj.LineNumber, obj.serialNumber, eventGuid); }
 
+                }
             }
             catch (Exception ex)
             {
@@ -86,7 +86,7 @@ namespace PacketParser.Entities.CRM
             {
                 var key = new ModemDeviceKey(deviceNumber, lineNumber, serialNumber);
                 NumberDialedDet obj;
-                LstDial.TryRemove(key.toString(), out obj);
+                lock (_lock) LstDial.TryRemove(key.toString(), out obj);
                 if (obj != null)
                 {
                     obj.OnNumber -= BufferedNumberDialed_OnNumber;
