@@ -27,7 +27,7 @@ namespace PacketParser.Entities
         InternetUpdater=9,
         [PersianName("Sell")]
         Sell=10,
-        [PersianName("Sell")]
+        [PersianName("Customer")]
         Customer=11,
     }
 }
