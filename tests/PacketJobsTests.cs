@@ -99,6 +99,16 @@ namespace Tests
         }
 
         [Fact]
+        public async Task DeleteWaiterReturnsWhenTheSyncDeleteResponseComes()
+        {
+            var (a, _) = Pair();
+            using var waiter = new PacketParser.TransferLayer.GetDeleteResponsePacket(a.Connection.HashId, 3, 3000, CancellationToken.None, EntityPart.Product, a.Context.Guid);
+            var wait = waiter.WaitForDeleteDonePacket();
+            await a.ReceiveAsync(Sync.GenerateDeleteResponse(EntityPart.Product, 3).ToBytes());
+            Assert.True(await wait);
+        }
+
+        [Fact]
         public async Task DeliveryResendsUntilTheResponseComes()
         {
             var (a, b) = Pair();
