@@ -129,7 +129,7 @@ namespace PacketParser.Assistance
 
                 if (Dic_Reset_Packet.ContainsKey(PacketGuid) == false)
                 {
-                    var A = new InnerContainer(MaxLength);
+                    var A = Dic_Reset_Packet.GetOrAdd(PacketGuid, new InnerContainer(MaxLength));
                     A.AddPacketId(PacketId);
 
                     Dic_Reset_Packet.TryAdd(PacketGuid, A);
