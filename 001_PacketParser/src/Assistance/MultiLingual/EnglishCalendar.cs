@@ -57,7 +57,7 @@ public class EnglishCalendar : BaseCalendar, ICalendar
                         break;
                     case EnPartDate.Mounth:
                         if (count < 0)
-                            currentMounth--;
+                            currentMounth = currentMounth == 1 ? 12 : currentMounth - 1;
                         days = count * EndDayOfMonthInt((short)currentMounth, currentYear);
                         break;
                     case EnPartDate.Year:
