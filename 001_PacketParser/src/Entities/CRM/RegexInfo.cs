@@ -588,7 +588,7 @@ namespace PacketParser.Entities.CRM
                 data = data.ToUpper();
                 foreach (var patern in reg)
                 {
-                    var r = new Regex(patern.ToUpper());
+                    var r = new Regex(patern, RegexOptions.IgnoreCase);
                     var rList = r.Matches(data);
                     Match rMatch = null;
                     foreach (Match rMatch_loopVariable in rList)
