@@ -92,6 +92,10 @@ namespace Tests
             Assert.Equal(new System.DateTime(2024, 3, 20), PacketParser.Calendar.ShamsiToMiladi("1403/01/01").Date);
             Assert.Equal(30, PacketParser.Calendar.EndDayOfMonth(1403, 12));
             Assert.Equal(29, PacketParser.Calendar.EndDayOfMonth(1402, 12));
+
+            var hijri = new PacketParser.Assistance.MultiLingual.ArbicCalendar("");
+            Assert.Equal("1446/01/10", hijri.AddMonth("1445/12/10", 1));
+            Assert.Equal("1444/12/15", hijri.AddToDate(-1, "1445/01/15", EnPartDate.Mounth));
         }
 
         [Fact]
