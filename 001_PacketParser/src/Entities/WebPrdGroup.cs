@@ -208,35 +208,35 @@ namespace PacketParser.Entities
                             {
                                 line = 10;
                                 var args = new ConnectionEventArgs<WebPrdGroup>(pack, connectionUniqueId, connection);
-                                try { await Utilities.RaiseEvent(OnSaveRequest, this, args, connection.cancellationToken); } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
+                                try { await Utilities.RaiseEvent(OnSaveRequest, this, args, connection.cancellationToken); } catch (OperationCanceledException) { throw; } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
                                 break;
                             }
                         case PrdGroupActions.SaveResponse:
                             {
                                 line = 20;
                                 var args = new SaveResponseEventArgs(pack, connectionUniqueId, connection);
-                                try { await Utilities.RaiseEvent(OnSaveResponse, this, args, connection.cancellationToken); } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
+                                try { await Utilities.RaiseEvent(OnSaveResponse, this, args, connection.cancellationToken); } catch (OperationCanceledException) { throw; } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
                                 break;
                             }
                         case PrdGroupActions.ReadRequest:
                             {
                                 line = 30;
                                 var args = new PrdGroupReadEventArgs() { ConnectionUniqueId = connectionUniqueId, Connection = connection };
-                                try { await Utilities.RaiseEvent(OnReadRequest, this, args, connection.cancellationToken); } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
+                                try { await Utilities.RaiseEvent(OnReadRequest, this, args, connection.cancellationToken); } catch (OperationCanceledException) { throw; } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
                                 break;
                             }
                         case PrdGroupActions.ReadResponse:
                             {
                                 line = 40;
                                 var args = new ConnectionEventArgs<WebPrdGroup>(pack, connectionUniqueId, connection);
-                                try { if (pack.IsSynced) { await Utilities.RaiseEvent(OnSync, this, args, connection.cancellationToken); } else { await Utilities.RaiseEvent(OnReadResponse, this, args, connection.cancellationToken); } } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
+                                try { if (pack.IsSynced) { await Utilities.RaiseEvent(OnSync, this, args, connection.cancellationToken); } else { await Utilities.RaiseEvent(OnReadResponse, this, args, connection.cancellationToken); } } catch (OperationCanceledException) { throw; } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
                                 break;
                             }
                         case PrdGroupActions.DeleteRequest:
                             {
                                 line = 40;
                                 var args = new ConnectionEventArgs<Guid>(pack, connectionUniqueId, connection);
-                                try { await Utilities.RaiseEvent(OnDeleteRequest, this, args, connection.cancellationToken); } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
+                                try { await Utilities.RaiseEvent(OnDeleteRequest, this, args, connection.cancellationToken); } catch (OperationCanceledException) { throw; } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
                                 break;
                             }
                     }
