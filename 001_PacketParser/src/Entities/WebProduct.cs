@@ -447,6 +447,7 @@ namespace PacketParser.Entities
                                         await Utilities.RaiseEvent(OnReadResponse, this, a, connection.cancellationToken);
                                     }
                                 }
+                                catch (OperationCanceledException) { throw; }
                                 catch (Exception exr)
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(exr);
@@ -464,6 +465,7 @@ namespace PacketParser.Entities
                                 {
                                     await Utilities.RaiseEvent(OnDeletedRequest, this, a, connection.cancellationToken);
                                 }
+                                catch (OperationCanceledException) { throw; }
                                 catch (Exception exr)
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(exr);
