@@ -385,6 +385,7 @@ namespace PacketParser.Entities
                                     await Utilities
                                         .RaiseEvent(OnDeletedRequest, this, m, connection.cancellationToken);
                                 }
+                                catch (OperationCanceledException) { throw; }
                                 catch (Exception ex)
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(ex);
