@@ -288,6 +288,7 @@ namespace PacketParser.Entities
                                 {
                                     await Utilities.RaiseEvent(OnDeletedRequest, this, z, connection.cancellationToken);
                                 }
+                                catch (OperationCanceledException) { throw; }
                                 catch (Exception e)
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(e);
