@@ -214,6 +214,7 @@ namespace PacketParser.Entities.Attendance
     , 60, nameof(DataReceived));
                         }
                     }
+                    catch (OperationCanceledException) { throw; }
                     catch (Exception e)
                     {
                         WebErrorLog.ErrorLogInstance.StartLog(e);
