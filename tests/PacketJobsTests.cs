@@ -41,6 +41,16 @@ namespace Tests
                 await b.ReceiveAsync(packet.ToBytes());
             Assert.Equal(products.Select(p => p.Name), names);
             Assert.Equal(new[] { false, true }, complete);
+
+            var groups = new List<string>();
+            b.Context.WebCusGroup.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(g => g.Name)); return Task.CompletedTask; };
+            b.Context.WebMoein.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(m => m.Name)); return Task.CompletedTask; };
+            b.Context.WebProductAttribute.OnReadResponse += (s, e) => { groups.AddRange(e.ConnectionData.Select(a => a.Value)); return Task.CompletedTask; };
+            foreach (var packet in WebCusGroup.GenerateReadResponse(new[] { new WebCusGroup { Guid = Guid.NewGuid(), Name = "g1" } })
+                .Concat(WebMoein.GenerateReadResponse(new[] { new WebMoein { Guid = Guid.NewGuid(), Name = "m1" } }, false, 0))
+                .Concat(WebProductAttribute.GenerateReadResponse(new[] { new WebProductAttribute { Guid = Guid.NewGuid(), Name = "Colour", Value = "Red" } }, false, 0)))
+                await b.ReceiveAsync(packet.ToBytes());
+            Assert.Equal(new[] { "g1", "m1", "Red" }, groups);
         }
 
         [Fact]
@@ -78,6 +88,24 @@ namespace Tests
             var ret = await waiter.WaitForSaveResponse("test");
             Assert.Equal(guid, ret.value.Guid);
             Assert.True(ret.value.SaveResultStatus);
+
+            var other = Guid.NewGuid();
+            var second = new DiscountCouponWaiter(a.Context, other, CancellationToken.None, 5000);
+            foreach (var packet in WebDiscountCoupon.GenerateSaveResponse(new[] { new SaveResponse(0, guid, DateTime.Now, true, "saved"), new SaveResponse(0, other, DateTime.Now, true, "saved") }))
+                await a.ReceiveAsync(packet.ToBytes());
+            ret = await second.WaitForSaveResponse("test");
+            Assert.Equal(other, ret.value.Guid);
+            Assert.True(ret.value.SaveResultStatus);
+        }
+
+        [Fact]
+        public async Task DeleteWaiterReturnsWhenTheSyncDeleteResponseComes()
+        {
+            var (a, _) = Pair();
+            using var waiter = new PacketParser.TransferLayer.GetDeleteResponsePacket(a.Connection.HashId, 3, 3000, CancellationToken.None, EntityPart.Product, a.Context.Guid);
+            var wait = waiter.WaitForDeleteDonePacket();
+            await a.ReceiveAsync(Sync.GenerateDeleteResponse(EntityPart.Product, 3).ToBytes());
+            Assert.True(await wait);
         }
 
         [Fact]
@@ -89,6 +117,8 @@ namespace Tests
             var packet = WebProduct.GenerateSaveRequest(Products(1), 0).Single();
             Assert.True(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 3, 0, Side.ConnectionId));
             Assert.Equal(2, sender.Sent);
+            b.AnswerDelivery = false;
+            Assert.False(await PacketDeliveryManager.Send(sender, packet, a.Context, 1, 1, 0, Side.ConnectionId));
         }
 
         [Fact]
@@ -129,6 +159,12 @@ namespace Tests
         {
             var (a, _) = Pair();
             var ret = await new ProductWaiter(a.Context, Guid.NewGuid(), CancellationToken.None, 300).WaitForSaveResponse("test");
+            Assert.True(ret.HasError);
+            Assert.False(ret.value.SaveResultStatus);
+
+            var waiter = new DiscountCouponWaiter(a.Context, Guid.NewGuid(), CancellationToken.None, 300);
+            await Task.Delay(100);
+            ret = await waiter.WaitForSaveResponse("test");
             Assert.True(ret.HasError);
             Assert.False(ret.value.SaveResultStatus);
         }

@@ -22,7 +22,7 @@ namespace PacketParser.Entities
 
         [Newtonsoft.Json.JsonIgnore]
         [System.Xml.Serialization.XmlIgnore]
-        bool IHasStatus.Status { get => Status == ENUMCheck.BatelShode; }
+        bool IHasStatus.Status { get => Status != ENUMCheck.BatelShode; }
 
         public string BankName { get; set; }
         public decimal Price { get; set; }
@@ -142,7 +142,7 @@ namespace PacketParser.Entities
                 catch (System.Exception ex)
                 {
                     WebErrorLog.ErrorLogInstance.StartLog(ex);
-                    return null;
+                    throw;
                 }
             }
         }
@@ -265,6 +265,10 @@ namespace PacketParser.Entities
                                 else
                                     await Utilities.RaiseEvent(OnReadResponse, this, args, connection.cancellationToken);
                             }
+                            catch (OperationCanceledException)
+                            {
+                                throw;
+                            }
                             catch (Exception e)
                             {
                                 WebErrorLog.ErrorLogInstance.StartLog(e);
@@ -284,6 +288,7 @@ namespace PacketParser.Entities
                                 {
                                     await Utilities.RaiseEvent(OnDeletedRequest, this, z, connection.cancellationToken);
                                 }
+                                catch (OperationCanceledException) { throw; }
                                 catch (Exception e)
                                 {
                                     WebErrorLog.ErrorLogInstance.StartLog(e);
@@ -340,6 +345,8 @@ namespace PacketParser.Entities
                     OnSaveResponse = null;
                 if (OnSync != null)
                     OnSync = null;
+                if (OnDeletedRequest != null)
+                    OnDeletedRequest = null;
             }
             catch (Exception ex)
             {
