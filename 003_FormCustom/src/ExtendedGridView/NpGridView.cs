@@ -53,8 +53,7 @@ namespace FormCustom.ExtendedGridView
             // when the constructor runs.
             HeaderPanel.Visible = ShowSearchBox;
             VerticalScrollBar.Dock = DockStyle.None;
-            // The scroll bar is undocked and padded at the top by the header height.
-            VerticalScrollBar.Padding = new Padding(0, HeaderPanel.Height, 0, 0);
+            // The scroll bar is undocked; its top padding is set below, once the header has its height.
             seachText.Text = "جستجو:";
             seachText.Dock = DockStyle.Right;
             seachText.BorderStyle = BorderStyle.None;
