@@ -579,7 +579,6 @@ namespace Internet_UpdateOrgin
         {
             _Token?.Cancel();
             _Token = new CancellationTokenSource();
-            _Token = new CancellationTokenSource();
             return _Token.Token;
         }
 
