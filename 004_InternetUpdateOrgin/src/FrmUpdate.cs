@@ -217,7 +217,7 @@ namespace Internet_UpdateOrgin
                         line = 5;
                         LblSuccess.Text = Utilities.ConvertToPersian(RequireFile.CountSuccess.ToString());
                         line = 6;
-                        LblFilesCount.Text = "بروزرسانی " + Utilities.ConvertToPersian(RequireFile.CountSuccess.ToString()) + " از " + Utilities.ConvertToPersian((RequireFile.Count > 0 ? RequireFile.Count : RequireFile.Count).ToString());
+                        LblFilesCount.Text = "بروزرسانی " + Utilities.ConvertToPersian(RequireFile.CountSuccess.ToString()) + " از " + Utilities.ConvertToPersian(RequireFile.Count.ToString());
                         line = 7;
 
                         if (RequireFile.CountSuccess != RequireFile.Count)
