@@ -106,7 +106,7 @@ namespace Internet_UpdateOrgin
                 {
                     if (fileManagement_Parts.Count < 2)
                     {
-                        if (Utilities.GetDate("HKEY_CURRENT_USER\\Software\\Telvebex", "NextUpdateApps") > DateTime.Now)
+                        if (Utilities.GetDate(SettingsUtilities.KeyName, "NextUpdateApps") > DateTime.Now)
                         {
                             SetDeActiveUpdates();
                         }
