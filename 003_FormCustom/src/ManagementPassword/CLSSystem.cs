@@ -14,7 +14,7 @@ public class CLSSystem
         {
             try
             {
-                var text = CLSRegistry.Read("X9806539");
+                var text = CLSRegistry.Read(ReKey);
                 if (string.IsNullOrEmpty(text))
                     text = "05155501234";
                 return text;
@@ -31,7 +31,7 @@ public class CLSSystem
             try
             {
                 if (!string.IsNullOrEmpty((dynamic)value))
-                    CLSRegistry.Write("X9806539", ((dynamic)value).ToString());
+                    CLSRegistry.Write(ReKey, ((dynamic)value).ToString());
                 else
                     MessageBox.Show("رمز خالی است ، عملیات ثبت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                         MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
