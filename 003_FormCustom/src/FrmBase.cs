@@ -39,12 +39,11 @@ namespace FormCustom
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			var formWindow = (System.Windows.Forms.Control)this;
 			// This is reached even when a child control has focus, because KeyPreview is set in
 			// InitializeComponent. Handled stops F1 from also reaching that control.
 			if (e.KeyCode == System.Windows.Forms.Keys.F1)
 			{
-				ShowHelp(formWindow, HelpState);
+				ShowHelp(this, HelpState);
 				e.Handled = true;
 			}
 			else
