@@ -21,7 +21,7 @@ namespace Internet_UpdateOrgin.Classes
         public static bool IsOffered(WebFileManagement data, int partsCount)
         {
             var localVersion = Utilities.LocalFileVersionInt(data.FileName);
-            return (localVersion == 0 && partsCount > 1) || (localVersion != 0 && localVersion < ((decimal)data.VersionTXT.VersionStringToLong()));
+            return (localVersion == 0 && partsCount > 1) || (localVersion != 0 && localVersion < data.VersionTXT.VersionStringToLong());
         }
     }
 }
