@@ -40,7 +40,7 @@ public class FRMGetPass : Form
         try
         {
             var text = TXTPas.Text;
-            if (text == (string)(dynamic)CLSSystem.GlobalPass)
+            if (text == (string)CLSSystem.GlobalPass)
             {
                 base.DialogResult = DialogResult.OK;
                 Close();

@@ -30,7 +30,7 @@ public class frmManagementPass : Form
         try
         {
             var text = TXTPas.Text;
-            if (text == (string)(dynamic)CLSSystem.GlobalManagerPass)
+            if (text == (string)CLSSystem.GlobalManagerPass)
             {
                 base.DialogResult = DialogResult.OK;
                 Close();
