@@ -18,8 +18,6 @@ namespace FormCustom.Excel
 {
     public class ExcelToObject<T> where T:new()
     {
-        private DataGridView dataGrid;
-
         public async Task SetupGrid(DataGridView dataGrid, string filePath)
         {
             // Both checks throw ArgumentException with the parameter name as its message, before
@@ -28,7 +26,6 @@ namespace FormCustom.Excel
                 throw new ArgumentException(nameof(dataGrid));
             if (string.IsNullOrEmpty(filePath))
                 throw new ArgumentException(nameof(filePath));
-            this.dataGrid = dataGrid;
             await FillGrid(dataGrid, filePath);
         }
 
