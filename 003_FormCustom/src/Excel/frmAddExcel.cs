@@ -375,7 +375,6 @@ namespace FormCustom.Excel
             try
             {
                 if (DGrid.RowCount <= 0) return;
-                int i = 0;
                 // Once the scroll position passes 70% of the loaded rows, up to 100 more rows are
                 // appended; with 50 rows, a NewValue of 36 gives 72% and loads rows 50 to 149. Each
                 // shows its record's cells, as the first 50 do.
@@ -385,7 +384,6 @@ namespace FormCustom.Excel
                     foreach (var item in NextItems(DGrid.RowCount, 100))
                     {
                         DGrid.Rows.Add(dal.Records[DGrid.RowCount].ItemsForBing2Grid.Select(p => (object)p).ToArray());
-                        i++;
                     }
                 }
             }
