@@ -97,7 +97,7 @@ namespace FormCustom.Excel
                 {
                     // UseColumnDataType false leaves every column typed as object. UseHeaderRow
                     // makes the first row supply column names instead of becoming data.
-                    var data2 = reader.AsDataSet(new ExcelDataSetConfiguration()
+                    var dataSet = reader.AsDataSet(new ExcelDataSetConfiguration()
                     {
                         UseColumnDataType = false,
                         ConfigureDataTable = tableReader => new ExcelDataTableConfiguration()
@@ -107,7 +107,7 @@ namespace FormCustom.Excel
                     });
                     // Only the first sheet is returned; reading is synchronous and wrapped in a
                     // completed task.
-                    return Task.FromResult(data2.Tables[0]);
+                    return Task.FromResult(dataSet.Tables[0]);
                 }
             }
         }

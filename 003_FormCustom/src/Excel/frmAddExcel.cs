@@ -311,8 +311,8 @@ namespace FormCustom.Excel
                     // Only the first 50 records are shown at first; DGrid_Scroll adds the rest.
                     foreach (var dalRecord in dal.Records.Take(50))
                     {
-                        var ss = dalRecord.ItemsForBing2Grid.Select(p => (object)p).ToArray();
-                        DGrid.Rows.Add(ss);
+                        var cells = dalRecord.ItemsForBing2Grid.Select(p => (object)p).ToArray();
+                        DGrid.Rows.Add(cells);
                     }
                 }
                 #endregion Data
