@@ -91,14 +91,14 @@ namespace PacketParser.Scale.Entities
                 while (true)
                 {
                     Regex reg = new Regex(@"([0-9]{1,}[.*/\\]*[0-9]{1,})");
-                    var mts = reg.Match(PName, pos);
-                    if (!mts.Success)
+                    var match = reg.Match(PName, pos);
+                    if (!match.Success)
                         break;
-                    var tmp_num = Reverse(mts.Value.ToString());
-                    tmp_num = tmp_num.Replace(".", "/").Replace("*", "/").Replace("\\", "/");
-                    var ttt = mts.Value.ToString();
-                    PName = PName.Remove(mts.Index, ttt.Length).Insert(mts.Index, tmp_num);
-                    pos = mts.Index + ttt.Length;
+                    var reversedNumber = Reverse(match.Value.ToString());
+                    reversedNumber = reversedNumber.Replace(".", "/").Replace("*", "/").Replace("\\", "/");
+                    var number = match.Value.ToString();
+                    PName = PName.Remove(match.Index, number.Length).Insert(match.Index, reversedNumber);
+                    pos = match.Index + number.Length;
                 }
                 return PName;
             }
