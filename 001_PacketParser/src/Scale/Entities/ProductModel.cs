@@ -94,9 +94,9 @@ namespace PacketParser.Scale.Entities
                     var match = reg.Match(PName, pos);
                     if (!match.Success)
                         break;
-                    var reversedNumber = Reverse(match.Value.ToString());
+                    var reversedNumber = Reverse(match.Value);
                     reversedNumber = reversedNumber.Replace(".", "/").Replace("*", "/").Replace("\\", "/");
-                    var number = match.Value.ToString();
+                    var number = match.Value;
                     PName = PName.Remove(match.Index, number.Length).Insert(match.Index, reversedNumber);
                     pos = match.Index + number.Length;
                 }
