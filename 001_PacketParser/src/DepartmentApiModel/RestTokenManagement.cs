@@ -228,16 +228,13 @@ namespace PacketParser.DepartmentApiModel
                 else
                 {
                     lock (ListLock) { ListActiveUser.Remove(CacheKey(isAdmin)); }
+                    if (isAdmin )
                     {
-                        if (isAdmin )
-                        {
-                            ret.AddReturnedValue(await GetNewAdminToken(token));
-                        }
-                        else
-                        {
-                            ret.AddReturnedValue(await GetNewToken(token));
-                        }
-                            
+                        ret.AddReturnedValue(await GetNewAdminToken(token));
+                    }
+                    else
+                    {
+                        ret.AddReturnedValue(await GetNewToken(token));
                     }
                 }
 
