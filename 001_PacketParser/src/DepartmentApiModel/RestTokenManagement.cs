@@ -12,8 +12,6 @@ namespace PacketParser.DepartmentApiModel
 {
     public class RestTokenManagement
     {
-        private WebUser Users { get; set; }
-        
         private ENSource Source { get; set; }
         private static Dictionary<string , RestTokenMini>ListActiveUser = new();
         private static readonly object ListLock = new();
