@@ -45,7 +45,7 @@ namespace PacketParser.DepartmentApiModel
        
             try
             {
-                var restToken = new RestTokenMini();
+                RestTokenMini restToken;
                 if (token.IsCancellationRequested)
                 {
                     return ret.AddErrorTokenIsCancelled();
@@ -79,7 +79,7 @@ namespace PacketParser.DepartmentApiModel
        
             try
             {
-                var restToken = new RestTokenMini();
+                RestTokenMini restToken;
                 if (token.IsCancellationRequested)
                 {
                     return ret.AddErrorTokenIsCancelled();
