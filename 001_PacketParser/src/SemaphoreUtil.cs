@@ -29,10 +29,9 @@ public class SemaphoreUtil : IDisposable
             _awaitOnSemaphore = awaitOnSemaphore;
             _sem              = sem ?? throw new ArgumentNullException(nameof(sem));
             _mainSource = new CancellationTokenSource();
-            var mainToken = _mainSource;
             var myTokens = new List<CancellationToken>
             {
-                 mainToken.Token
+                 _mainSource.Token
             };
             if(tokens != null && tokens.Any())
             {
