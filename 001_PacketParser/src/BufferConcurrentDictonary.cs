@@ -47,17 +47,14 @@ namespace PacketParser
                     DateTime DicTime;
                     if (!_dic_Modified.TryGetValue(item, out DicTime))
                     {
-                        U Temp;
-                        _dic.TryRemove(item, out Temp);
+                        _dic.TryRemove(item, out _);
                         continue;
                     }
 
                     if (DicTime.AddMinutes(_BufferringMinutes) <= DateTime.Now)
                     {
-                        U Temp;
-                        _dic.TryRemove(item, out Temp);
-                        DateTime DicTime2;
-                        _dic_Modified.TryRemove(item, out DicTime2);
+                        _dic.TryRemove(item, out _);
+                        _dic_Modified.TryRemove(item, out _);
                     }
                 }
             }
