@@ -121,9 +121,9 @@ namespace PacketParser
             if (customHeaders == null)
                 customHeaders = new System.Collections.Generic.Dictionary<string, string>();
 
-            if (!customHeaders.TryGetValue("UserName", out var un))
+            if (!customHeaders.TryGetValue("UserName", out _))
                 customHeaders.Add("UserName", AdminUser);
-            if (!customHeaders.TryGetValue("Password", out var pu))
+            if (!customHeaders.TryGetValue("Password", out _))
                 customHeaders.Add("Password", AdminPass);
 
             HttpClient client = new HttpClient();
@@ -165,9 +165,9 @@ namespace PacketParser
                 if (customHeaders == null)
                     customHeaders = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!customHeaders.TryGetValue("UserName", out var un))
+                if (!customHeaders.TryGetValue("UserName", out _))
                     customHeaders.Add("UserName", AdminUser);
-                if (!customHeaders.TryGetValue("Password", out var pu))
+                if (!customHeaders.TryGetValue("Password", out _))
                     customHeaders.Add("Password", AdminPass);
                 var request = new HttpRequestMessage(HttpMethod.Post, url);
                 var httpContent = CreateHttpContent(content);
@@ -224,9 +224,9 @@ namespace PacketParser
             if (customHeaders == null)
                 customHeaders = new System.Collections.Generic.Dictionary<string, string>();
 
-            if (!customHeaders.TryGetValue("UserName", out var un))
+            if (!customHeaders.TryGetValue("UserName", out _))
                 customHeaders.Add("UserName", AdminUser);
-            if (!customHeaders.TryGetValue("Password", out var pu))
+            if (!customHeaders.TryGetValue("Password", out _))
                 customHeaders.Add("Password", AdminPass);
             var request = new HttpRequestMessage(method, url);
 
@@ -252,9 +252,9 @@ namespace PacketParser
                 if (customHeaders == null)
                     customHeaders = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!customHeaders.TryGetValue("UserName", out var un))
+                if (!customHeaders.TryGetValue("UserName", out _))
                     customHeaders.Add("UserName", AdminUser);
-                if (!customHeaders.TryGetValue("Password", out var pu))
+                if (!customHeaders.TryGetValue("Password", out _))
                     customHeaders.Add("Password", AdminPass);
 
                 line = 1;
@@ -329,9 +329,9 @@ namespace PacketParser
                 if (headers == null)
                     headers = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!headers.TryGetValue("UserName", out var un))
+                if (!headers.TryGetValue("UserName", out _))
                     headers.Add("UserName", AdminUser);
-                if (!headers.TryGetValue("Password", out var pu))
+                if (!headers.TryGetValue("Password", out _))
                     headers.Add("Password", AdminPass);
 
                 using (HttpClient ClientHttp = new HttpClient())
@@ -419,9 +419,9 @@ namespace PacketParser
                 if (headers == null)
                     headers = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!headers.TryGetValue("UserName", out var un))
+                if (!headers.TryGetValue("UserName", out _))
                     headers.Add("UserName", AdminUser);
-                if (!headers.TryGetValue("Password", out var pu))
+                if (!headers.TryGetValue("Password", out _))
                     headers.Add("Password", AdminPass);
 
                 using (HttpClient ClientHttp = new HttpClient())
@@ -508,9 +508,9 @@ namespace PacketParser
                 if (headers == null)
                     headers = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!headers.TryGetValue("UserName", out var un))
+                if (!headers.TryGetValue("UserName", out _))
                     headers.Add("UserName", AdminUser);
-                if (!headers.TryGetValue("Password", out var pu))
+                if (!headers.TryGetValue("Password", out _))
                     headers.Add("Password", AdminPass);
 
                 using (HttpClient ClientHttp = new HttpClient())
@@ -597,9 +597,9 @@ namespace PacketParser
                 if (headers == null)
                     headers = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!headers.TryGetValue("UserName", out var un))
+                if (!headers.TryGetValue("UserName", out _))
                     headers.Add("UserName", AdminUser);
-                if (!headers.TryGetValue("Password", out var pu))
+                if (!headers.TryGetValue("Password", out _))
                     headers.Add("Password", AdminPass);
                 using (HttpClient ClientHttp = new HttpClient())
                 {
@@ -655,9 +655,9 @@ namespace PacketParser
                 if (headers == null)
                     headers = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!headers.TryGetValue("UserName", out var un))
+                if (!headers.TryGetValue("UserName", out _))
                     headers.Add("UserName", AdminUser);
-                if (!headers.TryGetValue("Password", out var pu))
+                if (!headers.TryGetValue("Password", out _))
                     headers.Add("Password", AdminPass);
                 using (HttpClient ClientHttp = new HttpClient())
                 {
@@ -794,9 +794,9 @@ namespace PacketParser
                     if (headers == null)
                         headers = new System.Collections.Generic.Dictionary<string, string>();
 
-                    if (!headers.TryGetValue("UserName", out var un))
+                    if (!headers.TryGetValue("UserName", out _))
                         headers.Add("UserName", AdminUser);
-                    if (!headers.TryGetValue("Password", out var pu))
+                    if (!headers.TryGetValue("Password", out _))
                         headers.Add("Password", AdminPass);
                     var ret = await GetStreamAsync(url, clientHttp, headers, token);
                     if (ret.HasError)
@@ -887,9 +887,9 @@ namespace PacketParser
             if (customHeaders == null)
                 customHeaders = new System.Collections.Generic.Dictionary<string, string>();
 
-            if (!customHeaders.TryGetValue("UserName", out var un))
+            if (!customHeaders.TryGetValue("UserName", out _))
                 customHeaders.Add("UserName", AdminUser);
-            if (!customHeaders.TryGetValue("Password", out var pu))
+            if (!customHeaders.TryGetValue("Password", out _))
                 customHeaders.Add("Password", AdminPass);
 
             HttpClient client = new HttpClient();
@@ -928,9 +928,9 @@ namespace PacketParser
                 if (customHeaders == null)
                     customHeaders = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!customHeaders.TryGetValue("UserName", out var un))
+                if (!customHeaders.TryGetValue("UserName", out _))
                     customHeaders.Add("UserName", AdminUser);
-                if (!customHeaders.TryGetValue("Password", out var pu))
+                if (!customHeaders.TryGetValue("Password", out _))
                     customHeaders.Add("Password", AdminPass);
                 if (customHeaders != null)
                     foreach (var item in customHeaders)
@@ -954,9 +954,9 @@ namespace PacketParser
             if (customHeaders == null)
                 customHeaders = new System.Collections.Generic.Dictionary<string, string>();
 
-            if (!customHeaders.TryGetValue("UserName", out var un))
+            if (!customHeaders.TryGetValue("UserName", out _))
                 customHeaders.Add("UserName", AdminUser);
-            if (!customHeaders.TryGetValue("Password", out var pu))
+            if (!customHeaders.TryGetValue("Password", out _))
                 customHeaders.Add("Password", AdminPass);
             var request = new HttpRequestMessage(method, url);
 
@@ -983,9 +983,9 @@ namespace PacketParser
                 if (headers == null)
                     headers = new System.Collections.Generic.Dictionary<string, string>();
 
-                if (!headers.TryGetValue("UserName", out var un))
+                if (!headers.TryGetValue("UserName", out _))
                     headers.Add("UserName", AdminUser);
-                if (!headers.TryGetValue("Password", out var pu))
+                if (!headers.TryGetValue("Password", out _))
                     headers.Add("Password", AdminPass);
                 var depToken = await new RestTokenManagement(loginInfo.Source, loginInfo.UserName, loginInfo.Password).GetToken(token);
                 if (result.AddReturnedValue(depToken).HasError)
