@@ -235,8 +235,8 @@ namespace PacketParser.Caching
             {
                 if (timeDic?.Count > 0)
                 {
-                    List<T> list1 = new List<T>();
-                    List<Key> list = new List<Key>();
+                    List<T> values = new List<T>();
+                    List<Key> keys = new List<Key>();
                     if (items != null && items.Count() > 0)
                     {
                         foreach (var item in items)
@@ -245,15 +245,15 @@ namespace PacketParser.Caching
                             {
                                 timeDic.TryRemove(item, out DateTime _);
                                 entities.TryRemove(item, out T value);
-                                list1.Add(value);
-                                list.Add(item);
+                                values.Add(value);
+                                keys.Add(item);
                             }
 
                         }
 
                     }
-                    OnCollect?.Invoke(this, list);
-                    OnCollectValues?.Invoke(this, list1);
+                    OnCollect?.Invoke(this, keys);
+                    OnCollectValues?.Invoke(this, values);
                 }
 
             }
