@@ -225,7 +225,7 @@ namespace PacketParser.Caching
 
         public bool TryRemove(Key key, out T item)
         {
-            timeDic.TryRemove(key, out DateTime dateTime);
+            timeDic.TryRemove(key, out _);
             return entities.TryRemove(key, out item);
         }
 
@@ -283,8 +283,8 @@ namespace PacketParser.Caching
 
         internal void Remove(Key item)
         {
-            timeDic.TryRemove(item, out var value);
-            entities.TryRemove(item, out var item2);
+            timeDic.TryRemove(item, out _);
+            entities.TryRemove(item, out _);
 
         }
         public void ClearAll(bool fireCollectEvent = true)
