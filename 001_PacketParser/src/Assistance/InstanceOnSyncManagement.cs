@@ -87,10 +87,10 @@ namespace PacketParser.Assistance
 
                 if (Dic_Packet.ContainsKey(PacketGuid) == false)
                 {
-                    var  A           = Dic_Packet.GetOrAdd(PacketGuid, new InnerContainer(MaxLength));
-                    bool ReturnValue = A.AddPacketId(PacketId);
+                    var  container   = Dic_Packet.GetOrAdd(PacketGuid, new InnerContainer(MaxLength));
+                    bool ReturnValue = container.AddPacketId(PacketId);
 
-                    Dic_Packet.TryAdd(PacketGuid, A);
+                    Dic_Packet.TryAdd(PacketGuid, container);
                     if (ReturnValue == true)
                     {
                         Dic_Packet.TryRemove(PacketGuid, out var contaier);
@@ -100,8 +100,8 @@ namespace PacketParser.Assistance
                 }
                 else
                 {
-                    Dic_Packet.TryGetValue(PacketGuid, out var A);
-                    bool ReturnValue = A.AddPacketId(PacketId);
+                    Dic_Packet.TryGetValue(PacketGuid, out var container);
+                    bool ReturnValue = container.AddPacketId(PacketId);
                     if (ReturnValue == true)
                     {
                         Dic_Packet.TryRemove(PacketGuid, out var contaier);
@@ -129,16 +129,16 @@ namespace PacketParser.Assistance
 
                 if (Dic_Reset_Packet.ContainsKey(PacketGuid) == false)
                 {
-                    var A = Dic_Reset_Packet.GetOrAdd(PacketGuid, new InnerContainer(MaxLength));
-                    A.AddPacketId(PacketId);
+                    var container = Dic_Reset_Packet.GetOrAdd(PacketGuid, new InnerContainer(MaxLength));
+                    container.AddPacketId(PacketId);
 
-                    Dic_Reset_Packet.TryAdd(PacketGuid, A);
+                    Dic_Reset_Packet.TryAdd(PacketGuid, container);
                     return true;
                 }
                 else
                 {
-                    Dic_Reset_Packet.TryGetValue(PacketGuid, out var A);
-                    if (A.AddPacketId(PacketId) == true)
+                    Dic_Reset_Packet.TryGetValue(PacketGuid, out var container);
+                    if (container.AddPacketId(PacketId) == true)
                     {
                         Dic_Reset_Packet.TryRemove(PacketGuid, out var contaier);
                     }
