@@ -70,7 +70,7 @@ namespace PacketParser.Assistance
             {
                 if (Result == false)
                 {
-                    Dic_Packet.TryRemove(PacketGuid, out var contaier);
+                    Dic_Packet.TryRemove(PacketGuid, out _);
 
                     return false;
                 }
@@ -93,7 +93,7 @@ namespace PacketParser.Assistance
                     Dic_Packet.TryAdd(PacketGuid, container);
                     if (ReturnValue == true)
                     {
-                        Dic_Packet.TryRemove(PacketGuid, out var contaier);
+                        Dic_Packet.TryRemove(PacketGuid, out _);
                     }
 
                     return ReturnValue;
@@ -104,7 +104,7 @@ namespace PacketParser.Assistance
                     bool ReturnValue = container.AddPacketId(PacketId);
                     if (ReturnValue == true)
                     {
-                        Dic_Packet.TryRemove(PacketGuid, out var contaier);
+                        Dic_Packet.TryRemove(PacketGuid, out _);
                     }
 
                     return ReturnValue;
@@ -140,7 +140,7 @@ namespace PacketParser.Assistance
                     Dic_Reset_Packet.TryGetValue(PacketGuid, out var container);
                     if (container.AddPacketId(PacketId) == true)
                     {
-                        Dic_Reset_Packet.TryRemove(PacketGuid, out var contaier);
+                        Dic_Reset_Packet.TryRemove(PacketGuid, out _);
                     }
 
                     return false;
