@@ -18,13 +18,11 @@ namespace PacketParser.Assistance
                 {
                     var regex      = new Regex(r, RegexOptions.IgnoreCase);
                     var matches    = regex.Matches(data);
-                    var matchValue = (Match)null;
                     line = 11;
                     foreach (Match match in matches)
                     {
                         line = 12;
-                        matchValue = match;
-                        ret.Add(matchValue.Value);
+                        ret.Add(match.Value);
                         line = 7;
                     }
                 }
@@ -100,16 +98,14 @@ namespace PacketParser.Assistance
                 {
                     var regex      = new Regex(r.ToUpper());
                     var matches    = regex.Matches(data);
-                    var matchValue = (Match)null;
 
 
-                    foreach (var match in matches)
+                    foreach (Match match in matches)
                     {
-                        matchValue = (Match) match;
-                        ret.Add(matchValue.Groups["DEVICE"].Value);
-                        ret.Add(matchValue.Groups["LINE"].Value);
-                        ret.Add(matchValue.Groups["ACTION"].Value);
-                        ret.Add(matchValue.Groups["MSG"].Value);
+                        ret.Add(match.Groups["DEVICE"].Value);
+                        ret.Add(match.Groups["LINE"].Value);
+                        ret.Add(match.Groups["ACTION"].Value);
+                        ret.Add(match.Groups["MSG"].Value);
                     }
                 }
             }
@@ -131,16 +127,14 @@ namespace PacketParser.Assistance
                 {
                     var regex      = new Regex(r.ToUpper());
                     var matches    = regex.Matches(data);
-                    var matchValue = (Match)null;
 
 
-                    foreach (var match in matches)
+                    foreach (Match match in matches)
                     {
-                        matchValue = (Match) match;
-                        ret.Add(matchValue.Groups["DATE"].Value);
-                        ret.Add(matchValue.Groups["LINE"].Value);
-                        ret.Add(matchValue.Groups["NUMBER"].Value);
-                        ret.Add(matchValue.Groups["DURATION"].Value);
+                        ret.Add(match.Groups["DATE"].Value);
+                        ret.Add(match.Groups["LINE"].Value);
+                        ret.Add(match.Groups["NUMBER"].Value);
+                        ret.Add(match.Groups["DURATION"].Value);
                     }
                 }
             }
@@ -162,17 +156,15 @@ namespace PacketParser.Assistance
                 {
                     var regex      = new Regex(r.ToUpper());
                     var matches    = regex.Matches(data);
-                    var matchValue = (Match)null;
 
 
-                    foreach (var match in matches)
+                    foreach (Match match in matches)
                     {
-                        matchValue = (Match) match;
-                        ret.Add(matchValue.Groups["DATE"].Value);
-                        ret.Add(matchValue.Groups["LINE"].Value);
-                        ret.Add(matchValue.Groups["NUMBER"].Value);
-                        ret.Add(matchValue.Groups["CONUMBER"].Value);
-                        ret.Add(matchValue.Groups["DURATION"].Value);
+                        ret.Add(match.Groups["DATE"].Value);
+                        ret.Add(match.Groups["LINE"].Value);
+                        ret.Add(match.Groups["NUMBER"].Value);
+                        ret.Add(match.Groups["CONUMBER"].Value);
+                        ret.Add(match.Groups["DURATION"].Value);
                     }
                 }
             }
