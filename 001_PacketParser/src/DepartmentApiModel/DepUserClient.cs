@@ -146,15 +146,13 @@ namespace PacketParser.DepartmentApiModel
         public static async Task<ReturnedSaveFuncInfo> Save(WebApiBaseEventArgs<WebUser> model)
         {
             ReturnedSaveFuncInfo ret = new ReturnedSaveFuncInfo();
-            HttpResponseMessage res = new HttpResponseMessage(HttpStatusCode.OK);
             using JaegerMonitor jaeger = new JaegerMonitor();
             try
             {
                 using var Client = new HttpClient() { BaseAddress = new Uri(HttpHelpers.ApiUrl) };
                 var stringContent = new StringContent(Json.ToStringJson(model), System.Text.Encoding.UTF8, "application/json");
 
-                res = await Client.PostAsync("Department/DepUser/Save", stringContent);
-                using var response = res;
+                using var res = await Client.PostAsync("Department/DepUser/Save", stringContent);
                 var messeg = await res.Content.ReadAsStringAsync();
                 if (res.StatusCode == HttpStatusCode.OK)
                 {
