@@ -21,7 +21,7 @@ namespace PacketParser
         }
         public bool IsEnabled(LogLevel logLevel)
         {
-            return (int)logLevel >= (int)_logLevel;
+            return logLevel >= _logLevel;
         }
         public void Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception exception, Func<TState, Exception, string> formatter)
         {
