@@ -8,11 +8,9 @@ namespace PacketParser
 
     public class NpLogger : Microsoft.Extensions.Logging.ILogger
     {
-        readonly string _name;
         readonly LogLevel _logLevel;
         public NpLogger(string name, LogLevel logLevel)
         {
-            _name = name;
             _logLevel = logLevel;
         }
         public IDisposable BeginScope<TState>(TState state)
