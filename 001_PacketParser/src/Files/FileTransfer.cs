@@ -70,9 +70,7 @@ namespace PacketParser.Files
                             {
                                 var completedTask = await Task.WhenAny(task);
                                 task.Remove(completedTask);
-                                var r = ErrorList;
-                                r.AddReturnedValue(await completedTask);
-                                r = null;
+                                ErrorList.AddReturnedValue(await completedTask);
                             }
                         }
                     }
