@@ -118,39 +118,39 @@ namespace PacketParser
         /// </summary>
         private static async Task PacketInstance_OnResponse(object sender, BaseEventArgs e)
         {
-            // Step and temp1 record progress and go into the error log if anything throws.
+            // Step and details record progress and go into the error log if anything throws.
             int Step = 0;
             using (new PacketParser.Entities.JaegerMonitor())
             {
-                string temp1 = "";
+                string details = "";
                 try
                 {
                     Step = 1;
                     WebErrorLog.Instance.Trace("PacketInstance_OnResponse:" + e.ToString());
                     Step = 2;
-                    PacketDeliveryManager temp;
-                    _dic.TryGetValue(e.PacketReferenceId.ToString() + e.Part.ToString(), out temp);
+                    PacketDeliveryManager manager;
+                    _dic.TryGetValue(e.PacketReferenceId.ToString() + e.Part.ToString(), out manager);
 
                     Step = 3;
-                    if (temp != null)
+                    if (manager != null)
                     {
                         Step = 40;
-                        temp1 += "//e.UniqueKey():" + e.UniqueKey() + "//";
+                        details += "//e.UniqueKey():" + e.UniqueKey() + "//";
                         Step = 41;
-                        if (temp.dicPacketsUniqueKey.ContainsKey(e.UniqueKey()))
+                        if (manager.dicPacketsUniqueKey.ContainsKey(e.UniqueKey()))
                         {
                             Step = 42;
-                            temp1 += "//ConnectionUniqueId:" + e.ConnectionUniqueId + "//";
+                            details += "//ConnectionUniqueId:" + e.ConnectionUniqueId + "//";
 
                             Step = 43;
-                            temp1 += "//temp.guids:[" + String.Join(",", temp.Guids) + "]//";
+                            details += "//temp.guids:[" + String.Join(",", manager.Guids) + "]//";
                             Step = 44;
                             Step = 50;
                             // The connection id is stored before completing, so the resumed waiter
                             // finds it in Guids.
-                            temp.Guids.Add(e.ConnectionUniqueId);
+                            manager.Guids.Add(e.ConnectionUniqueId);
                             Step = 6;
-                            temp.dicPacketsUniqueKey[e.UniqueKey()].TrySetResult(true);
+                            manager.dicPacketsUniqueKey[e.UniqueKey()].TrySetResult(true);
                             Step = 7;
 
 
@@ -161,7 +161,7 @@ namespace PacketParser
                 }
                 catch (Exception ex)
                 {
-                    WebErrorLog.ErrorLogInstance.StartLog(ex, "Line:" + Step + "*" + temp1 + "*");
+                    WebErrorLog.ErrorLogInstance.StartLog(ex, "Line:" + Step + "*" + details + "*");
                 }
             }
         }
