@@ -118,7 +118,7 @@ namespace PacketParser.Print
                             }
                             if (ReplacementString.Length > cls.Len)
                             {
-                                ReplacementString = ReplacementString.Substring(0, (int)cls.Len);
+                                ReplacementString = ReplacementString.Substring(0, cls.Len);
                             }
                             if (ReplacementString.Length < cls.Len)
                             {
