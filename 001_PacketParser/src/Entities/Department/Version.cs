@@ -8,8 +8,6 @@ namespace PacketParser.Entities.Department
 {
 	public class Version
     {
-		private string _PublishDateSH = "";
-
 		public string Code { get; set; } = "";
 
 		public DateTime PublishDateM { get; set; } = DateTime.Now;
@@ -19,7 +17,6 @@ namespace PacketParser.Entities.Department
             get { return Calendar.MiladiToShamsi(PublishDateM); }
 			set
             {
-				_PublishDateSH = Calendar.MiladiToShamsi(PublishDateM);
             }
         }
 
