@@ -145,7 +145,6 @@ namespace PacketParser.TransferLayer
                     return;
                 }
 
-                var gg = e.SaveResponses.FirstOrDefault()?.Guid.ToString();
                 var d = _guids.FirstOrDefault(w => w == e.SaveResponses.FirstOrDefault()?.Guid);
 
                 var lst = e.SaveResponses.Where(w => w.SaveResultStatus && _guids.Any(a => a == w.Guid)).Select(s => s.Guid).ToList();
