@@ -73,11 +73,6 @@ namespace PacketParser.TransferLayer
                     return ret.AddErrorTokenIsCancelled();
                 }
 
-                if (token.IsCancellationRequested)
-                {
-                    return ret.AddErrorTokenIsCancelled();
-                }
-
                 var result = await Task.WhenAny(TaskCompletion.Task, Task.Delay(TimeOut, token));
 
                 if (token.IsCancellationRequested)
