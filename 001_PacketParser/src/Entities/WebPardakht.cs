@@ -454,7 +454,7 @@ namespace PacketParser.Entities
                 }
                 catch (Exception ex)
                 {
-                    var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    WebErrorLog.ErrorLogInstance.StartLog(ex);
                     throw;
                 }
             }
@@ -480,7 +480,7 @@ namespace PacketParser.Entities
                 }
                 catch (Exception ex)
                 {
-                    var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    WebErrorLog.ErrorLogInstance.StartLog(ex);
                     throw;
                 }
             }
@@ -494,7 +494,7 @@ namespace PacketParser.Entities
                     SaveResponse respList = new SaveResponse() { ReferencedId = HostID, Guid = guid, Date = Date, Shortmessage = Shortmessage, Message = message, SaveResultStatus = SaveResultStatus };
                     return GenerateSaveResponse(new SaveResponse[] { respList });
                 }
-                catch (Exception ex) { var er = WebErrorLog.ErrorLogInstance.StartLog(ex); throw; }
+                catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); throw; }
             }
         }
         /// <summary>
@@ -514,7 +514,7 @@ namespace PacketParser.Entities
                 }
                 catch (Exception ex)
                 {
-                    var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    WebErrorLog.ErrorLogInstance.StartLog(ex);
                     throw;
                 }
             }
@@ -537,7 +537,7 @@ namespace PacketParser.Entities
                 }
                 catch (Exception ex)
                 {
-                    var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    WebErrorLog.ErrorLogInstance.StartLog(ex);
                     throw;
                 }
             }
@@ -559,7 +559,7 @@ namespace PacketParser.Entities
                 }
                 catch (Exception ex)
                 {
-                    var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    WebErrorLog.ErrorLogInstance.StartLog(ex);
                     throw;
                 }
             }
@@ -577,7 +577,7 @@ namespace PacketParser.Entities
             }
             catch (Exception ex)
             {
-                var er = WebErrorLog.Instance.StartLog(ex);
+                WebErrorLog.Instance.StartLog(ex);
                 return $"Error({action})";
             }
         }
@@ -590,7 +590,7 @@ namespace PacketParser.Entities
             }
             catch (Exception ex)
             {
-                var er = WebErrorLog.Instance.StartLog(ex);
+                WebErrorLog.Instance.StartLog(ex);
                 return $"Error({action})";
             }
         }
@@ -635,7 +635,7 @@ namespace PacketParser.Entities
                 }
             }
             catch (OperationCanceledException) { throw; }
-            catch (Exception ex) { var er = WebErrorLog.ErrorLogInstance.StartLog(ex); return; }
+            catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); return; }
             finally { if (monitor != null) monitor.Dispose(); }
         }
         #endregion مخصوص طرف کلاینت
@@ -673,7 +673,7 @@ namespace PacketParser.Entities
                 }
                 catch (Exception ex)
                 {
-                    var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    WebErrorLog.ErrorLogInstance.StartLog(ex);
                     retVal.AddReturnedValue(ex);
                 }
 
@@ -716,7 +716,7 @@ namespace PacketParser.Entities
                 }
                 catch (Exception ex)
                 {
-                    var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                    WebErrorLog.ErrorLogInstance.StartLog(ex);
                     throw;
                 }
             }
@@ -757,7 +757,7 @@ namespace PacketParser.Entities
             }
             catch (Exception ex)
             {
-                var er = WebErrorLog.ErrorLogInstance.StartLog(ex);
+                WebErrorLog.ErrorLogInstance.StartLog(ex);
             }
         }
         #endregion Out Of Context Object Use
