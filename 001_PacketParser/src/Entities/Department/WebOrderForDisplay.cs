@@ -39,7 +39,6 @@ namespace PacketParser.Entities.Department
 
         public void FillDisplayProperty(CancellationToken token)
         {
-            ReturnedSaveFuncInfoWithValue<WebOrderForDisplay> ret = new ReturnedSaveFuncInfoWithValue<WebOrderForDisplay>();
             try
             {
                 if (string.IsNullOrEmpty(DepUserNmae) || string.IsNullOrEmpty(DepPass)) { return; }
