@@ -31,8 +31,7 @@ namespace PacketParser.Entities
                 dir= Path.Combine(dir,Guid.NewGuid().ToString()+".txt");
                 File.WriteAllText(dir,ex.Message + "\r\n" + "__________________" + "\r\n" + ex.StackTrace.ToString());
                 return;
-            }catch(Exception ek){
-                var sss=ek.Message;
+            }catch(Exception){
             }
         }
     }
