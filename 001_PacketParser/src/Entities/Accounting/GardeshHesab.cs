@@ -18,8 +18,6 @@ namespace PacketParser.Entities.Accounting
         private CancellationTokenSource _prdInfoToken;
         public event PropertyChangedEventHandler PropertyChanged;
         private DateTime _Date = DateTime.Now;
-        private int _sanadNo;
-        private int _sanadSt;
         private readonly decimal _remFromLastRecord;
         private string _sanadPrintDesc = "";
         private CancellationTokenSource _loadSanadPrintToken;
