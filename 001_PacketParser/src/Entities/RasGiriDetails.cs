@@ -22,7 +22,6 @@ namespace PacketParser.Entities
         }
         public Guid TafsilGuid { get; set; }
         public decimal Price { get; set; }
-        private decimal Enheraf { get; set; }
         public Guid Guid { get; set; }
         public DateTime Modified { get; set; }
 
