@@ -492,7 +492,6 @@ namespace PacketParser.Entities
 
         #region Data Receiver Methods
 
-        private static int counter = 0;
         private static int ServerRequests = 0;
         public async Task DataReceived(Packet pack, string connectionUniqueId, ConnectionData connection)
         {
