@@ -116,13 +116,6 @@ namespace PacketParser.Settings.Accounting.AccCoding
 
 
 
-        private Guid debit_MoeinGuid_Keraye = Guid.Empty;
-        private Guid debit_TafsilGuid_Keraye = Guid.Empty;
-
-
-
-
-
         /// <summary>
         /// کد حسابداری موین کالا بدهکار مالیات حساب برگشت از فروش
         /// </summary>

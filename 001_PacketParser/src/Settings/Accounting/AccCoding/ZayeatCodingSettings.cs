@@ -30,6 +30,5 @@ namespace PacketParser.Settings.Accounting.AccCoding
         }
 
         private Guid credit_MoeinGuid_Product = Guid.Empty;
-        private Guid credit_TafsilGuid_Product = Guid.Empty;
     }
 }
