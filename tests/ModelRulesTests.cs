@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using PacketParser;
 using PacketParser.Access;
 using PacketParser.Attendance.Access;
@@ -59,6 +60,18 @@ namespace Tests
         }
 
         [Fact]
+        public void LabelsAndCodesNameTheirOwnValue()
+        {
+            string Label(string property) => typeof(CustomerAccess).GetProperty(property).GetCustomAttribute<PersianNameAttribute.PersianName>().Text;
+            Assert.Contains("اکسل", Label(nameof(CustomerAccess.Customer_Excel)));
+            Assert.Contains("آخرین فروش", Label(nameof(CustomerAccess.Customer_Last_Report)));
+            Assert.Contains("سن بدهی", Label(nameof(CustomerAccess.Customer_Bedehi_Generation)));
+            Assert.Equal("مانده سعودی", CustomerSort.BalanceAsc.GetDisplay());
+            Assert.NotEqual(SanadMode.Manual, SanadMode.Mixed);
+            Assert.NotEqual(KarinCommands.ClearAddressOnMemory, KarinCommands.FindFirstBlankMemory);
+        }
+
+        [Fact]
         public void ScaleAndPosBarcodesAreSplitByTheirPatterns()
         {
             var barcode = new BarcodeSeprator("HHFFFFFDDDDDC", "2112345001507", 0.001m, 1, "21");
@@ -92,6 +105,7 @@ namespace Tests
             Assert.Equal(new System.DateTime(2024, 3, 20), PacketParser.Calendar.ShamsiToMiladi("1403/01/01").Date);
             Assert.Equal(30, PacketParser.Calendar.EndDayOfMonth(1403, 12));
             Assert.Equal(29, PacketParser.Calendar.EndDayOfMonth(1402, 12));
+            Assert.Equal(28, new PacketParser.Assistance.MultiLingual.EnglishCalendar("").EndDayOfMonthInt(2, 2023));
 
             var hijri = new PacketParser.Assistance.MultiLingual.ArbicCalendar("");
             Assert.Equal("1446/01/10", hijri.AddMonth("1445/12/10", 1));

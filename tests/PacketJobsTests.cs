@@ -4,6 +4,7 @@ using PacketParser.Assistance;
 using PacketParser.BusinessLayer;
 using PacketParser.Entities;
 using PacketParser.EventArgs;
+using PacketParser.TransferLayer.Waiters;
 using PacketParser.TransferLayer.Waiters.Accounting.Hesab;
 using PacketParser.TransferLayer.Waiters.Accounting.Product;
 using PacketParserExample;
@@ -75,6 +76,39 @@ namespace Tests
             foreach (var packet in WebDelivery.GenerateReadRequest(new[] { new DeliveryReadModel { Guid = guid, Entity = EntityPart.Product } }))
                 await b.ReceiveAsync(packet.ToBytes());
             Assert.Equal(new[] { guid }, read);
+        }
+
+        [Fact]
+        public async Task ReadRequestsHandOnTheirModifiedDate()
+        {
+            var (_, b) = Pair();
+            var modified = new DateTime(2024, 5, 6, 7, 8, 9);
+            var read = new List<DateTime>();
+            b.Context.WebAghsatShakhsi.OnReadRequest += (s, e) => { read.Add(e.Modified); return Task.CompletedTask; };
+            b.Context.WebPrdGroup.OnReadRequest += (s, e) => { read.Add(e.Modified); return Task.CompletedTask; };
+            b.Context.WebAghsatAshkhas.OnReadRequest += (s, e) => { read.Add(e.Modified); return Task.CompletedTask; };
+            b.Context.WebTafsilGroup.OnReadRequest += (s, e) => { read.Add(e.Modified); return Task.CompletedTask; };
+            foreach (var packet in new[] { WebAghsatShakhsi.GenerateReadRequest(0, modified), WebPrdGroup.GenerateReadRequest(modified), WebAghsatAshkhas.GenerateReadRequest(0, modified), WebTafsilGroup.GenerateReadRequest(0, modified) })
+                await b.ReceiveAsync(packet.ToBytes());
+            var level = new WebTafsilLevel();
+            level.OnReadRequest += (s, e) => { read.Add(e.Modified); return Task.CompletedTask; };
+            await level.DataReceived(WebTafsilLevel.GenerateReadRequest(0, modified), Side.ConnectionId, b.Connection);
+            Assert.Equal(Enumerable.Repeat(modified, 5), read);
+        }
+
+        [Fact]
+        public async Task CustomerAddressAndSettingSaveResponsesComeBackWithTheirOutcome()
+        {
+            var (a, _) = Pair();
+            var saved = new List<bool>();
+            a.Context.WebCustomerAddress.OnSaveResponse += (s, e) => { saved.Add(e.Success); return Task.CompletedTask; };
+            await a.ReceiveAsync(WebCustomerAddress.GenerateSaveResponse(true).ToBytes());
+            Assert.Equal(new[] { true }, saved);
+
+            using var waiter = new SettingWaiter(a.Context.Guid, "MaxDiscount");
+            foreach (var packet in WebApplicationSetting.GenerateSaveResponse(new[] { new SaveResponse(0, Guid.NewGuid(), DateTime.Now, false, "refused") }))
+                await a.ReceiveAsync(packet.ToBytes());
+            Assert.True((await waiter.WaitForSaveResponse(3000)).HasError);
         }
 
         [Fact]

@@ -82,6 +82,15 @@ namespace Tests
         }
 
         [Fact]
+        public async Task AnIssueReportIsSavedAndAnUnreachableServerIsReported()
+        {
+            var issue = new WebIssueReporting { GUID = Guid.NewGuid(), Title = "Receipt printer", Source = ENSource.Accounting };
+            var saved = await WebIssueReporting.SaveAsync(issue, HttpHelpers.ApiUrl + "issuereporting/save");
+            Assert.False(saved.HasError, saved.ErrorMessage);
+            Assert.True((await WebIssueReporting.SaveAsync(issue, "http://127.0.0.1:1/issuereporting/save")).HasError);
+        }
+
+        [Fact]
         public async Task ABugReportAndAPageOfFilesAreReadWhole()
         {
             var user = DepUser();

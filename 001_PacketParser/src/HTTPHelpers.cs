@@ -20,8 +20,8 @@ namespace PacketParser
     public static class HttpHelpers
     {
         public static string ApiUrl { get; set; } = "http://www.api.example/";
-        public const string AdminUser = "ADMIN_USER_PLACEHOLDER";
-        public const string AdminPass = "ADMIN_PASSWORD_PLACEHOLDER";
+        public static string AdminUser { get; set; } = "ADMIN_USER_PLACEHOLDER";
+        public static string AdminPass { get; set; } = "ADMIN_PASSWORD_PLACEHOLDER";
 
 
         public static void SerializeJsonIntoStream(object value, Stream stream)

@@ -45,11 +45,11 @@ namespace PacketParser.Access
         public bool Customer_BBuy_Report { get; set; } = true;
         [DefaultValue(true), PersianName("گزارشات تجمیعی سود فروش اشخاص")]
         public bool Customer_Sood_Report { get; set; } = true;
-        [DefaultValue(true), PersianName("ارسال و دریافت داده ها از طریق فایل اکسل")]
-        public bool Customer_Last_Report { get; set; } = true;
         [DefaultValue(true), PersianName("گزارش آخرین فروش مشتریان")]
-        public bool Customer_Bedehi_Generation { get; set; } = true;
+        public bool Customer_Last_Report { get; set; } = true;
         [DefaultValue(true), PersianName("گزارش سن بدهی (پته بدهکاران)")]
+        public bool Customer_Bedehi_Generation { get; set; } = true;
+        [DefaultValue(true), PersianName("ارسال و دریافت داده ها از طریق فایل اکسل")]
         public bool Customer_Excel { get; set; } = true;
         [PersianName("لیست مسیر اشخاص")]
         public bool Customer_Road { get; set; } = true;

@@ -12,8 +12,8 @@ public enum CustomerSort
     CodeAsc=2,
     [PersianName("کد نزولی")]
     CodeDesc=3,
-    [PersianName("مانده نزولی")]
-    BalanceAsc=4,
     [PersianName("مانده سعودی")]
+    BalanceAsc=4,
+    [PersianName("مانده نزولی")]
     BalanceDesc =5
 }

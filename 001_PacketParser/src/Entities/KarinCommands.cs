@@ -60,7 +60,7 @@ namespace PacketParser.Entities
         [PersianName("Clear One Addressed Memory Record")]
         ClearAddressOnMemory = 10,
         [PersianName("Find the first blank memory and send its address. Otherwise send 0 means that no blank is found.")]
-        FindFirstBlankMemory = 10,
+        FindFirstBlankMemory = 11,
         [PersianName("Write Real Time Clock (RTC) Time & Date")]
         WriteTimeOnScale = 99
     }

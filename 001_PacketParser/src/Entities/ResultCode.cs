@@ -60,7 +60,7 @@ namespace PacketParser.Entities
         [PersianName("عادی")]
         Manual,
         [PersianName("مرکب")]
-        Mixed = 2
+        Mixed = 3
     }
     public enum SanadSt : short
     {

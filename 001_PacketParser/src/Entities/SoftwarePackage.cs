@@ -171,15 +171,16 @@ namespace PacketParser.Entities
                 throw;
             }
         }
-        public static async Task SaveAsync(SoftwarePackage item)
+        public static async Task<ReturnedSaveFuncInfo> SaveAsync(SoftwarePackage item)
         {
             try
             {
-                var x2 = await HttpHelpers.PostToApi<SoftwarePackage>(item, $"{BaseUrl}save");
+                return await HttpHelpers.PostToApi<SoftwarePackage>(item, $"{BaseUrl}save");
             }
             catch (Exception e)
             {
                 Log.Error(e, "");
+                return new ReturnedSaveFuncInfo().AddReturnedValue(e);
             }
         }
         #endregion

@@ -249,7 +249,9 @@ namespace PacketParser.Entities
                     #region Read
                     case AghsatAshkhasActions.ReadRequest:
                         if (OnReadRequest == null) return;
-                        var args = new AghsatAshkhasReadEventArgs { ConnectionUniqueId = connectionUniqueId, Connection = connection };
+                        var args = pack.Args[1].FromJson<AghsatAshkhasReadEventArgs>();
+                        args.ConnectionUniqueId = connectionUniqueId;
+                        args.Connection = connection;
                         await Utilities.RaiseEvent(OnReadRequest, this, args, connection.cancellationToken);
                         break;
                     case AghsatAshkhasActions.ReadResponse:

@@ -107,11 +107,9 @@ namespace PacketParser.Entities
                     case AghsatShakhsiActions.ReadRequest:
                         {
                             if (OnReadRequest == null) return;
-                            AghsatShakhsiReadEventArgs args = new()
-                            {
-                                ConnectionUniqueId = connectionUniqueId,
-                                Connection = connection
-                            };
+                            AghsatShakhsiReadEventArgs args = pack.Args[1].FromJson<AghsatShakhsiReadEventArgs>();
+                            args.ConnectionUniqueId = connectionUniqueId;
+                            args.Connection = connection;
                             await Utilities.RaiseEvent(OnReadRequest, this, args, connection.cancellationToken);
                             break;
                         }

@@ -60,11 +60,11 @@ namespace PacketParser.Entities
                 {
                     var actions = new[]
                     {
-                    ((short)CusAddressAction.SaveRequest).ToString(),
+                    ((short)CusAddressAction.SaveResponse).ToString(),
                     new CustomerAddressSaveResponseEventArgs { Success = success }.ToString(),
                     };
                     //*****************
-                    return new Packet(PacketType.CustomerAddress, (short)CusAddressAction.SaveRequest, args: actions);
+                    return new Packet(PacketType.CustomerAddress, (short)CusAddressAction.SaveResponse, args: actions);
                 }
                 catch (Exception ex)
                 {

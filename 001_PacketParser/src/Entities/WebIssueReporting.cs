@@ -38,26 +38,28 @@ namespace PacketParser.Entities
             }
             return null;
         }
-        public static async Task DeleteAsync(Guid guid, string url = "http://api.example/issuereporting/delete", CancellationToken token = default, int timeOut = 1500)
+        public static async Task<ReturnedSaveFuncInfo> DeleteAsync(Guid guid, string url = "http://api.example/issuereporting/delete", CancellationToken token = default, int timeOut = 1500)
         {
             try
             {
-                await PacketParser.HttpHelpers.PostToApi<Guid>(guid, url);
+                return await PacketParser.HttpHelpers.PostToApi<Guid>(guid, url);
             }
             catch (Exception ex)
             {
                 Log.Error(ex, "");
+                return new ReturnedSaveFuncInfo().AddReturnedValue(ex);
             }
         }
-        public static async Task SaveAsync(WebIssueReporting item, string url = "http://api.example/issuereporting/save", CancellationToken token = default, int timeOutMilliSeconds = 15000)
+        public static async Task<ReturnedSaveFuncInfo> SaveAsync(WebIssueReporting item, string url = "http://api.example/issuereporting/save", CancellationToken token = default, int timeOutMilliSeconds = 15000)
         {
             try
             {
-                await PacketParser.HttpHelpers.PostToApi<WebIssueReporting>(item, url);
+                return await PacketParser.HttpHelpers.PostToApi<WebIssueReporting>(item, url);
             }
             catch (Exception ex)
             {
                 Log.Error(ex, "");
+                return new ReturnedSaveFuncInfo().AddReturnedValue(ex);
             }
         }
 

@@ -221,7 +221,9 @@ namespace PacketParser.Entities
                         case PrdGroupActions.ReadRequest:
                             {
                                 line = 30;
-                                var args = new PrdGroupReadEventArgs() { ConnectionUniqueId = connectionUniqueId, Connection = connection };
+                                var args = pack.Args[1].FromJson<PrdGroupReadEventArgs>();
+                                args.ConnectionUniqueId = connectionUniqueId;
+                                args.Connection = connection;
                                 try { await Utilities.RaiseEvent(OnReadRequest, this, args, connection.cancellationToken); } catch (OperationCanceledException) { throw; } catch (Exception ex) { WebErrorLog.ErrorLogInstance.StartLog(ex); }
                                 break;
                             }

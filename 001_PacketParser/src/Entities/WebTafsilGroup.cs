@@ -213,8 +213,9 @@ namespace PacketParser.Entities {
                     case TafsilLevelActions.ReadRequest:
                         if (OnReadRequest != null)
                         {
-                            TafsilLevelReadEventArgs? eventArgs =
-                                new TafsilLevelReadEventArgs() {ConnectionUniqueId = connectionUniqueId, Connection = connection};
+                            TafsilLevelReadEventArgs? eventArgs = pack.Args[1].FromJson<TafsilLevelReadEventArgs>();
+                            eventArgs.ConnectionUniqueId = connectionUniqueId;
+                            eventArgs.Connection = connection;
                             await OnReadRequest.RaiseEvent(this, eventArgs, connection.cancellationToken);
                         }
 

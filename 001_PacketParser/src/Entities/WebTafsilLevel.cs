@@ -180,7 +180,9 @@ namespace PacketParser.Entities
                         case TafsilLevelActions.ReadRequest:
                             if (OnReadRequest != null)
                             {
-                                TafsilLevelReadEventArgs x = new TafsilLevelReadEventArgs() { ConnectionUniqueId = connectionUniqueId, Connection = connection };
+                                TafsilLevelReadEventArgs x = pack.Args[1].FromJson<TafsilLevelReadEventArgs>();
+                                x.ConnectionUniqueId = connectionUniqueId;
+                                x.Connection = connection;
                                 await Utilities.RaiseEvent(OnReadRequest, this, x, connection.cancellationToken);
                             }
                             break;

@@ -69,18 +69,20 @@ namespace FormCustom.ExtendedControls
                 // Without an image, a blank 24-bit bitmap of the oval's size backs the brush.
                 if (Image != null)
                 {
-                    tBitmap = new Bitmap(Image);
-                    tBitmap = new Bitmap(tBitmap, new Size(Width - 3, Height - 3));
+                    using (var imageCopy = new Bitmap(Image))
+                        tBitmap = new Bitmap(imageCopy, new Size(Width - 3, Height - 3));
                 }
                 else
                     tBitmap = new Bitmap(Width - 3, Height - 3, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
                 tBrush = new TextureBrush(tBitmap);
-                using (Graphics g = Graphics.FromImage(tBitmap))
+                using (var brushBitmap = tBitmap)
+                using (Graphics g = Graphics.FromImage(brushBitmap))
                 {
                     g.FillRectangle(Brushes.White, 0, 0, Width - 3, Height - 3);
                     tBitmap = new Bitmap(Width - 3, Height - 3, g);
                 }
+                tBitmap.Dispose();
             }
             catch
             {
@@ -89,11 +91,13 @@ namespace FormCustom.ExtendedControls
 
 
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            GraphicsPath tGraphicPath = new GraphicsPath();
-
-            // The 3-pixel reduction keeps the ellipse edge inside the control bounds.
-            tGraphicPath.AddEllipse(0, 0, Width - 3, Height - 3);
-            e.Graphics.FillPath(tBrush, tGraphicPath);
+            using (tBrush)
+            using (GraphicsPath tGraphicPath = new GraphicsPath())
+            {
+                // The 3-pixel reduction keeps the ellipse edge inside the control bounds.
+                tGraphicPath.AddEllipse(0, 0, Width - 3, Height - 3);
+                e.Graphics.FillPath(tBrush, tGraphicPath);
+            }
         }
 
         private string CreateText(string colorBaseText)

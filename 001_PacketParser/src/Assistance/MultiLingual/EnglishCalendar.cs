@@ -165,8 +165,10 @@ public class EnglishCalendar : BaseCalendar, ICalendar
                         return 31;
                     else if (CheckDate(civilyear + "/" + civilMonth + "/30"))
                         return 30;
-                    else
+                    else if (CheckDate(civilyear + "/" + civilMonth + "/29"))
                         return 29;
+                    else
+                        return 28;
                 }
                 catch (Exception exc)
                 {

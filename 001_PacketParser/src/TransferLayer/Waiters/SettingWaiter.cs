@@ -2,6 +2,7 @@ using PacketParser.BusinessLayer;
 using PacketParser.Entities;
 using PacketParser.EventArgs;
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace PacketParser.TransferLayer.Waiters
@@ -23,7 +24,7 @@ namespace PacketParser.TransferLayer.Waiters
         {
             try
             {
-                _taskCompletionSource.TrySetResult(true);
+                _taskCompletionSource.TrySetResult(e.SaveResponses.All(p => p.SaveResultStatus));
             }
             catch (Exception ex)
             {

@@ -17,9 +17,9 @@ namespace PacketParser.Entities
         CodeAsc = 2,
         [PersianNameAttribute.PersianName("کد نزولی")]
         CodeDesc = 3,
-        [PersianNameAttribute.PersianName("مانده نزولی")]
-        BalanceAsc = 4,
         [PersianNameAttribute.PersianName("مانده سعودی")]
+        BalanceAsc = 4,
+        [PersianNameAttribute.PersianName("مانده نزولی")]
         BalanceDesc = 5
     }
 }
