@@ -65,7 +65,12 @@ namespace Tests
                     t.SendReply("AdminLog", trans);
                     return Task.FromResult(new ReturnedSaveFuncInfo());
                 },
-                null,
+                (type, id, sn, trans, time, user, door, alarm, t) =>
+                {
+                    log.Add($"alarm {trans} {time:HH:mm:ss} {user} {door} {alarm}");
+                    t.SendReply("Alarm", trans);
+                    return Task.FromResult(new ReturnedSaveFuncInfo());
+                },
                 (type, id, sn, trans, time, t) =>
                 {
                     log.Add($"alive {sn} {trans}");
@@ -82,12 +87,16 @@ namespace Tests
             var stream = device.GetStream();
             const string time = "<Year>2024</Year><Month>3</Month><Day>9</Day><Hour>8</Hour><Minute>5</Minute><Second>7</Second>";
             await Send(stream, Head + "<TransID>11</TransID><Event>TimeLog</Event>" + time + "<UserID>42</UserID><DoorID>1</DoorID><AttendStat>In</AttendStat><VerifMode>FP</VerifMode><JobCode>5</JobCode><APStat>0</APStat></Message>");
-            await ReadUntil(stream, "<TransID>11</TransID>");
+            var replies = await ReadUntil(stream, "<TransID>11</TransID>");
             await Send(stream, Head + "<TransID>12</TransID><Event>AdminLog</Event>" + time + "<AdminID>1</AdminID><UserID>42</UserID><Action>Enroll</Action><Stat>0</Stat></Message>");
-            await ReadUntil(stream, "<TransID>12</TransID>");
-            await Send(stream, Head + "<TransID>13</TransID><Event>KeepAlive</Event></Message>");
-            await ReadUntil(stream, "<Request>KeepAlive</Request><TransID>13</TransID>");
-            Assert.Equal(new[] { "time ebio 3 SN9 11 2024-03-09 08:05:07 42 1 In FP 5 0", "admin 12 08:05:07 1 42 Enroll 0", "alive SN9 13" }, log);
+            replies += await ReadUntil(stream, "<TransID>12</TransID>");
+            await Send(stream, Head + "<TransID>13</TransID><Event>Alarm</Event>" + time + "<UserID>42</UserID><DoorID>1</DoorID><Type>Tamper</Type></Message>");
+            replies += await ReadUntil(stream, "<TransID>13</TransID>");
+            // two messages in one read, each ended by its zero
+            await Send(stream, Head + "<TransID>14</TransID><Event>KeepAlive</Event></Message>\0" + Head + "<TransID>15</TransID><Event>KeepAlive</Event></Message>");
+            replies += await ReadUntil(stream, "<Request>KeepAlive</Request><TransID>15</TransID>");
+            Assert.Equal(new[] { "time ebio 3 SN9 11 2024-03-09 08:05:07 42 1 In FP 5 0", "admin 12 08:05:07 1 42 Enroll 0", "alarm 13 08:05:07 42 1 Tamper", "alive SN9 14", "alive SN9 15" }, log);
+            Assert.Equal(5, replies.Split(new[] { "<Message>" }, StringSplitOptions.None).Length - 1); // one reply a message
             terminal.Dispose();
         }
 
@@ -190,7 +199,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CallerIdEventsCarryTheirDeviceLineAndDuration()
+        public async Task CallerIdEventsCarryTheirDeviceLineAndDuration()
         {
             RegexInfo.Path = Path.GetTempPath();
             var events = new List<string>();
@@ -216,6 +225,16 @@ namespace Tests
 
             var start = new DateTime(2024, 3, 9, 10, 0, 0);
             Assert.Equal(70, new DialedEventArgumen(Guid.Empty, 1, 2, "02112345678", start, start.AddSeconds(70)).Duration);
+
+            // the line hangs up after three digits, before the pause ends: the number is still reported
+            var side = new Side();
+            var reported = new TaskCompletionSource<string>();
+            side.Context.WebModem.DialedEvent += (s, e) => { reported.TrySetResult($"{e.ConnectionData.Single().DeviceNumber} {e.ConnectionData.Single().Number}"); return Task.CompletedTask; };
+            for (short digit = 1; digit <= 3; digit++)
+                NumberDialed.CallerIdInstance.Dialed(Guid.NewGuid(), "SN7", 5, 1, digit, Side.ConnectionId, side.Connection, true, start.AddSeconds(digit));
+            NumberDialed.CallerIdInstance.EndDialed(this, 5, 1, "SN7", Guid.NewGuid());
+            Assert.Same(reported.Task, await Task.WhenAny(reported.Task, Task.Delay(5000)));
+            Assert.Equal("5 123", await reported.Task);
         }
 
         [Fact]

@@ -176,6 +176,10 @@ namespace Tests
                     var searched = view.PreColumnSumText + 1156.0.ToString("0.00");
                     Assert.True(PumpUntil(() => grid.ColumnSumBox.Text == searched), grid.ColumnSumBox.Text);
                     view.Dispose();
+
+                    // the Show flags also take effect when set after the grid is made, as the designer sets them
+                    grid.ShowSearchBox = grid.ShowRowsCountBox = false;
+                    Assert.False(grid.HeaderPanel.Visible || grid.RowsCountBox.Visible);
                 }
             });
         }
@@ -210,6 +214,9 @@ namespace Tests
                     grid.SearchBox.Text = "zz";
                     Assert.True(PumpUntil(() => grid.Rows.Count == 0 && grid.RowsCountBox.Text == view.PreRowsCountText + "0"), grid.RowsCountBox.Text);
                     ScrollSideways(grid);
+                    // the words come from the normalised text: a stray mark is dropped
+                    grid.SearchBox.Text = "11 2!";
+                    Assert.True(PumpUntil(() => grid.RowsCountBox.Text == view.PreRowsCountText + "1"), grid.RowsCountBox.Text);
                     grid.SearchBox.Text = "";
                     Assert.True(PumpUntil(() => grid.RowsCountBox.Text == view.PreRowsCountText + "120"), grid.RowsCountBox.Text);
                     Assert.Equal(50, grid.Rows.Count);
@@ -253,6 +260,8 @@ namespace Tests
                     lazy.Search("zz", CancellationToken.None).GetAwaiter().GetResult();
                     Assert.Empty(bindingSource);
                     ScrollSideways(grid);
+                    lazy.Search("11 2!", CancellationToken.None).GetAwaiter().GetResult();
+                    Assert.Equal(new[] { "Item 112" }, bindingSource.Cast<Item>().Select(p => p.Name));
 
                     // a row past the first page was selected before a search: scrolling its result still pages
                     lazy.Search("", CancellationToken.None).GetAwaiter().GetResult();
@@ -300,6 +309,42 @@ namespace Tests
         }
 
         [Fact]
+        public void ExcelImportShowsEveryColumnAndMapsTheRightClickedHeader()
+        {
+            var master = new FormCustomExample.PeopleImport();
+            var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "people.xls");
+            OnUiThread(() =>
+            {
+                using (var form = new frmAddExcel(master))
+                {
+                    form.Show();
+                    Type(form, "txtPath", file);
+                    typeof(frmAddExcel).GetMethod("LoadSheets", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    ((ComboBox)form.Controls.Find("cmbSheets", true).Single()).SelectedIndex = 0;
+                    // the workbook was read and let go
+                    using (File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+                    var grid = (DataGridView)form.Controls.Find("DGrid", true).Single();
+                    Assert.Equal(new[] { "Row", "Name", "Phone", "City", "Amount" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                    Assert.Equal("Ali Rezaei", grid.Rows[0].Cells[1].Value);
+
+                    // a right-click off the columns maps nothing; one on the City header maps that column
+                    var rightClick = typeof(frmAddExcel).GetMethod("DGrid_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                    void MapAt(System.Drawing.Point point, string field)
+                    {
+                        rightClick.Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, point.X, point.Y, 0) });
+                        grid.ContextMenuStrip.Items[field].PerformClick();
+                    }
+                    MapAt(new System.Drawing.Point(grid.Width - 5, grid.Height - 5), "Name");
+                    Assert.Equal(0, master.Filds.Single(f => f.PropertyEnName == "Name").RowIndex);
+                    var header = grid.GetCellDisplayRectangle(3, -1, false);
+                    MapAt(new System.Drawing.Point(header.X + 5, header.Y + 5), "City");
+                    Assert.Equal(4, master.Filds.Single(f => f.PropertyEnName == "City").RowIndex);
+                    Assert.Equal("شهر", grid.Columns[3].HeaderText);
+                }
+            });
+        }
+
+        [Fact]
         public void ExcelImportScrollsInTheRowsOfALongSheetLikeTheFirstOnes()
         {
             var sheet = new System.Data.DataTable("Sheet1");
@@ -319,7 +364,21 @@ namespace Tests
                     Assert.Equal(50, grid.RowCount);
                     ScrollDown(grid, () => grid.RowCount == 60);
                     Assert.Equal(60, grid.RowCount);
-                    Assert.Equal(new object[] { "Name 60", "City 60" }, grid.Rows[59].Cells.Cast<DataGridViewCell>().Select(cell => cell.Value));
+                    Assert.Equal(new object[] { "60", "Name 60", "City 60" }, grid.Rows[59].Cells.Cast<DataGridViewCell>().Select(cell => cell.Value));
+                }
+            });
+        }
+
+        [Fact]
+        public void OvalPictureBoxWithoutAnImageIsAWhiteOval()
+        {
+            OnUiThread(() =>
+            {
+                using (var box = new OvalPictureBox { Size = new System.Drawing.Size(40, 40) })
+                using (var bitmap = new System.Drawing.Bitmap(40, 40))
+                {
+                    box.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 40, 40));
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), bitmap.GetPixel(18, 18).ToArgb());
                 }
             });
         }

@@ -174,8 +174,8 @@ namespace Tests
         {
             var name = "backup-" + Guid.NewGuid().ToString("N") + ".bak";
             var served = UpdaterTests.ServerFile(Path.Combine("backups", name), new byte[] { 7, 1, 2, 3, 4, 5 });
-            Data("api/FileInfo/list", new[] { new { Id = 7, Name = "Shop" } });
-            Data("Department/listAll", new[] { new { FileName = name, FileLen = 6, Crc = PacketParser.Utilities.FileCrc32(served), Url = server.BaseUrl + "files/backups/" + name, Modified = DateTime.Now } });
+            Data("Department/listAll", new[] { new { Id = 7, Name = "Shop" } });
+            Data("api/FileInfo/list", new[] { new { FileName = name, FileLen = 6, Crc = PacketParser.Utilities.FileCrc32(served), Url = server.BaseUrl + "files/backups/" + name, Modified = DateTime.Now } });
             var local = Path.Combine(Path.GetTempPath(), "backup-tests-" + Guid.NewGuid().ToString("N"));
             var downloaded = Path.Combine(local, "7", name);
             using (var stop = new CancellationTokenSource())

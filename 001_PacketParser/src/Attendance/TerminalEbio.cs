@@ -267,7 +267,6 @@ namespace PacketParser.Attendance
                 reply[strReply.Length] = 0; // remember to append the trailing zero!
                 line = 5;
                 // Send the reply
-                m_Stream.BeginWrite(reply, 0, reply.Length, OnSend, this);
                 line = 6;
                 m_Stream.Write(reply, 0, reply.Length); // This is very important!!
             }
@@ -442,6 +441,7 @@ namespace PacketParser.Attendance
 
                     case "Alarm":
                         line = 20;
+                        OnAlarmLog(doc, termType, termId, deviceSN, transId, this);
                         break;
 
                     case "KeepAlive":
@@ -502,8 +502,6 @@ namespace PacketParser.Attendance
                 // Eat away the trailing zero bytes
                 while (end < m_RxCount && data[end] == 0)
                     end++;
-                if (end != m_RxCount)
-                    end++; // Eat one more byte
                 consumed = end;
             }
             catch (Exception ex)

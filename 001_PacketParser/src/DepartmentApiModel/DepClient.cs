@@ -51,7 +51,7 @@ namespace PacketParser.DepartmentApiModel
                 head.Add("UserName", UserName);
                 head.Add("Password", Pass);
                 var res = await HttpHelpers.GetFromApi<List<WebDepartment>>(
-                                HttpHelpers.ApiUrl + "api/FileInfo/list", token, headers: head);
+                                HttpHelpers.ApiUrl + "Department/listAll", token, headers: head);
                 if (!ret.AddReturnedValue(res).HasError)
                 {
                     ret.value = res.value.Data;
@@ -81,7 +81,7 @@ namespace PacketParser.DepartmentApiModel
                         { "FilePart", ((short)part).ToString() },
                     };
                 var res = await HttpHelpers.GetFromApi<List<WebFileInfo>>(
-                                HostAddress + "Department/listAll", token, headers: head);
+                                HostAddress + "api/FileInfo/list", token, headers: head);
                 if (!ret.AddReturnedValue(res).HasError)
                 {
                     ret.value = res.value.Data;

@@ -37,8 +37,8 @@ namespace FormCustom.Excel
 
         /// <summary>
         /// The field at position n (starting from 1) is given the PropertyName of the field mapped
-        /// to column n, or otherwise HeaderList[n]; with headers [A,B,C] and nothing mapped, two
-        /// fields produce [B,C].
+        /// to column n, or otherwise HeaderList[n-1]; with headers [A,B,C] and nothing mapped, the
+        /// three fields produce [A,B,C].
         /// </summary>
         public List<string> Headers(int? colIndex = null)
         {
@@ -57,7 +57,7 @@ namespace FormCustom.Excel
                         else
                         {
                             if (string.IsNullOrEmpty(pr?.PropertyName))
-                                res.Add(HeaderList[index] ?? "");
+                                res.Add(HeaderList[index - 1] ?? "");
                             else
                                 res.Add(pr.PropertyName);
                         }

@@ -88,6 +88,7 @@ namespace FormCustom.Excel
             {
                 // Field mappings use 1-based column numbers so that a RowIndex of 0 can mean "not
                 // mapped"; for example, grid column 2 is stored as 3.
+                if (DGrid.CurrentCell == null) return;
                 var index = DGrid.CurrentCell.ColumnIndex + 1;
                 var mnu = (ToolStripMenuItem)sender;
                 mnu.Checked = !mnu.Checked;
@@ -165,8 +166,8 @@ namespace FormCustom.Excel
             try
             {
                 cmbSheets.Items.Clear();
-                var stream = File.Open(txtPath.Text, FileMode.Open, FileAccess.Read);
-                var reader = ExcelReaderFactory.CreateReader(stream);
+                using var stream = File.Open(txtPath.Text, FileMode.Open, FileAccess.Read);
+                using var reader = ExcelReaderFactory.CreateReader(stream);
                 // With UseHeaderRow, the first sheet row supplies the column names and is not read
                 // as data.
                 var dataset = reader.AsDataSet(new ExcelDataSetConfiguration
@@ -218,17 +219,15 @@ namespace FormCustom.Excel
                     {
                         if (row != null)
                         {
-                            // The counter is raised before use, and the last step is skipped, so
-                            // fields are numbered from 1 and read ItemArray[1..Count-1]; with 4
-                            // columns, fields 1, 2 and 3 get the values of columns 1, 2 and 3, and
-                            // column 0 is never read.
+                            // The counter is raised before use, so fields are numbered from 1 and
+                            // field n reads column n-1; with 4 columns, fields 1 to 4 get the
+                            // values of columns 0 to 3.
                             var i = 0;
                             var record = new ExcellRecord(dal, col);
                             foreach (var column in dt.Columns)
                             {
                                 i++;
-                                if (i >= dt.Columns.Count) continue;
-                                var value = row.ItemArray[i].ToString();
+                                var value = row.ItemArray[i - 1].ToString();
                                 record.Fields = record.Fields ?? new List<ExcellRecordField>();
                                 // Setting value on a field that is already mapped also passes the
                                 // value to the mapped property.
@@ -421,9 +420,10 @@ namespace FormCustom.Excel
                 if (e.Button == MouseButtons.Right)
                 {
                     // The right-clicked cell becomes the current cell before the context menu
-                    // opens, so Mnu_Click reads the column the user clicked.
+                    // opens, so Mnu_Click reads the column the user clicked; a column header stands
+                    // for its first cell, and off the columns no cell is current.
                     var hitTest = this.DGrid.HitTest(e.X, e.Y);
-                    this.DGrid.CurrentCell = this.DGrid.Rows[hitTest.RowIndex].Cells[hitTest.ColumnIndex];
+                    this.DGrid.CurrentCell = hitTest.ColumnIndex < 0 || this.DGrid.Rows.Count == 0 ? null : this.DGrid.Rows[Math.Max(hitTest.RowIndex, 0)].Cells[hitTest.ColumnIndex];
                 }
             }
             catch (Exception ex)

@@ -140,10 +140,10 @@ namespace FormCustom.ExtendedControls
             {
                 SearchedItems = Items.ToList();
                 bool isFirstWord = true;
-                // Each word filters the list once more. The first non-empty word uses
+                // Each word of the normalised text filters the list once more. The first word uses
                 // FirstExpresion; later words use OtherExpresion, or FirstExpresion again when
                 // OtherExpresion is null. SeachText holds the current word while its filter runs.
-                foreach (var word in seachText.SplitString(" /\\\r\n\t)(-_=+%$#@*|><,`~'\":.?؟،"))
+                foreach (var word in SeachText.SplitString(" /\\\r\n\t)(-_=+%$#@*|><,`~'\":.?؟،"))
                 {
                     SeachText = word;
                     if (token.IsCancellationRequested || IsDisposed) return;

@@ -66,14 +66,18 @@ namespace FormCustom.ExtendedControls
             try
             {
                 Bitmap tBitmap = null;
-                // Without an image, a blank 24-bit bitmap of the oval's size backs the brush.
+                // Without an image, a white 24-bit bitmap of the oval's size backs the brush.
                 if (Image != null)
                 {
                     using (var imageCopy = new Bitmap(Image))
                         tBitmap = new Bitmap(imageCopy, new Size(Width - 3, Height - 3));
                 }
                 else
+                {
                     tBitmap = new Bitmap(Width - 3, Height - 3, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                    using (Graphics g = Graphics.FromImage(tBitmap))
+                        g.FillRectangle(Brushes.White, 0, 0, Width - 3, Height - 3);
+                }
 
                 tBrush = new TextureBrush(tBitmap);
                 using (var brushBitmap = tBitmap)

@@ -146,11 +146,11 @@ namespace FormCustom.ExtendedGridView
                 // items.
                 SearchedItems = OrginItems.ToList();
                 var isFirstWord = true;
-                // The raw text, not the normalized one, is split into words. Each non-empty word
+                // The normalized text is split into words. Each non-empty word
                 // adds one Where: the first word uses FirstExpresion and every later word uses
                 // OtherExpresion, or FirstExpresion again if none is set. For "red car" that is
                 // Where(first) followed by Where(other).
-                var expresions = seachText.SplitString(" /\\\r\n\t)(-_=+%$#@*|><,`~'\":.?؟،");
+                var expresions = SeachText.SplitString(" /\\\r\n\t)(-_=+%$#@*|><,`~'\":.?؟،");
                 foreach (var item in expresions)
                 {
                     // After the loop SeachText holds the last word, which keeps it non-empty so

@@ -26,15 +26,16 @@ namespace FormCustom.ExtendedGridView
         public Panel HeaderPanel { get; set; } = new Panel();
         public Label RowsCountBox { get; set; } = new Label();
         public Label ColumnSumBox { get; set; } = new Label();
-        public bool ShowSearchBox { get; set; } = true;
-        public bool ShowRowsCountBox { get; set; } = true;
-        public bool ShowColumnSumBox { get; set; } = true;
+        public bool ShowSearchBox { get => showSearchBox; set => HeaderPanel.Visible = showSearchBox = value; }
+        public bool ShowRowsCountBox { get => showRowsCountBox; set => RowsCountBox.Visible = showRowsCountBox = value; }
+        public bool ShowColumnSumBox { get => showColumnSumBox; set => ColumnSumBox.Visible = showColumnSumBox = value; }
         public bool RowsCountBoxInheritFont { get; set; } = true;
         public bool ColumnSumBoxInheritFont { get; set; } = true;
         public bool SearchBoxInheritFont { get; set; } = true;
         public Bitmap SearchBoxIcon { get; set; } = Resources.search2;
         public HorizontalAlignment SeachBoxTextAligmnet { get; set; } = HorizontalAlignment.Right;
 
+        private bool showSearchBox = true, showRowsCountBox = true, showColumnSumBox = true;
         private PictureBox searchIcon = new PictureBox();
         private Label seachText = new Label();
         /// <summary>
@@ -49,8 +50,8 @@ namespace FormCustom.ExtendedGridView
             // them against the grid's width.
             FooterPanel.Width = HeaderPanel.Width = this.Width - VerticalScrollBar.Width;
             VerticalScrollBar.Height = 80;
-            // The header and footer labels take their visibility from the Show flags as they stand
-            // when the constructor runs.
+            // The header and footer labels take their visibility from the Show flags, here and
+            // whenever a flag is set.
             HeaderPanel.Visible = ShowSearchBox;
             VerticalScrollBar.Dock = DockStyle.None;
             // The scroll bar is undocked; its top padding is set below, once the header has its height.

@@ -119,7 +119,7 @@ namespace PacketParser.Entities.CRM
                 LstDial.TryGetValue(key.toString(), out obj);
 
                 if (obj != null)
-                { Pop(sender, deviceNumber, lineNumber, serialNumber, aggregateGuid); }
+                { _ = obj.connection.Context.WebModem.DataReceived(Pop(sender, deviceNumber, lineNumber, serialNumber, aggregateGuid), obj.ConnectionUniqueId, obj.connection, obj.isTcp); }
             }
             catch (Exception ex)
             {

@@ -214,8 +214,8 @@ namespace PacketParser.Entities.CRM.Number
         }
 
         /// <summary>
-        /// Pops the session only if one exists for the key. The packets Pop builds are discarded
-        /// here, so this path ends a session without returning a report.
+        /// Pops the session only if one exists for the key and hands the packets Pop builds to
+        /// the connection's WebModem, as the pause timer does.
         /// </summary>
         void SetEndDialed(object sender, short deviceNumber, short lineNumber, string serialNumber, Guid aggregateGuid)
         {
@@ -227,7 +227,7 @@ namespace PacketParser.Entities.CRM.Number
                 LstDial.TryGetValue(key.toString(), out NumberDialed);
                 if (NumberDialed != null)
                 {
-                    Pop(sender,deviceNumber, lineNumber,serialNumber, aggregateGuid);
+                    _ = NumberDialed.connection.Context.WebModem.DataReceived(Pop(sender,deviceNumber, lineNumber,serialNumber, aggregateGuid), NumberDialed.ConnectionUniqueId, NumberDialed.connection, NumberDialed.isTcp);
                 }
             }
             catch (Exception exc)
